@@ -17,6 +17,71 @@ namespace EVVOLIN
     /// </summary>
     public partial class Form1 : System.Windows.Forms.Form
     {
+        string conString;
+        string directorym;
+        System.Globalization.CultureInfo enGB = new System.Globalization.CultureInfo("en-GB");
+        // Requests are 9 bytes, or 511 for a card (command 24); replies are 516 bytes.
+        byte[] ethtx9 = new byte[9];
+        byte[] ethtx511 = new byte[511];
+        byte[] bytes = new byte[529];
+        byte[] data;
+        uint datau;
+        byte datasayisi, chksum, datasum;
+        int aynit, nbag, port, terminalid, tusaktif, onl, turb, transferhata, tools, path, kartsils, datasay, datatop, resimi;
+        int dgw1c, dgw1r, dgw1e, dgw2e, dgw3e, prsira, kullanici_sayisi;
+        int sayfasayisi = 1;
+        TcpClient[] tcpClient = new TcpClient[256];
+        string tps, tpsonl, tpse, şstr, gizli_yaz, row5, wsn, sak110, sak111;
+        string sak23, sak24, sak25, sak26, sak27, sak28, sak29, sak30, sak_kart_grup;
+        DateTime sakt1 = DateTime.Now, sakt2 = DateTime.Now;
+        System.Drawing.Printing.PageSettings ayarlar;
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Sends the request to the terminal of row nbag: ethtx511 for n 7, else ethtx9. The reset
+        /// (n 5) waits for no reply; otherwise the 516-byte reply is read into bytes. bytes[0] is
+        /// cleared first, so no reply or a socket error leaves a status that no caller takes for
+        /// success.
+        /// </summary>
+        private void no(int n)
+        {
+            bytes[0] = 0;
+            try
+            {
+                NetworkStream ag = tcpClient[nbag].GetStream();
+                if (n == 7) ag.Write(ethtx511, 0, 511);
+                else ag.Write(ethtx9, 0, 9);
+                if (n == 5) return;
+                ag.ReadTimeout = 3000;
+                int okunan = 0;
+                while (okunan < 516)
+                {
+                    int k = ag.Read(bytes, okunan, 516 - okunan);
+                    if (k == 0) break;
+                    okunan += k;
+                }
+                if (okunan < 516) bytes[0] = 0;
+            }
+            catch
+            {
+                bytes[0] = 0;
+            }
+        }
+
+        public class Message
+        {
+            /// <summary>Sounds the tone; a frequency of 0 is a pause of that length.</summary>
+            public static void Beep(int frequency, int duration)
+            {
+                if (frequency == 0) System.Threading.Thread.Sleep(duration);
+                else Console.Beep(frequency, duration);
+            }
+        }
+
         private void timer7_Tick(object sender, EventArgs e)
         {
             // The timer stops itself for each tick and is turned back on only at L8. The
@@ -291,7 +356,7 @@ namespace EVVOLIN
                 datau++;
                 data[datau] = bytes[i1 + 13];
                 datau++;
-                data[datau] = bytes[i1 + 12];
+                data[datau] = bytes[i1 + 14];
                 datau++;
                 data[datau] = bytes[i1 + 15];
                 datau++;
@@ -302,7 +367,7 @@ namespace EVVOLIN
             // clearing data or moving to the next terminal, so all frames collect in one buffer.
             if (bytes[0] == 49)
             {
-                datasayisi = datasayisi + 1;
+                datasayisi++;
                 // datasayisi goes out in byte 1 of every request and never goes above 10.
                 if (datasayisi > 10)
                 {
