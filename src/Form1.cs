@@ -42,6 +42,153 @@ namespace EVVOLIN
         }
 
         /// <summary>
+        /// Start-up: the database from Pth.ini (or the file dialog), the folders and card digits
+        /// from path.txt, the terminals from ipler.txt, the lists from the database, then the
+        /// licence: unless kart_index holds this machine's string, the product number is shown
+        /// beside textBox9 and tabControl1 stays locked.
+        /// </summary>
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            directorym = Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar;
+            if (File.Exists(directorym + "Pth.ini"))
+            {
+                StreamReader pth = new StreamReader(directorym + "Pth.ini");
+                conString = "Data Source = " + pth.ReadLine() + "; password =" + "<DB_PASSWORD>";
+                pth.Close();
+            }
+            else openFileDialog2.ShowDialog();
+
+            if (File.Exists(directorym + "path.txt"))
+            {
+                string[] satir = File.ReadAllLines(directorym + "path.txt");
+                if (satir.Length > 3)
+                {
+                    textBox85.Text = satir[0];
+                    textBox86.Text = satir[1];
+                    textBox152.Text = satir[2];
+                    checkBox33.Checked = satir[3] == "1";
+                }
+            }
+            if (File.Exists(directorym + "ipler.txt"))
+            {
+                foreach (string satir in File.ReadAllLines(directorym + "ipler.txt"))
+                {
+                    string[] tem = satir.Split(';');
+                    if (tem.Length > 7) dataGridView1.Rows.Add(tem[0], tem[1], tem[2], tem[3], tem[4], tem[5], tem[6], tem[7]);
+                }
+            }
+            ip_oku();
+            grup_oku();
+            bolum_oku();
+            kartlar_oku();
+            kapi_oku();
+
+            tabControl1.Enabled = false;
+            wintarihbul();
+            try
+            {
+                wsn = getSerialNumber();
+            }
+            catch (NotImplementedException)
+            {
+                wsn = "";
+            }
+            string gizli = "";
+            SqlCeConnection veri = new SqlCeConnection(conString);
+            try
+            {
+                veri.Open();
+                SqlCeDataReader rdr = new SqlCeCommand("SELECT gizli FROM kart_index", veri).ExecuteReader();
+                if (rdr.Read()) gizli = Convert.ToString(rdr[0]);
+            }
+            catch (SqlCeException)
+            {
+            }
+            veri.Close();
+            if (gizli == row5 + wsn)
+            {
+                tabControl1.Enabled = true;
+                textBox9.Visible = false;
+                label1.Visible = false;
+                return;
+            }
+            // The product number: the MD5 of the machine's string, each byte as three digits.
+            StringBuilder numara = new StringBuilder();
+            foreach (byte b in System.Security.Cryptography.MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(row5 + wsn)))
+            {
+                numara.Append(b.ToString("000"));
+            }
+            şstr = numara.ToString().Substring(0, 25);
+            label1.Text = şstr;
+        }
+
+        /// <summary>Stores gizli_yaz as the only row of kart_index.</summary>
+        private void kart_index_yaz()
+        {
+            using (SqlCeConnection cn = new SqlCeConnection(conString))
+            {
+                cn.Open();
+                new SqlCeCommand("DELETE from kart_index", cn).ExecuteNonQuery();
+                SqlCeCommand cmd = new SqlCeCommand("INSERT INTO kart_index(gizli) VALUES (@gizli)", cn);
+                cmd.Parameters.AddWithValue("@gizli", gizli_yaz);
+                cmd.ExecuteNonQuery();
+                cn.Close();
+            }
+        }
+
+        /// <summary>
+        /// Fills the door filter dataGridView8 (tick, door) and the door list dataGridView16 (door,
+        /// entry terminal and reader, exit terminal and reader) from table kapi.
+        /// </summary>
+        private void kapi_oku()
+        {
+            dataGridView8.Rows.Clear(); dataGridView16.Rows.Clear();
+            SqlCeConnection veri = new SqlCeConnection(conString);
+            try
+            {
+                veri.Open();
+            }
+            catch
+            {
+                veri.Close(); MessageBox.Show("DATABASE DOSYANIZ BULUNAMADI.  Pth.ini'yi kontrol ediniz... ");
+                Application.Exit();
+                return;
+            }
+            SqlCeCommand cmd = new SqlCeCommand("SELECT kapi,giris_id,giris_rd,cikis_id,cikis_rd FROM kapi order by kapi", veri);
+            SqlCeDataReader rdr = cmd.ExecuteReader();
+            int i = 0;
+            while (rdr.Read())
+            {
+                dataGridView8.Rows.Add(); dataGridView8[0, i].Value = false; dataGridView8[1, i].Value = rdr[0];
+                dataGridView16.Rows.Add(rdr[0], rdr[1], rdr[2], rdr[3], rdr[4]);
+                i++;
+            }
+            veri.Close();
+        }
+
+        /// <summary>
+        /// Every status message starts timer1 with tools at 0; after a few ticks the message is
+        /// hidden and the timer stops.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            tools++;
+            if (tools > 5)
+            {
+                toolStripStatusLabel1.Visible = false;
+                timer1.Enabled = false;
+            }
+        }
+
+        /// <summary>After a duplicate IP the current cell goes back to the edited cell.</summary>
+        private void timer3_Tick(object sender, EventArgs e)
+        {
+            if (dgw1e == 1) dataGridView1.CurrentCell = dataGridView1[dgw1c, dgw1r];
+            dgw1e = 0;
+            timer3.Enabled = false;
+        }
+
+        /// <summary>
         /// Sends the request to the terminal of row nbag: ethtx511 for n 7, else ethtx9. The reset
         /// (n 5) waits for no reply; otherwise the 516-byte reply is read into bytes. bytes[0] is
         /// cleared first, so no reply or a socket error leaves a status that no caller takes for
@@ -1203,4 +1350,9 @@ namespace EVVOLIN
         }
     }
 
+    /// <summary>The UDP client of the terminal discovery (timer9_Tick_1).</summary>
+    public static class GlobalUDP
+    {
+        public static UdpClient UDPClient;
+    }
 }
