@@ -9,6 +9,111 @@ namespace EVVOLIN
     public partial class Form1 : Form
     {
         /// <summary>
+        /// The card list of report kind "1": the cards of the selected card, card group and
+        /// department (the filters of kartrapor2_oku), ordered by comboBox1. listBox6 gets the
+        /// fixed-width rows, listBox8 the five export fields AD-SOYAD;KART;SİCİL;BÖLÜM;KART GRUP
+        /// (the Excel layout "1"). Rows are appended; when nothing matches, both lists are cleared
+        /// and only the hint that button5 looks for is shown.
+        /// </summary>
+        private void kartrapor_oku()
+        {
+            using (SqlCeConnection cn = new SqlCeConnection(conString))
+            {
+                cn.Open();
+                int sira = 0;
+                string fnum = "00000";
+                // Card digits from textBox152, as in kartrapor2_oku; any other text keeps five.
+                switch (textBox152.Text)
+                {
+                    case "1": fnum = "0"; break;
+                    case "2": fnum = "00"; break;
+                    case "3": fnum = "000"; break;
+                    case "4": fnum = "0000"; break;
+                    case "5": fnum = "00000"; break;
+                    case "6": fnum = "000000"; break;
+                    case "7": fnum = "0000000"; break;
+                    case "8": fnum = "00000000"; break;
+                    case "9": fnum = "000000000"; break;
+                    case "10": fnum = "0000000000"; break;
+                    case "11": fnum = "00000000000"; break;
+                    case "12": fnum = "000000000000"; break;
+                    case "13": fnum = "0000000000000"; break;
+                }
+
+                Int64 kart_end = 0;
+                Int64 kart_grupp = 0;
+                string k_bolum = "";
+                // The last checked row of each grid wins; nothing checked leaves 0 or "", which
+                // switches that filter off.
+                for (int i = 0; i < dataGridView10.RowCount; i++)
+                {
+                    if (Convert.ToBoolean(dataGridView10[0, i].Value) == true && dataGridView10[1, i].Value != null)
+                    {
+                        kart_end = Convert.ToInt64(dataGridView10[1, i].Value);
+                    }
+                }
+                for (int i = 0; i < dataGridView11.RowCount; i++)
+                {
+                    if (Convert.ToBoolean(dataGridView11[0, i].Value) == true && dataGridView11[1, i].Value != null)
+                    {
+                        kart_grupp = Convert.ToInt64(dataGridView11[1, i].Value);
+                    }
+                }
+                for (int i = 0; i < dataGridView12.RowCount; i++)
+                {
+                    if (Convert.ToBoolean(dataGridView12[0, i].Value) == true && dataGridView12[1, i].Value != null)
+                    {
+                        k_bolum = Convert.ToString(dataGridView12[1, i].Value);
+                    }
+                }
+                // Department as a LIKE prefix; with none selected "%" matches every non-null bolum.
+                k_bolum = k_bolum + "%";
+
+                // The orders of kartrapor2_oku's branches; any other choice (TARİH too) sorts as
+                // SİCİL does there.
+                string sirala;
+                switch (comboBox1.Text)
+                {
+                    case "KARTNO": sirala = "kartno,ad,soyad"; break;
+                    case "AD": sirala = "ad,soyad,kartno"; break;
+                    case "SOYAD": sirala = "soyad,ad,kartno"; break;
+                    case "K.GRUP": sirala = "k.kart_grup,ad,soyad,kartno"; break;
+                    default: sirala = "sicil,ad,soyad,kartno"; break;
+                }
+
+                using (SqlCeCommand cmd3 = new SqlCeCommand("SELECT kartno,ad,soyad,sicil,bolum,g.tanim FROM kartlar k,kart_grubu g where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or k.kart_grup=@kart_grup) and (bolum like @k_bolum)  and k.kart_grup>0  and k.kart_grup=g.kart_grup order by " + sirala, cn))
+                {
+                    cmd3.Parameters.AddWithValue("@kartno", kart_end);
+                    cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
+                    cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
+                    {
+                        while (dr3.Read())
+                        {
+                            Int64 kart_end1 = Convert.ToInt64(dr3[0]);
+                            string ad_soyad = Convert.ToString(dr3[1] + " " + dr3[2] + "                     ").Substring(0, 20);
+                            string sicil = dr3[3].ToString().PadRight(10);
+                            string bolum = (dr3[4].ToString() + "                         ").Substring(0, 25);
+                            string grup = Convert.ToString(dr3[5] + "                    ").Substring(0, 20);
+                            listBox6.Items.Add(ad_soyad + "  " + kart_end1.ToString(fnum) + "  " + sicil + " " + bolum + " " + grup);
+                            listBox8.Items.Add(ad_soyad + ";" + kart_end1.ToString(fnum) + ";" + sicil + ";" + bolum + ";" + grup + ";");
+                            sira += 1;
+                        }
+                    }
+                }
+
+                cn.Close();
+                if (sira == 0)
+                {
+                    listBox6.Items.Clear();
+                    listBox8.Items.Clear();
+                    listBox6.Items.Add("");
+                    listBox6.Items.Add("Terminal ID , Kartlar ve Tarih aralığını kontrol ediniz...");
+                }
+            }
+        }
+
+        /// <summary>
         /// Fills listBox6 (fixed-width display) and listBox8 (semicolon-separated export) with the
         /// cards matching the selected card, card group and department, ordered by comboBox1. Rows
         /// are appended to whatever the lists already hold; only the no-match case clears them.

@@ -1161,6 +1161,204 @@ namespace EVVOLIN
 
         }
 
+        //----------------------------------------------
+        //  KONTROL RAPORU: GIRIS - CIKIS CIFTLERI
+        //-------------------------------------------------
+        /// <summary>
+        /// The control report (kind "3"): the passages of the filtered cards (terminals, card,
+        /// card group and department from dataGridView9-12) between dateTimePicker6 and
+        /// dateTimePicker7, in kontgun_oku's query and comboBox1 order. Per card, each entry
+        /// (ipler.fonk "GIRIS") is paired with the card's next exit ("CIKIS"), one row a pair:
+        /// name, card, sicil, entry, exit, duration. An entry followed by another entry, or by no
+        /// exit at all, is shown with an empty exit and duration; an exit with no open entry is
+        /// skipped. listBox8 gets the six fields for the Excel layout "3". Rows are appended;
+        /// when there is none, both lists are cleared and only the hint is shown.
+        /// </summary>
+        private void kontrol_oku()
+        {
+            using (SqlCeConnection baglanti = new SqlCeConnection(conString))
+            {
+                baglanti.Open();
+                DateTime date1 = dateTimePicker6.Value;
+                DateTime date2 = dateTimePicker7.Value;
+                int sayac = 0; // yazilan satir sayisi
+                string sifirlar = "00000";
+                switch (textBox152.Text)
+                {
+                    case "1": sifirlar = "0"; break;
+                    case "2": sifirlar = "00"; break;
+                    case "3": sifirlar = "000"; break;
+                    case "4": sifirlar = "0000"; break;
+                    case "5": sifirlar = "00000"; break;
+                    case "6": sifirlar = "000000"; break;
+                    case "7": sifirlar = "0000000"; break;
+                    case "8": sifirlar = "00000000"; break;
+                    case "9": sifirlar = "000000000"; break;
+                    case "10": sifirlar = "0000000000"; break;
+                    case "11": sifirlar = "00000000000"; break;
+                    case "12": sifirlar = "000000000000"; break;
+                    case "13": sifirlar = "0000000000000"; break;
+                }
+
+                // Terminal filter as in kontgun_oku: the last checked id switches it on (0 leaves
+                // it off), then the checked ids, ascending and each once, fill the 25 slots of the
+                // IN list; unused slots stay 0.
+                int vardiya = 0;
+                int[] terminal = new int[25];
+                for (int k_id = 0; k_id < dataGridView9.RowCount; k_id++)
+                {
+                    if (Convert.ToBoolean(dataGridView9[0, k_id].Value) == true && dataGridView9[1, k_id].Value != null)
+                    {
+                        vardiya = Convert.ToInt16(dataGridView9[1, k_id].Value);
+                    }
+                }
+                if (vardiya != 0)
+                {
+                    System.Collections.Generic.SortedSet<int> secili = new System.Collections.Generic.SortedSet<int>();
+                    for (int k_id = 0; k_id < dataGridView9.RowCount; k_id++)
+                    {
+                        if (Convert.ToBoolean(dataGridView9[0, k_id].Value) == true && dataGridView9[1, k_id].Value != null)
+                        {
+                            secili.Add(Convert.ToInt32(dataGridView9[1, k_id].Value));
+                        }
+                    }
+                    int q_say = 0;
+                    foreach (int t_id in secili)
+                    {
+                        if (q_say < 25)
+                        {
+                            terminal[q_say] = t_id;
+                            q_say = q_say + 1;
+                        }
+                    }
+                }
+
+                // Card, card group and department: the last checked row wins; 0 or "" means no
+                // filter. The department is a LIKE prefix.
+                long kart_filtre = 0;
+                long kart_grup = 0;
+                string kart_bolum = "";
+                for (int k_id = 0; k_id < dataGridView10.RowCount; k_id++)
+                {
+                    if (Convert.ToBoolean(dataGridView10[0, k_id].Value) == true && dataGridView10[1, k_id].Value != null)
+                    {
+                        kart_filtre = Convert.ToInt64(dataGridView10[1, k_id].Value);
+                    }
+                }
+                for (int k_id = 0; k_id < dataGridView11.RowCount; k_id++)
+                {
+                    if (Convert.ToBoolean(dataGridView11[0, k_id].Value) == true && dataGridView11[1, k_id].Value != null)
+                    {
+                        kart_grup = Convert.ToInt64(dataGridView11[1, k_id].Value);
+                    }
+                }
+                for (int k_id = 0; k_id < dataGridView12.RowCount; k_id++)
+                {
+                    if (Convert.ToBoolean(dataGridView12[0, k_id].Value) == true && dataGridView12[1, k_id].Value != null)
+                    {
+                        kart_bolum = Convert.ToString(dataGridView12[1, k_id].Value);
+                    }
+                }
+                kart_bolum = kart_bolum + "%";
+
+                // kontgun_oku's orders; any other choice (TARİH too) sorts by card. Every order
+                // ends in kartno,tarih, so a card's passages come together and in time order.
+                string sirala;
+                switch (comboBox1.Text)
+                {
+                    case "AD": sirala = "ad,kartno,tarih"; break;
+                    case "SOYAD": sirala = "soyad,kartno,tarih"; break;
+                    case "SİCİL": sirala = "sicil,kartno,tarih"; break;
+                    case "K.GRUP": sirala = "kart_grup,ad,soyad,kartno,tarih"; break;
+                    default: sirala = "kartno,tarih"; break;
+                }
+
+                long kartno = 0;      // acik girisin karti
+                string kisi = "";     // ad+soyad
+                string kisi_sicil = "";
+                DateTime? giris = null; // cikisi beklenen giris
+
+                // Writes one row: the open entry with its exit, or with an empty exit when cikis
+                // is null. The duration is hours:minutes:seconds, hours not cut at 24.
+                void satir_yaz(DateTime? cikis)
+                {
+                    string giris_s = giris.Value.ToString("dd.MM.yyyy HH:mm:ss", enGB);
+                    string cikis_s = "";
+                    string sure_s = "";
+                    if (cikis != null)
+                    {
+                        TimeSpan sure_zm = cikis.Value - giris.Value;
+                        cikis_s = cikis.Value.ToString("dd.MM.yyyy HH:mm:ss", enGB);
+                        sure_s = ((long)sure_zm.TotalHours).ToString("00") + ":" + sure_zm.Minutes.ToString("00") + ":" + sure_zm.Seconds.ToString("00");
+                    }
+                    listBox6.Items.Add(kisi.PadRight(20).Substring(0, 20) + "  " + kartno.ToString(sifirlar) + "  " + kisi_sicil.PadRight(10).Substring(0, 10) + "  " + giris_s.PadRight(19) + "  " + cikis_s.PadRight(19) + "  " + sure_s);
+                    listBox8.Items.Add(kisi.PadRight(20).Substring(0, 20) + ";" + kartno.ToString(sifirlar) + ";" + kisi_sicil.PadRight(10) + ";" + giris_s + ";" + cikis_s + ";" + sure_s + ";");
+                    sayac = sayac + 1;
+                    giris = null;
+                }
+
+                string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum)  and kart_grup>0 and  term_id=i.id_no order by " + sirala;
+                using (SqlCeCommand comm = new SqlCeCommand(sqlcomm, baglanti))
+                {
+                    comm.Parameters.AddWithValue("@kartno", kart_filtre);
+                    comm.Parameters.AddWithValue("@tarih1", date1);
+                    comm.Parameters.AddWithValue("@tarih2", date2);
+                    comm.Parameters.AddWithValue("@k_id", vardiya);
+                    for (int n = 0; n < 25; n++)
+                    {
+                        comm.Parameters.AddWithValue("@id" + (n + 1), terminal[n]);
+                    }
+                    comm.Parameters.AddWithValue("@k_bolum", kart_bolum);
+                    comm.Parameters.AddWithValue("@kart_grup", kart_grup);
+                    using (SqlCeDataReader reader = comm.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            long id_no1 = Convert.ToInt64(reader[0]);
+                            DateTime tarih = Convert.ToDateTime(reader[3]);
+                            string fonk = Convert.ToString(reader[7]);
+                            // A new card leaves the previous card's open entry without an exit.
+                            if (giris != null && kartno != id_no1)
+                            {
+                                satir_yaz(null);
+                            }
+                            if (fonk == "GIRIS")
+                            {
+                                // An entry while one is open: the open one never got its exit.
+                                if (giris != null)
+                                {
+                                    satir_yaz(null);
+                                }
+                                giris = tarih;
+                                kartno = id_no1;
+                                kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
+                                kisi_sicil = Convert.ToString(reader[4]);
+                            }
+                            else if (fonk == "CIKIS" && giris != null)
+                            {
+                                satir_yaz(tarih);
+                            }
+                        }
+                    }
+                    // The last card's entry that no exit followed.
+                    if (giris != null)
+                    {
+                        satir_yaz(null);
+                    }
+                }
+
+                baglanti.Close();
+
+                if (sayac == 0)
+                {
+                    listBox6.Items.Clear();
+                    listBox8.Items.Clear();
+                    listBox6.Items.Add("");
+                    listBox6.Items.Add("Terminal ID , Kartlar ve Tarih aralığını kontrol ediniz...");
+                }
+            }
+        }
+
 
 
     }
