@@ -272,8 +272,8 @@ namespace EVVOLIN
                     // Card code is built big-endian from five bytes, the first weighted by 2^32.
                     // Example: bytes 0,0,1,0,5 give 65536 + 5 = 65541. Int64 is needed because the
                     // top byte alone can exceed int range.
-                    Int64 kardkod = k * 4294967296 + k1 * 16777216 + k2 * 65536 + k3 * 256 + k4;
-                    Int64 kardkod2 = k * 4294967296 + k1 * 16777216 + k2 * 65536 + k3 * 256 + k4;
+                    Int64 kardkod = k * 4294967296 + k1 * 16777216L + k2 * 65536 + k3 * 256 + k4;
+                    Int64 kardkod2 = k * 4294967296 + k1 * 16777216L + k2 * 65536 + k3 * 256 + k4;
                     nk = "0000000000000";
                     kardkod2 %= 10000000000000;
                     // Keeps only the last N decimal digits and pads to N with a zero format

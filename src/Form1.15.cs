@@ -34,7 +34,7 @@ namespace EVVOLIN
             label133.Text= " BİTEN ÜYELİK KART LİSTESİ ";
             // Report-mode code "1" marks the expired-card report.
             textBox11.Text = "1";
-            label8.Text = "     AD-SOYAD                             KART                 BÖLÜM                                          KART GRUP          SON TARİH";
+            label8.Text = "     AD-SOYAD                             KART                 BÖLÜM                                          KART GRUP          SON TARİH            ";
             kartbiten_oku();
         }
         private void ttToolStripMenuItem_Click(object sender, EventArgs e)

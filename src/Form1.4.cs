@@ -359,14 +359,14 @@ namespace EVVOLIN
 
                         try
                         {
-                            ethtx511[61] = Convert.ToByte(Convert.ToInt32(dataGridView2[6, d].Value));
+                            ethtx511[61] = Convert.ToByte(Convert.ToInt32(dataGridView2[12, d].Value));
                         }
                         catch
                         {
                             ethtx511[61] = 0; //ZAMAN-3 kart geçişi
                         }
 
-                        str = Convert.ToString(dataGridView2[15, nbag].Value);
+                        str = Convert.ToString(dataGridView2[15, d].Value);
                         try
                         {
                             ethtx511[62] = Convert.ToByte(str.Substring(0, 2));
@@ -379,7 +379,7 @@ namespace EVVOLIN
                         }
 
 
-                        str = Convert.ToString(dataGridView2[16, nbag].Value);
+                        str = Convert.ToString(dataGridView2[16, d].Value);
                         try
                         {
                             ethtx511[64] = Convert.ToByte(str.Substring(0, 2));
@@ -393,14 +393,14 @@ namespace EVVOLIN
 
                         try
                         {
-                            ethtx511[66] = Convert.ToByte(Convert.ToInt32(dataGridView2[17, nbag].Value));
+                            ethtx511[66] = Convert.ToByte(Convert.ToInt32(dataGridView2[17, d].Value));
                         }
                         catch
                         {
                             ethtx511[66] = 0; //ZAMAN-4 kart geçişi
                         }
 
-                        str = Convert.ToString(dataGridView2[18, nbag].Value);
+                        str = Convert.ToString(dataGridView2[18, d].Value);
                         try
                         {
                             ethtx511[67] = Convert.ToByte(str.Substring(0, 2));
@@ -412,7 +412,7 @@ namespace EVVOLIN
                             ethtx511[68] = 0;
                         }
 
-                        str = Convert.ToString(dataGridView2[19, nbag].Value);
+                        str = Convert.ToString(dataGridView2[19, d].Value);
                         try
                         {
                             ethtx511[69] = Convert.ToByte(str.Substring(0, 2));
@@ -426,7 +426,7 @@ namespace EVVOLIN
 
                         try
                         {
-                            ethtx511[71] = Convert.ToByte(Convert.ToInt32(dataGridView2[20, nbag].Value));
+                            ethtx511[71] = Convert.ToByte(Convert.ToInt32(dataGridView2[20, d].Value));
                         }
                         catch
                         {
@@ -874,7 +874,7 @@ namespace EVVOLIN
                             case "SOYAD":
                                 kart_sirala2(2);
                                 break;
-                            case "NO":
+                            case "SİCİL":
                                 kart_sirala2(3);
                                 break;
                         }
