@@ -415,7 +415,7 @@ namespace EVVOLIN
         {
             if (e.Button == MouseButtons.Right)
             {
-                if ((textBox99.Text == "admin") && (MessageBox.Show("SEÇİLMİŞ SATIR SİLİNECEKTİR", "SATIR SİL", MessageBoxButtons.OKCancel) == DialogResult.OK))
+                if ((textBox1.Text == "admin") && (MessageBox.Show("SEÇİLMİŞ SATIR SİLİNECEKTİR", "SATIR SİL", MessageBoxButtons.OKCancel) == DialogResult.OK))
                 {
                     int rowindex = dataGridView3.CurrentRow.Index;
                     using (SqlCeConnection cn2 = new SqlCeConnection(conString))

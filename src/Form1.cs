@@ -110,6 +110,7 @@ namespace EVVOLIN
                 tabControl1.Enabled = true;
                 textBox9.Visible = false;
                 label1.Visible = false;
+                label3.Visible = false;
                 return;
             }
             // The product number: the MD5 of the machine's string, each byte as three digits.
