@@ -27,7 +27,7 @@ namespace EVVOLIN
             }
         }
 
-        /// <summary>The tables this window edits and their columns, in the order of db/schema.sql.
+        /// <summary>The tables the definitions and department windows edit, and their columns, in the order of db/schema.sql.
         /// Table and column names are only ever taken from this list when SQL is built.</summary>
         internal static readonly Dictionary<string, Kolon[]> Tablolar = new Dictionary<string, Kolon[]>
         {
@@ -52,6 +52,8 @@ namespace EVVOLIN
                 new Kolon("saat52", "datetime"), new Kolon("kontor1", "int"), new Kolon("kontor2", "int"),
                 new Kolon("kontor3", "int"), new Kolon("kontor4", "int"), new Kolon("kontor5", "int"),
                 new Kolon("anti_pb", "nvarchar", 1) },
+            ["bolum"] = new[] {
+                new Kolon("bolum", "nvarchar", 50, true) },
             ["bilgi"] = new[] {
                 new Kolon("sirket", "nvarchar", 100), new Kolon("sure", "int"), new Kolon("sayi", "int"),
                 new Kolon("katsayi", "float") },
@@ -66,10 +68,15 @@ namespace EVVOLIN
         bool degisti;
         bool yukleniyor;
 
-        public MDIParent2()
+        public MDIParent2() : this("ipler", "terminal", "reader", "kapi", "kart_grubu", "kart_grubu_detay", "bilgi")
+        {
+        }
+
+        /// <summary>The editor on the given tables of Tablolar.</summary>
+        protected MDIParent2(params string[] tablolar)
         {
             InitializeComponent();
-            foreach (string t in Tablolar.Keys) comboBox1.Items.Add(t);
+            foreach (string t in tablolar) comboBox1.Items.Add(t);
         }
 
         /// <summary>Takes the connection string and shows the first table.</summary>

@@ -125,6 +125,14 @@ namespace EVVOLIN.Tests
         public void Dispose()
         {
             if (Form != null) Form.Dispose();
+            // Application.Exit leaves a quit message that would end the next test's first modal
+            // loop at once: a short loop of its own takes it.
+            Form drain = new Form { ShowInTaskbar = false };
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) => drain.Close();
+            timer.Start();
+            Application.Run(drain);
+            timer.Dispose();
             Directory.SetCurrentDirectory(Path.GetTempPath());
             Directory.Delete(Folder, true);
         }
