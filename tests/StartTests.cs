@@ -53,6 +53,7 @@ namespace EVVOLIN.Tests
                 sb.Answer(() => sb.Call("textBox9_KeyUp", code, new KeyEventArgs(Keys.Enter)));
 
                 Assert.Equal(new[] { "HATALI ÜRÜN KODU..." }, sb.Messages);
+                Assert.False(sb.Form.Visible);
                 Assert.Empty(sb.Rows("SELECT gizli FROM kart_index"));
 
                 code.Text = "KOD";
