@@ -9,6 +9,17 @@ namespace EVVOLIN
     public partial class Form1 : Form
     {
         /// <summary>
+        /// The number format of a card from the digits in textBox152 ("1" to "13"), as the
+        /// reports write it; any other text gives five digits.
+        /// </summary>
+        private string kart_basamak()
+        {
+            int basamak;
+            if (int.TryParse(textBox152.Text, out basamak) && basamak >= 1 && basamak <= 13 && textBox152.Text == basamak.ToString()) return new string('0', basamak);
+            return "00000";
+        }
+
+        /// <summary>
         /// The card list of report kind "1": the cards of the selected card, card group and
         /// department (the filters of kartrapor2_oku), ordered by comboBox1. listBox6 gets the
         /// fixed-width rows, listBox8 the five export fields AD-SOYAD;KART;SİCİL;BÖLÜM;KART GRUP
@@ -21,24 +32,7 @@ namespace EVVOLIN
             {
                 cn.Open();
                 int sira = 0;
-                string fnum = "00000";
-                // Card digits from textBox152, as in kartrapor2_oku; any other text keeps five.
-                switch (textBox152.Text)
-                {
-                    case "1": fnum = "0"; break;
-                    case "2": fnum = "00"; break;
-                    case "3": fnum = "000"; break;
-                    case "4": fnum = "0000"; break;
-                    case "5": fnum = "00000"; break;
-                    case "6": fnum = "000000"; break;
-                    case "7": fnum = "0000000"; break;
-                    case "8": fnum = "00000000"; break;
-                    case "9": fnum = "000000000"; break;
-                    case "10": fnum = "0000000000"; break;
-                    case "11": fnum = "00000000000"; break;
-                    case "12": fnum = "000000000000"; break;
-                    case "13": fnum = "0000000000000"; break;
-                }
+                string fnum = kart_basamak();
 
                 Int64 kart_end = 0;
                 Int64 kart_grupp = 0;

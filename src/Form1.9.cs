@@ -1182,23 +1182,7 @@ namespace EVVOLIN
                 DateTime date1 = dateTimePicker6.Value;
                 DateTime date2 = dateTimePicker7.Value;
                 int sayac = 0; // yazilan satir sayisi
-                string sifirlar = "00000";
-                switch (textBox152.Text)
-                {
-                    case "1": sifirlar = "0"; break;
-                    case "2": sifirlar = "00"; break;
-                    case "3": sifirlar = "000"; break;
-                    case "4": sifirlar = "0000"; break;
-                    case "5": sifirlar = "00000"; break;
-                    case "6": sifirlar = "000000"; break;
-                    case "7": sifirlar = "0000000"; break;
-                    case "8": sifirlar = "00000000"; break;
-                    case "9": sifirlar = "000000000"; break;
-                    case "10": sifirlar = "0000000000"; break;
-                    case "11": sifirlar = "00000000000"; break;
-                    case "12": sifirlar = "000000000000"; break;
-                    case "13": sifirlar = "0000000000000"; break;
-                }
+                string sifirlar = kart_basamak();
 
                 // Terminal filter as in kontgun_oku: the last checked id switches it on (0 leaves
                 // it off), then the checked ids, ascending and each once, fill the 25 slots of the

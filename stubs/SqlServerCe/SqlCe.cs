@@ -86,7 +86,7 @@ namespace System.Data.SqlServerCe
         {
             if (connection == null || connection.Inner == null)
             {
-                throw new InvalidOperationException("ExecuteReader requires an open and available Connection.");
+                throw new InvalidOperationException("The command requires an open and available Connection.");
             }
             SqliteCommand cmd = connection.Inner.CreateCommand();
             cmd.CommandText = text;
