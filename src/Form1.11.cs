@@ -33,7 +33,7 @@ namespace EVVOLIN
             // row is never visited.
             for (nbag = 0; nbag < dataGridView7.RowCount - 1; nbag++)
             {
-                if (tcpClient[nbag] != null && tcpClient[nbag].Connected == true) tcpClient[nbag].Close();
+                if (tcpClient[nbag] != null && tcpClient[nbag].Client != null && tcpClient[nbag].Connected == true) tcpClient[nbag].Close();
                 tcpClient[nbag] = new TcpClient();
                 tps = (Convert.ToString(dataGridView7[1, nbag].Value));
                 port = Convert.ToInt16(dataGridView7[2, nbag].Value);

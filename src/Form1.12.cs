@@ -211,8 +211,8 @@ namespace EVVOLIN
             if (tpsonl == "") goto seneli;
             terminalid = Convert.ToInt16(dataGridView13[3, nbag].Value);
             // An existing client for this row is reused; a new one is created only when none
-            // exists or it has dropped.
-            if (tcpClient[nbag] != null) goto islem;
+            // exists, it has dropped or it was closed with no socket left.
+            if (tcpClient[nbag] != null && tcpClient[nbag].Client != null) goto islem;
         yeni_bag:
             tcpClient[nbag] = new TcpClient();
             try

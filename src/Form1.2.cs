@@ -628,7 +628,7 @@ namespace EVVOLIN {
             // Stopping is ignored during a multi-block transfer, so a download is never cut
             // between blocks.
             if (aynit != 1) {
-                timer9.Enabled = false;
+                timer11.Enabled = false;
                 toolStripStatusLabel1.Text = "ONLINE durduruldu ..."; timer1.Enabled = true; toolStripStatusLabel1.Visible = true; tools = 0;
                 tusaktif = 0;
                 datatop += datasay;

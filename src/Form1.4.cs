@@ -450,7 +450,7 @@ namespace EVVOLIN
 
 
                         ethtx511[0] = 24; //adet
-                        ethtx511[1] = 9; //baslik
+                        ethtx511[1] = ad4;
                         ethtx511[2] = ad3;
                         ethtx511[3] = ad2;
                         ethtx511[4] = ad1;

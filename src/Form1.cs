@@ -396,8 +396,9 @@ namespace EVVOLIN
             terminalid = Convert.ToInt16(dataGridView7[3, nbag].Value);
 
             // With turb != 0 connections stay open in tcpClient[nbag] and are reused on later
-            // ticks.
-            if (tcpClient[nbag] != null)
+            // ticks. A client closed by another job before it sent anything has no socket left,
+            // and Connected would throw on it: a new one is made.
+            if (tcpClient[nbag] != null && tcpClient[nbag].Client != null)
             {
                 goto L1;
             }
@@ -1183,6 +1184,9 @@ namespace EVVOLIN
             if (tusaktif != 1 && MessageBox.Show("YENİ IP AYARLARI İÇİN TERMİNAL RESETLENECEK ve PROGRAM OTOMATİK OLARAK KAPANACAKTIR. ", "TERMİNAL RESET", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 tusaktif = 1;
+                // The reset goes to the terminal of the current row of the terminal list.
+                nbag = dataGridView1.CurrentCell.RowIndex;
+                try { tcpClient[nbag] = new TcpClient(Convert.ToString(dataGridView1[0, nbag].Value), Convert.ToInt16(dataGridView1[1, nbag].Value)); } catch { }
                 ethtx9[0] = 4;
                 ethtx9[1] = 8;
                 ethtx9[2] = 0;
