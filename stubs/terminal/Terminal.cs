@@ -1,8 +1,8 @@
 // Stand-in for a door terminal (the devices can't be had here): one terminal per process on
 // 127.0.0.1:<port>, answering the program's frames (design §7). Its passages come from a passages
 // file, one a line "yyyy-MM-dd HH:mm:ss card terminal-id reader-id", read at start and again when
-// the file grows; the cards loaded into it are kept in a text file a user can read; it prints a line
-// for each request it serves.
+// the file grows; once downloaded and forgotten they leave the file. The cards loaded into it are
+// kept in a text file a user can read; it prints a line for each request it serves.
 //     mono terminal.exe <port> <passages file> <cards file>
 using System;
 using System.Collections.Generic;
@@ -28,7 +28,8 @@ static class Terminal
     static readonly List<Passage> Held = new List<Passage>();
     static readonly SortedDictionary<long, string[]> Cards = new SortedDictionary<long, string[]>();
     static string passagesFile, cardsFile;
-    static long readTo;
+    static int readTo;
+    static Timer watch;
     // The passages sent in the current download, and the sum and count of their bytes.
     static int sent, sum, length;
 
@@ -51,7 +52,11 @@ static class Terminal
         }
         ReadPassages();
         WriteCards();
+        // Lines added to the passages file are taken every second.
+        watch = new Timer(x => { lock (Held) ReadPassages(); }, null, 1000, 1000);
         TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
+        // A port still closing from an earlier run can be taken again at once.
+        listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
         listener.Start();
         Console.WriteLine("terminal on 127.0.0.1:{0}: {1} passages held, {2} cards", args[0], Held.Count, Cards.Count);
         while (true)
@@ -64,15 +69,12 @@ static class Terminal
     /// <summary>Reads the lines added to the passages file since the last read.</summary>
     static void ReadPassages()
     {
-        if (!File.Exists(passagesFile) || new FileInfo(passagesFile).Length <= readTo) return;
-        string text;
-        using (FileStream f = File.OpenRead(passagesFile))
-        {
-            f.Position = readTo;
-            text = new StreamReader(f, Encoding.UTF8).ReadToEnd();
-        }
-        text = text.Substring(0, text.LastIndexOf('\n') + 1);
-        readTo += Encoding.UTF8.GetByteCount(text);
+        if (!File.Exists(passagesFile)) return;
+        byte[] all = File.ReadAllBytes(passagesFile);
+        int end = Array.LastIndexOf(all, (byte)'\n') + 1;
+        if (end <= readTo) return;
+        string text = Encoding.UTF8.GetString(all, readTo, end - readTo).Trim('\uFEFF');
+        readTo = end;
         foreach (string line in text.Split('\n').Select(l => l.Trim()).Where(l => l != ""))
         {
             string[] f = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
@@ -88,6 +90,7 @@ static class Terminal
             Held.Add(new Passage { When = when, Card = card, Term = term, Reader = reader });
             // The card's last passage sets its anti-passback state.
             if (Cards.ContainsKey(card)) Cards[card][7] = "reader " + reader;
+            Console.WriteLine("passages file: passage of card " + card + " taken, " + Held.Count + " held");
         }
         WriteCards();
     }
@@ -180,7 +183,10 @@ static class Terminal
                 said += ", last block (" + sent + " in all)";
                 return r;
             case 8:
+                // The passages file keeps what the terminal still holds.
                 Held.RemoveRange(0, sent);
+                File.WriteAllLines(passagesFile, Held.Select(p => p.When.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + " " + p.Card + " " + p.Term + " " + p.Reader));
+                readTo = File.ReadAllBytes(passagesFile).Length;
                 said = "8 forget: " + sent + " passages forgotten, " + Held.Count + " held";
                 sent = 0;
                 return r;
@@ -200,7 +206,7 @@ static class Terminal
                     q[75] == 0 ? "on" : "off", Cards.ContainsKey(card) ? Cards[card][7] : "clear" };
                 Cards[card] = f;
                 WriteCards();
-                said = "24 card " + card + " stored: " + f[1] + ", " + f[2] + " " + f[3];
+                said = ("24 card " + card + " stored: " + f[1] + ", " + f[2] + " " + f[3]).TrimEnd(' ', ',');
                 return r;
             case 39:
                 said = "39 card memory erased (" + Cards.Count + " cards)";
