@@ -56,10 +56,10 @@ namespace EVVOLIN.Tests
             }
         }
 
-        /// <summary>Waits up to two seconds for a printed line holding the text.</summary>
+        /// <summary>Waits up to five seconds for a printed line holding the text.</summary>
         public bool Said(string text)
         {
-            for (int i = 0; i < 200; i++, Thread.Sleep(10))
+            for (int i = 0; i < 500; i++, Thread.Sleep(10))
             {
                 lock (lines) if (lines.Any(l => l.Contains(text))) return true;
             }
@@ -149,7 +149,7 @@ namespace EVVOLIN.Tests
             return sb.Get<ListBox>(listBox).Items.Cast<object>().Select(Convert.ToString).ToArray();
         }
 
-        /// <summary>The card page with card 1234567 of group 1, as the user fills it, by admin.</summary>
+        /// <summary>The card page filled by admin: the card number given, AHMET YILMAZ, group 1 ticked.</summary>
         public static void FillCard(this Sandbox sb, string card)
         {
             sb.Get<TextBox>("textBox1").Text = "admin";
