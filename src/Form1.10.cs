@@ -17,6 +17,7 @@ namespace EVVOLIN
             if (listBox6.Items.Count < 1)
             {
                 toolStripStatusLabel1.Text = "YAZDIRILACAK BİLGİ YOK ...";
+                timer1.Enabled = true; toolStripStatusLabel1.Visible = true; tools = 0;
                 Form1.Message.Beep(700, 50);
                 return;
             }
@@ -28,6 +29,7 @@ namespace EVVOLIN
                 if (listBox6.Items[1].ToString() == "Terminal ID , Kartlar ve Tarih aralığını kontrol ediniz...")
                 {
                     toolStripStatusLabel1.Text = "YAZDIRILACAK BİLGİ YOK ...";
+                    timer1.Enabled = true; toolStripStatusLabel1.Visible = true; tools = 0;
                     Form1.Message.Beep(700, 50);
                     return;
                 }

@@ -471,11 +471,11 @@ namespace EVVOLIN
         /// </summary>
         private void Excel()
         {
+            CultureInfo cult = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 Excel.ApplicationClass exc = new Excel.ApplicationClass();
                 string selImei;
-                CultureInfo cult = System.Threading.Thread.CurrentThread.CurrentCulture;
                 // The workbook is created and filled under en-US, because Excel automation can
                 // reject calls made under some other cultures. The thread's own culture is put
                 // back at the end.
@@ -600,9 +600,9 @@ namespace EVVOLIN
 
                 }
 
-                System.Threading.Thread.CurrentThread.CurrentCulture = cult;
             }
             catch { }
+            System.Threading.Thread.CurrentThread.CurrentCulture = cult;
         }
         private void excelToolStripMenuItem_Click(object sender, EventArgs e)
         {

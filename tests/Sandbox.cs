@@ -24,6 +24,7 @@ namespace EVVOLIN.Tests
 
         public Sandbox(params string[] sql)
         {
+            Program.Kultur();
             Directory.CreateDirectory(Folder);
             Directory.SetCurrentDirectory(Folder);
             string root = AppDomain.CurrentDomain.BaseDirectory;
