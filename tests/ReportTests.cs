@@ -62,15 +62,14 @@ namespace EVVOLIN.Tests
                 sb.Get<DateTimePicker>("dateTimePicker7").Value = new DateTime(2024, 6, 30);
                 sb.Call("kontrolRaporuToolStripMenuItem_Click", null, EventArgs.Empty);
 
-                string[] rows = Export(sb).Select(l => string.Join(";", l.Split(';').Select(f => f.Trim()))).ToArray();
                 Assert.Equal(new[]
                 {
                     "ALİ VELİ;0000000000011;S1;05.06.2024 08:00:00;05.06.2024 17:30:15;09:30:15;",
                     "ALİ VELİ;0000000000011;S1;06.06.2024 08:10:00;;;",
-                }, rows);
+                }, Fields(sb));
             }
         }
-    
+
         /// <summary>A passage of a card of Cards at a terminal of ipler (1 GİRİŞ, 2 ÇIKIŞ), reader 1.</summary>
         static string Pass(int kartno, string tarih, int terminal)
         {
