@@ -62,11 +62,15 @@ namespace EVVOLIN.Tests
                 sb.Get<DateTimePicker>("dateTimePicker7").Value = new DateTime(2024, 6, 30);
                 sb.Call("kontrolRaporuToolStripMenuItem_Click", null, EventArgs.Empty);
 
-                Assert.Equal(new[]
+                string[] rows =
                 {
                     "ALİ VELİ;0000000000011;S1;05.06.2024 08:00:00;05.06.2024 17:30:15;09:30:15;",
                     "ALİ VELİ;0000000000011;S1;06.06.2024 08:10:00;;;",
-                }, Fields(sb));
+                };
+                Assert.Equal(rows, Fields(sb));
+
+                sb.Call("button4_Click_1", null, EventArgs.Empty);
+                Assert.Equal(rows, Fields(sb));
             }
         }
 
