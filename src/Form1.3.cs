@@ -209,6 +209,7 @@ namespace EVVOLIN
             veri.Close();
             grup_oku();
             bolum_oku();
+            kapi_oku();
         }
         #endregion
 

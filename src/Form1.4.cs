@@ -893,7 +893,7 @@ namespace EVVOLIN
 
         /// <summary>
         /// Opens MDIParent2 only when no form by that name is open, and hands it the connection
-        /// string.
+        /// string. When it closes, button53_Click reads the groups, departments and doors again.
         /// </summary>
         private void button53_Click_1(object sender, EventArgs e)
         {
@@ -901,6 +901,7 @@ namespace EVVOLIN
             {
                 MDIParent2 nesne = new MDIParent2();
                 nesne.ReceiveValue(conString);
+                nesne.FormClosed += delegate { button53_Click(nesne, EventArgs.Empty); };
                 nesne.Show();
             }
             

@@ -60,11 +60,16 @@ namespace EVVOLIN
 
             if (File.Exists(directorym + "path.txt"))
             {
+                // The folder boxes write only their two lines; the digits and seconds follow when
+                // they have been saved.
                 string[] satir = File.ReadAllLines(directorym + "path.txt");
-                if (satir.Length > 3)
+                if (satir.Length > 1)
                 {
                     textBox85.Text = satir[0];
                     textBox86.Text = satir[1];
+                }
+                if (satir.Length > 3)
+                {
                     textBox152.Text = satir[2];
                     checkBox33.Checked = satir[3] == "1";
                 }

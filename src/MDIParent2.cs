@@ -334,6 +334,7 @@ namespace EVVOLIN
             if (silinecek.Count == 0 && dataGridView1.CurrentRow != null) silinecek.Add(dataGridView1.CurrentRow);
             foreach (DataGridViewRow row in silinecek)
                 if (!row.IsNewRow) dataGridView1.Rows.Remove(row);
+            if (silinecek.Count > 0) dataGridView1_Changed(sender, e);
         }
 
         /// <summary>YENİLE: reads the table again, dropping unsaved changes.</summary>
@@ -342,6 +343,8 @@ namespace EVVOLIN
             if (tablo != null) tablo_oku();
         }
 
+        /// <summary>A cell edited or a row deleted by the user. (Mono also removes and adds the
+        /// grid's new row when the window is shown, so RowsRemoved and UserAddedRow are not used.)</summary>
         private void dataGridView1_Changed(object sender, EventArgs e)
         {
             if (yukleniyor) return;
@@ -458,8 +461,7 @@ namespace EVVOLIN
             this.dataGridView1.Size = new System.Drawing.Size(784, 421);
             this.dataGridView1.TabIndex = 6;
             this.dataGridView1.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_Changed);
-            this.dataGridView1.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dataGridView1_Changed);
-            this.dataGridView1.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView1_Changed);
+            this.dataGridView1.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView1_Changed);
             //
             // MDIParent2
             //
