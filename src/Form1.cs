@@ -60,16 +60,11 @@ namespace EVVOLIN
 
             if (File.Exists(directorym + "path.txt"))
             {
-                // The folder boxes write only their two lines; the digits and seconds follow when
-                // they have been saved.
                 string[] satir = File.ReadAllLines(directorym + "path.txt");
-                if (satir.Length > 1)
+                if (satir.Length > 3)
                 {
                     textBox85.Text = satir[0];
                     textBox86.Text = satir[1];
-                }
-                if (satir.Length > 3)
-                {
                     textBox152.Text = satir[2];
                     checkBox33.Checked = satir[3] == "1";
                 }
@@ -1100,7 +1095,8 @@ namespace EVVOLIN
 
         /// <summary>
         /// path stays 0 until one of the boxes is clicked, so text set from code does not rewrite
-        /// path.txt. The file is rebuilt with two lines: textBox85 first, then textBox86.
+        /// path.txt. The file is rebuilt with textBox85, textBox86, then the card digits and seconds
+        /// lines that Form1_Load reads with them.
         /// </summary>
         private void textBox85_TextChanged(object sender, EventArgs e)
         {
@@ -1116,13 +1112,15 @@ namespace EVVOLIN
                 s.WriteLine(tetw);
                 tetw = textBox86.Text;
                 s.WriteLine(tetw);
+                s.WriteLine(textBox152.Text);
+                s.WriteLine(checkBox33.Checked ? "1" : "0");
                 s.Close();
             }
         }
 
 
         /// <summary>
-        /// This writes the same two lines in the same order as the textBox85 handler.
+        /// This writes the same lines in the same order as the textBox85 handler.
         /// </summary>
         private void textBox86_TextChanged(object sender, EventArgs e)
         {
@@ -1138,6 +1136,8 @@ namespace EVVOLIN
                 s.WriteLine(tetw);
                 tetw = textBox86.Text;
                 s.WriteLine(tetw);
+                s.WriteLine(textBox152.Text);
+                s.WriteLine(checkBox33.Checked ? "1" : "0");
                 s.Close();
             }
         }

@@ -476,13 +476,6 @@ namespace EVVOLIN.Tests
             using (Sandbox sb = new Sandbox())
             {
                 sb.Start();
-                sb.Call("textBox85_MouseClick", null, null);
-                sb.Get<TextBox>("textBox85").Text = "kayit\\";
-                sb.Get<TextBox>("textBox86").Text = "aylik\\";
-                sb.Form.Dispose();
-                sb.Start();
-                Assert.Equal("aylik\\", sb.Get<TextBox>("textBox86").Text);
-
                 TextBox digits = sb.Get<TextBox>("textBox152");
                 sb.Call("textBox152_KeyPress", digits, new KeyPressEventArgs((char)1));
                 Assert.False(digits.ReadOnly);
@@ -491,11 +484,17 @@ namespace EVVOLIN.Tests
                 Assert.Equal("10", File.ReadAllLines("path.txt")[2]);
                 sb.Get<CheckBox>("checkBox33").Checked = true;
                 sb.Call("checkBox33_Click", null, EventArgs.Empty);
+
+                // The folders are saved after the digits and keep them.
+                sb.Call("textBox85_MouseClick", null, null);
+                sb.Get<TextBox>("textBox85").Text = "kayit\\";
+                sb.Get<TextBox>("textBox86").Text = "aylik\\";
                 Assert.Equal(new[] { "kayit\\", "aylik\\", "10", "1" }, File.ReadAllLines("path.txt"));
 
                 sb.Form.Dispose();
                 sb.Start();
                 Assert.Equal("kayit\\", sb.Get<TextBox>("textBox85").Text);
+                Assert.Equal("aylik\\", sb.Get<TextBox>("textBox86").Text);
                 Assert.Equal("10", sb.Get<TextBox>("textBox152").Text);
                 Assert.True(sb.Get<CheckBox>("checkBox33").Checked);
             }
