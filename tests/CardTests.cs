@@ -49,9 +49,9 @@ namespace EVVOLIN.Tests
             sb.Answer(() => sb.Call(box + "_KeyUp", sb.Get<TextBox>(box), new KeyEventArgs(key)));
         }
 
-        public static void Click(this Sandbox sb, string handler, DialogResult reply = DialogResult.OK)
+        public static void Click(this Sandbox sb, string handler)
         {
-            sb.Answer(() => sb.Call(handler, null, EventArgs.Empty), reply);
+            sb.Answer(() => sb.Call(handler, null, EventArgs.Empty));
         }
 
         /// <summary>A right click on the grid, each question answered OK. Mono's message box gives
@@ -200,7 +200,8 @@ namespace EVVOLIN.Tests
                 sb.Click("button49_Click");
 
                 Assert.Empty(sb.Messages);
-                Assert.Equal(new object[] { "AYŞE", "KARA", "", "ÜRETİM", 2L, "0", new DateTime(2030, 1, 2) }, sb.Card(44).Take(6).Concat(new object[] { ((DateTime)sb.Card(44)[6]).Date }));
+                Assert.Equal(new object[] { "AYŞE", "KARA", "", "ÜRETİM", 2L, "0" }, sb.Card(44).Take(6));
+                Assert.Equal(new DateTime(2030, 1, 2), ((DateTime)sb.Card(44)[6]).Date);
                 Assert.Contains("44", sb.List());
                 Assert.Contains("TERMİNAL IP 127.0.0.1 bağlantı kurulamıyor...", sb.Get<ListBox>("listBox5").Items.Cast<string>());
             }
