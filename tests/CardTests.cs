@@ -54,28 +54,10 @@ namespace EVVOLIN.Tests
             sb.Answer(() => sb.Call(handler, null, EventArgs.Empty));
         }
 
-        /// <summary>A right click on the grid, each question answered OK. Mono's message box gives
-        /// its OK button no DialogResult, so it is found by its text.</summary>
+        /// <summary>A right click on the grid, each question answered OK.</summary>
         public static void RightClick(this Sandbox sb, string grid)
         {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    sb.Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                    f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
-                }
-            };
-            timer.Start();
-            try
-            {
-                sb.Call(grid + "_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+            sb.Answer(() => sb.Call(grid + "_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
         }
 
         /// <summary>The number of the ticked group of the card page.</summary>

@@ -108,8 +108,9 @@ namespace EVVOLIN.Tests
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
                     Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == reply);
+                    // Mono's OK/Cancel message box gives its buttons no DialogResult.
                     if (button != null) button.PerformClick();
-                    else f.Close();
+                    else f.DialogResult = reply;
                 }
             };
             timer.Start();

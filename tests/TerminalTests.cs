@@ -121,29 +121,6 @@ namespace EVVOLIN.Tests
             Assert.True(done());
         }
 
-        /// <summary>Runs act and answers OK to every message box it shows, reading its text into Messages.</summary>
-        public static void Confirm(this Sandbox sb, Action act)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList().Where(f => !(f is Form1) && f.Modal))
-                {
-                    sb.Messages.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f));
-                    f.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            try
-            {
-                act();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-
         public static string[] Items(this Sandbox sb, string listBox)
         {
             return sb.Get<ListBox>(listBox).Items.Cast<object>().Select(Convert.ToString).ToArray();
@@ -305,7 +282,7 @@ namespace EVVOLIN.Tests
                 sb.Terminals(a.Port, b.Port);
                 sb.Start();
                 sb.Get<DataGridView>("dataGridView3")[2, 0].Value = true;
-                sb.Confirm(() => sb.Call("button10_Click", null, EventArgs.Empty));
+                sb.Answer(() => sb.Call("button10_Click", null, EventArgs.Empty));
 
                 Assert.Equal(new[] { "SEÇİLEN TERMİNAL IP 127.0.0.1", "1234567 KART  yüklendi ...", "7654321 KART  yüklendi ..." }, sb.Items("listBox7"));
                 Assert.Equal(new[] { "1234567;34 allowed;AHMET;YILMAZ;01.01.26-31.12.27;", "7654321;34 allowed;AYSE;KAYA;-;" },
@@ -326,7 +303,7 @@ namespace EVVOLIN.Tests
                 sb.Start();
                 sb.Get<ListBox>("listBox4").SelectedIndex = 0;
                 sb.Call("listBox4_Click", null, EventArgs.Empty);
-                sb.Confirm(() => sb.Call("listBox4_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                sb.Answer(() => sb.Call("listBox4_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
 
                 Assert.Equal(2, sb.Items("listBox5").Count(l => l == "127.0.0.1 TERMİNALİNDEN 1234567 SİLİNDİ ..."));
                 Assert.StartsWith("1234567;33 barred;;;", a.CardLines.Single());
@@ -365,7 +342,7 @@ namespace EVVOLIN.Tests
                 sb.Start();
                 DataGridView list = sb.Get<DataGridView>("dataGridView1");
                 list.CurrentCell = list[0, 1];
-                sb.Confirm(() => sb.Call("button55_Click", null, EventArgs.Empty));
+                sb.Answer(() => sb.Call("button55_Click", null, EventArgs.Empty));
 
                 Assert.True(b.Said("4 restart"));
                 Assert.Single(a.Lines);
@@ -422,7 +399,7 @@ namespace EVVOLIN.Tests
                 Assert.Equal("ÇIKIŞ", sb.Get<DataGridView>("dataGridView7")[4, 1].Value);
 
                 list.CurrentCell = list[0, 0];
-                sb.Confirm(() => sb.Call("dataGridView1_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                sb.Answer(() => sb.Call("dataGridView1_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                 Assert.Equal(new[] { "127.0.0.2;5001;;;02ÇIKIŞ; ; ;STATİK IP;" }, File.ReadAllLines("ipler.txt"));
                 Assert.Equal("127.0.0.2", sb.Get<DataGridView>("dataGridView7")[1, 0].Value);
                 Assert.Equal(2, sb.Get<DataGridView>("dataGridView7").RowCount);
