@@ -35,7 +35,7 @@ namespace EVVOLIN.Tests
 
         public static string[] List(this Sandbox sb)
         {
-            return sb.Get<ListBox>("listBox4").Items.Cast<object>().Select(i => Convert.ToString(i).Split(';')[0].Trim()).ToArray();
+            return sb.Items("listBox4").Select(i => i.Split(';')[0].Trim()).ToArray();
         }
 
         public static string Selected(this Sandbox sb)

@@ -21,11 +21,6 @@ namespace EVVOLIN.Tests
             "INSERT INTO ipler(id_no,tanim,ip_no,port,fonk) VALUES (2,'ÇIKIŞ','127.0.0.1',5001,'CIKIS')",
         };
 
-        static string[] Export(Sandbox sb)
-        {
-            return sb.Get<ListBox>("listBox8").Items.Cast<object>().Select(Convert.ToString).ToArray();
-        }
-
         [Fact]
         public void TheCardListShowsTheFilteredCardsInTheChosenOrder()
         {
@@ -36,13 +31,13 @@ namespace EVVOLIN.Tests
                 sb.Call("kartListesiToolStripMenuItem_Click", null, EventArgs.Empty);
 
                 Assert.Equal("1", sb.Get<TextBox>("textBox11").Text);
-                Assert.Equal(new[] { "ALİ VELİ;0000000000011;S1;MUHASEBE;PERSONEL" }, Export(sb).Take(1).Select(l => string.Join(";", l.Split(';').Take(5).Select(f => f.Trim()))));
-                Assert.Equal(2, Export(sb).Length);
+                Assert.Equal(new[] { "ALİ VELİ;0000000000011;S1;MUHASEBE;PERSONEL" }, sb.Items("listBox8").Take(1).Select(l => string.Join(";", l.Split(';').Take(5).Select(f => f.Trim()))));
+                Assert.Equal(2, sb.Items("listBox8").Length);
 
                 // A department no card has leaves only the hint that button5 looks for.
                 sb.Get<DataGridView>("dataGridView12").Rows.Add(true, "YOK");
                 sb.Call("kartListesiToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.Empty(Export(sb));
+                Assert.Empty(sb.Items("listBox8"));
                 Assert.Equal("Terminal ID , Kartlar ve Tarih aralığını kontrol ediniz...", sb.Get<ListBox>("listBox6").Items[1]);
             }
         }
@@ -95,7 +90,7 @@ namespace EVVOLIN.Tests
         /// <summary>The export lines with their fields trimmed.</summary>
         static string[] Fields(Sandbox sb)
         {
-            return Export(sb).Select(l => string.Join(";", l.Split(';').Select(f => f.Trim()))).ToArray();
+            return sb.Items("listBox8").Select(l => string.Join(";", l.Split(';').Select(f => f.Trim()))).ToArray();
         }
 
         static void Click(Sandbox sb, string item)
@@ -162,7 +157,7 @@ namespace EVVOLIN.Tests
                 sb.Get<TextBox>("textBox16").Text = "";
                 sb.Get<TextBox>("textBox17").Text = "";
                 Click(sb, "saatAralığıHareketleriToolStripMenuItem");
-                Assert.Equal(4, Export(sb).Length);
+                Assert.Equal(4, sb.Items("listBox8").Length);
                 Assert.Equal("00:00", sb.Get<TextBox>("textBox16").Text);
             }
         }
@@ -221,7 +216,7 @@ namespace EVVOLIN.Tests
 
                 // Only the exit: no entry to pair it with.
                 Click(sb, "kontrolRaporuToolStripMenuItem");
-                Assert.Empty(Export(sb));
+                Assert.Empty(sb.Items("listBox8"));
                 Assert.Equal("Terminal ID , Kartlar ve Tarih aralığını kontrol ediniz...", sb.Get<ListBox>("listBox6").Items[1]);
             }
         }

@@ -83,6 +83,11 @@ namespace EVVOLIN.Tests
             typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(Form, value);
         }
 
+        public string[] Items(string listBox)
+        {
+            return Get<ListBox>(listBox).Items.Cast<object>().Select(Convert.ToString).ToArray();
+        }
+
         /// <summary>Calls a private method of Form1; a handler gets (sender, args).</summary>
         public object Call(string method, params object[] args)
         {

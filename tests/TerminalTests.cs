@@ -121,11 +121,6 @@ namespace EVVOLIN.Tests
             Assert.True(done());
         }
 
-        public static string[] Items(this Sandbox sb, string listBox)
-        {
-            return sb.Get<ListBox>(listBox).Items.Cast<object>().Select(Convert.ToString).ToArray();
-        }
-
         /// <summary>The card page filled by admin: the card number given, AHMET YILMAZ, group 1 ticked.</summary>
         public static void FillCard(this Sandbox sb, string card)
         {
