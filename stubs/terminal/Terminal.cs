@@ -186,7 +186,7 @@ static class Terminal
                 // The passages file keeps what the terminal still holds.
                 Held.RemoveRange(0, sent);
                 File.WriteAllLines(passagesFile, Held.Select(p => p.When.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + " " + p.Card + " " + p.Term + " " + p.Reader));
-                readTo = File.ReadAllBytes(passagesFile).Length;
+                readTo = (int)new FileInfo(passagesFile).Length;
                 said = "8 forget: " + sent + " passages forgotten, " + Held.Count + " held";
                 sent = 0;
                 return r;
