@@ -933,9 +933,8 @@ namespace EVVOLIN
                     aynit = 0;
 
                     nbag = -1;
-                    Application.DoEvents();
                     // The folder names are joined directly to file names, so a trailing backslash
-                    // is added. An empty box throws here.
+                    // is added before a tick can write a log. An empty box throws here.
                     if (textBox85.Text.Substring(textBox85.Text.Length - 1, 1) != "\\")
                     {
                         textBox85.Text = textBox85.Text + "\\";
@@ -944,6 +943,7 @@ namespace EVVOLIN
                     {
                         textBox86.Text = textBox86.Text + "\\";
                     }
+                    Application.DoEvents();
                 }
             }
         }

@@ -12,16 +12,20 @@ using Xunit;
 
 namespace EVVOLIN.Tests
 {
-    /// <summary>The terminal stand-in (stubs/terminal) as its own process on a free port, its files in the working folder.</summary>
+    /// <summary>
+    /// The terminal stand-in (stubs/terminal) as its own process on a free port of 127.0.0.n, the
+    /// address that Terminals gives terminal n; its files in the working folder.
+    /// </summary>
     sealed class StandIn : IDisposable
     {
-        public readonly int Port = FreePort();
+        public readonly int Port;
         public readonly string Cards;
         readonly List<string> lines = new List<string>();
         readonly Process process;
 
-        public StandIn(string[] cards, params string[] passages)
+        public StandIn(int n, string[] cards, params string[] passages)
         {
+            Port = FreePort("127.0.0." + n);
             string file = Path.GetFullPath("passages-" + Port + ".txt");
             Cards = Path.GetFullPath("cards-" + Port + ".txt");
             File.WriteAllLines(file, passages);
@@ -29,7 +33,7 @@ namespace EVVOLIN.Tests
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "db", "schema.sql"))) root = Path.GetDirectoryName(root);
             string exe = Path.Combine(root, "stubs", "terminal", "bin", "Debug", "terminal.exe");
-            process = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", exe, Port, file, Cards)) { UseShellExecute = false, RedirectStandardOutput = true } };
+            process = new Process { StartInfo = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} \"{2}\" \"{3}\" 127.0.0.{4}", exe, Port, file, Cards, n)) { UseShellExecute = false, RedirectStandardOutput = true } };
             process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (lines) lines.Add(e.Data); };
             process.Start();
             process.BeginOutputReadLine();
@@ -37,12 +41,12 @@ namespace EVVOLIN.Tests
         }
 
         /// <summary>A free port below 32768: the program reads ports as Int16.</summary>
-        public static int FreePort()
+        public static int FreePort(string address = "127.0.0.1")
         {
             Random random = new Random();
             while (true)
             {
-                TcpListener l = new TcpListener(IPAddress.Loopback, random.Next(20000, 32768));
+                TcpListener l = new TcpListener(IPAddress.Parse(address), random.Next(20000, 32768));
                 try
                 {
                     l.Start();
@@ -93,7 +97,7 @@ namespace EVVOLIN.Tests
         };
 
         /// <summary>
-        /// Before Start: terminal i+1 ("0{i+1}KAPI") on 127.0.0.1 and the i-th port in ipler.txt and
+        /// Before Start: terminal i+1 ("0{i+1}KAPI") on 127.0.0.{i+1} and the i-th port in ipler.txt and
         /// table ipler, with group 1's window 08:00-17:00 and 5 passes; the log folders and 13
         /// card digits in path.txt.
         /// </summary>
@@ -102,11 +106,11 @@ namespace EVVOLIN.Tests
             Directory.CreateDirectory(Path.Combine(sb.Folder, "logs"));
             Directory.CreateDirectory(Path.Combine(sb.Folder, "aylik"));
             File.WriteAllLines("path.txt", new[] { Path.Combine(sb.Folder, "logs"), Path.Combine(sb.Folder, "aylik"), "13", "1" });
-            File.WriteAllLines("ipler.txt", ports.Select((p, i) => "127.0.0.1;" + p + "; ; ;0" + (i + 1) + "KAPI; ; ;STATİK IP;"));
+            File.WriteAllLines("ipler.txt", ports.Select((p, i) => "127.0.0." + (i + 1) + ";" + p + "; ; ;0" + (i + 1) + "KAPI; ; ;STATİK IP;"));
             for (int i = 0; i < ports.Length; i++)
             {
-                sb.Sql(string.Format("INSERT INTO ipler(id_no,tanim,ip_no,port,fonk) VALUES ({0},'KAPI {0}','127.0.0.1',{1},'GIRIS')", i + 1, ports[i]));
-                sb.Sql(string.Format("INSERT INTO kart_grubu_detay(kart_grup,id_no,ip_no,saat11,saat12,kontor1,kontor2,kontor3,anti_pb) VALUES (1,{0},'127.0.0.1','2000-01-01 08:00:00','2000-01-01 17:00:00',5,0,0,'1')", i + 1));
+                sb.Sql(string.Format("INSERT INTO ipler(id_no,tanim,ip_no,port,fonk) VALUES ({0},'KAPI {0}','127.0.0.{0}',{1},'GIRIS')", i + 1, ports[i]));
+                sb.Sql(string.Format("INSERT INTO kart_grubu_detay(kart_grup,id_no,ip_no,saat11,saat12,kontor1,kontor2,kontor3,anti_pb) VALUES (1,{0},'127.0.0.{0}','2000-01-01 08:00:00','2000-01-01 17:00:00',5,0,0,'1')", i + 1));
             }
         }
 
@@ -138,8 +142,8 @@ namespace EVVOLIN.Tests
         public void ADownloadBringsEveryTerminalsPassagesIntoTheLogsAndTheDatabaseAndClearsThem()
         {
             using (Sandbox sb = new Sandbox(TerminalSetup.Card))
-            using (StandIn a = new StandIn(null, "2026-12-01 08:07:09 1234567 1 1"))
-            using (StandIn b = new StandIn(null, "2026-11-30 17:00:01 1234567 2 2", "2026-12-01 17:30:00 7654321 2 2"))
+            using (StandIn a = new StandIn(1, null, "2026-12-01 08:07:09 1234567 1 1"))
+            using (StandIn b = new StandIn(2, null, "2026-11-30 17:00:01 1234567 2 2", "2026-12-01 17:30:00 7654321 2 2"))
             {
                 sb.Terminals(a.Port, b.Port);
                 sb.Start();
@@ -210,7 +214,7 @@ namespace EVVOLIN.Tests
         public void TheOnlineMonitorShowsTheHolderTheTerminalTheTimeAndThePhotoUntilStopped()
         {
             using (Sandbox sb = new Sandbox(TerminalSetup.Card))
-            using (StandIn a = new StandIn(null, "2026-12-01 08:07:09 1234567 1 1"))
+            using (StandIn a = new StandIn(1, null, "2026-12-01 08:07:09 1234567 1 1"))
             {
                 sb.Terminals(a.Port);
                 using (Bitmap photo = new Bitmap(7, 5)) photo.Save("1234567.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -234,14 +238,15 @@ namespace EVVOLIN.Tests
         public void ASavedCardIsSentToEveryTerminal()
         {
             using (Sandbox sb = new Sandbox(TerminalSetup.Card[0]))
-            using (StandIn a = new StandIn(null), b = new StandIn(null))
+            using (StandIn a = new StandIn(1, null), b = new StandIn(2, null))
             {
                 sb.Terminals(a.Port, b.Port);
                 sb.Start();
                 sb.FillCard("1234567");
                 sb.Call("button49_Click", null, EventArgs.Empty);
 
-                Assert.Equal(2, sb.Items("listBox5").Count(l => l == "127.0.0.1 TERMİNALİNE 1234567 KART YÜKLENDİ ..."));
+                Assert.Equal(new[] { "127.0.0.1 TERMİNALİNE 1234567 KART YÜKLENDİ ...", "127.0.0.2 TERMİNALİNE 1234567 KART YÜKLENDİ ..." },
+                    sb.Items("listBox5").Where(l => l.Contains("TERMİNALİNE")));
                 foreach (StandIn t in new[] { a, b })
                 {
                     Assert.StartsWith("1234567;34 allowed;AHMET;YILMAZ;", t.CardLines.Single());
@@ -254,7 +259,7 @@ namespace EVVOLIN.Tests
         public void ACardTheTerminalRefusesIsLoggedAsRefused()
         {
             using (Sandbox sb = new Sandbox(TerminalSetup.Card[0]))
-            using (StandIn a = new StandIn(null))
+            using (StandIn a = new StandIn(1, null))
             {
                 sb.Terminals(a.Port);
                 sb.Start();
@@ -269,22 +274,29 @@ namespace EVVOLIN.Tests
         }
 
         [Fact]
-        public void LoadingAllCardsErasesTheChosenTerminalAndLoadsEveryCard()
+        public void LoadingAllCardsErasesTheChosenTerminalAndLoadsEveryCardWithThatTerminalsRights()
         {
-            using (Sandbox sb = new Sandbox(TerminalSetup.Card.Concat(new[] { "INSERT INTO kartlar(kartno,ad,soyad,kart_grup,kapasite_kont) VALUES (7654321,'AYŞE','KAYA',1,'0')" }).ToArray()))
-            using (StandIn a = new StandIn(new[] { "555;34 allowed;ESKI;KART;-;;on;clear" }), b = new StandIn(null))
+            // Card 7654321's group 2 has rights on terminal 1 only.
+            using (Sandbox sb = new Sandbox(TerminalSetup.Card.Concat(new[] {
+                "INSERT INTO kart_grubu(kart_grup,tanim) VALUES (2,'ZIYARETCI')",
+                "INSERT INTO kart_grubu_detay(kart_grup,id_no,ip_no,saat11,saat12,kontor1,kontor2,kontor3,anti_pb) VALUES (2,1,'127.0.0.1','2000-01-01 08:00:00','2000-01-01 17:00:00',5,0,0,'1')",
+                "INSERT INTO kartlar(kartno,ad,soyad,kart_grup,kapasite_kont) VALUES (7654321,'AYŞE','KAYA',2,'0')" }).ToArray()))
+            using (StandIn a = new StandIn(1, null), b = new StandIn(2, new[] { "555;34 allowed;ESKI;KART;-;;on;clear" }))
             {
                 sb.Terminals(a.Port, b.Port);
+                sb.Sql("UPDATE kart_grubu_detay SET saat11='2000-01-01 07:30:00',saat12='2000-01-01 18:30:00',kontor1=3,anti_pb='0' WHERE kart_grup=1 AND id_no=2");
                 sb.Start();
-                sb.Get<DataGridView>("dataGridView3")[2, 0].Value = true;
+                sb.Get<DataGridView>("dataGridView3")[2, 1].Value = true;
                 sb.Answer(() => sb.Call("button10_Click", null, EventArgs.Empty));
 
-                Assert.Equal(new[] { "SEÇİLEN TERMİNAL IP 127.0.0.1", "1234567 KART  yüklendi ...", "7654321 KART  yüklendi ..." }, sb.Items("listBox7"));
-                Assert.Equal(new[] { "1234567;34 allowed;AHMET;YILMAZ;01.01.26-31.12.27;", "7654321;34 allowed;AYSE;KAYA;-;" },
-                    a.CardLines.Select(l => string.Join(";", l.Split(';').Take(5)) + ";"));
-                Assert.True(a.Said("24 card 7654321 stored"));
-                Assert.Equal("39 card memory erased (1 cards)", a.Lines[1].Substring(9));
-                Assert.Empty(b.CardLines);
+                Assert.Equal(new[] { "SEÇİLEN TERMİNAL IP 127.0.0.2", "1234567 KART  yüklendi ...", "7654321 KART  yüklendi ..." }, sb.Items("listBox7"));
+                Assert.Equal(2, b.CardLines.Length);
+                Assert.StartsWith("1234567;34 allowed;AHMET;YILMAZ;01.01.26-31.12.27;07:30-18:30/3 ", b.CardLines[0]);
+                Assert.EndsWith(";off;clear", b.CardLines[0]);
+                Assert.StartsWith("7654321;33 barred;AYSE;KAYA;-;", b.CardLines[1]);
+                Assert.True(b.Said("24 card 7654321 stored"));
+                Assert.Equal("39 card memory erased (1 cards)", b.Lines[1].Substring(9));
+                Assert.Empty(a.CardLines);
             }
         }
 
@@ -292,7 +304,7 @@ namespace EVVOLIN.Tests
         public void DeletingACardBarsItOnEveryTerminalAndRemovesItFromTheDatabase()
         {
             using (Sandbox sb = new Sandbox(TerminalSetup.Card))
-            using (StandIn a = new StandIn(null), b = new StandIn(null))
+            using (StandIn a = new StandIn(1, null), b = new StandIn(2, null))
             {
                 sb.Terminals(a.Port, b.Port);
                 sb.Start();
@@ -300,7 +312,8 @@ namespace EVVOLIN.Tests
                 sb.Call("listBox4_Click", null, EventArgs.Empty);
                 sb.Answer(() => sb.Call("listBox4_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
 
-                Assert.Equal(2, sb.Items("listBox5").Count(l => l == "127.0.0.1 TERMİNALİNDEN 1234567 SİLİNDİ ..."));
+                Assert.Equal(new[] { "127.0.0.1 TERMİNALİNDEN 1234567 SİLİNDİ ...", "127.0.0.2 TERMİNALİNDEN 1234567 SİLİNDİ ..." },
+                    sb.Items("listBox5").Where(l => l.Contains("TERMİNALİNDEN")));
                 Assert.StartsWith("1234567;33 barred;;;", a.CardLines.Single());
                 Assert.StartsWith("1234567;33 barred;;;", b.CardLines.Single());
                 Assert.Empty(sb.Rows("SELECT * FROM kartlar"));
@@ -314,7 +327,7 @@ namespace EVVOLIN.Tests
         {
             string[] held = { "1234567;34 allowed;AHMET;YILMAZ;-;;on;reader 1" };
             using (Sandbox sb = new Sandbox(TerminalSetup.Card))
-            using (StandIn a = new StandIn(held), b = new StandIn(held))
+            using (StandIn a = new StandIn(1, held), b = new StandIn(2, held))
             {
                 sb.Terminals(a.Port, b.Port);
                 sb.Start();
@@ -331,7 +344,7 @@ namespace EVVOLIN.Tests
         public void ResetRestartsTheTerminalOfTheCurrentRowAndClosesTheProgram()
         {
             using (Sandbox sb = new Sandbox())
-            using (StandIn a = new StandIn(null), b = new StandIn(null))
+            using (StandIn a = new StandIn(1, null), b = new StandIn(2, null))
             {
                 sb.Terminals(a.Port, b.Port);
                 sb.Start();

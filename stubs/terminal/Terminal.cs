@@ -1,9 +1,10 @@
 // Stand-in for a door terminal (the devices can't be had here): one terminal per process on
-// 127.0.0.1:<port>, answering the program's frames (design §7). Its passages come from a passages
+// <address>:<port> (127.0.0.1 unless an address is given; any 127.x.y.z is this machine), answering
+// the frames that the program's no() sends and reads. Its passages come from a passages
 // file, one a line "yyyy-MM-dd HH:mm:ss card terminal-id reader-id", read at start and again when
 // the file grows; once downloaded and forgotten they leave the file. The cards loaded into it are
 // kept in a text file a user can read; it prints a line for each request it serves.
-//     mono terminal.exe <port> <passages file> <cards file>
+//     mono terminal.exe <port> <passages file> <cards file> [address]
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -35,9 +36,9 @@ static class Terminal
 
     static void Main(string[] args)
     {
-        if (args.Length != 3)
+        if (args.Length != 3 && args.Length != 4)
         {
-            Console.WriteLine("usage: mono terminal.exe <port> <passages file> <cards file>");
+            Console.WriteLine("usage: mono terminal.exe <port> <passages file> <cards file> [address]");
             Environment.Exit(2);
         }
         passagesFile = args[1];
@@ -54,11 +55,12 @@ static class Terminal
         WriteCards();
         // Lines added to the passages file are taken every second.
         watch = new Timer(x => { lock (Held) ReadPassages(); }, null, 1000, 1000);
-        TcpListener listener = new TcpListener(IPAddress.Loopback, int.Parse(args[0]));
+        IPAddress address = args.Length == 4 ? IPAddress.Parse(args[3]) : IPAddress.Loopback;
+        TcpListener listener = new TcpListener(address, int.Parse(args[0]));
         // A port still closing from an earlier run can be taken again at once.
         listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
         listener.Start();
-        Console.WriteLine("terminal on 127.0.0.1:{0}: {1} passages held, {2} cards", args[0], Held.Count, Cards.Count);
+        Console.WriteLine("terminal on {0}:{1}: {2} passages held, {3} cards", address, args[0], Held.Count, Cards.Count);
         while (true)
         {
             TcpClient client = listener.AcceptTcpClient();
