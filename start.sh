@@ -6,7 +6,8 @@ cd "$(dirname "$0")"
 root=$(pwd)
 data=$(realpath -m "${1:-$root/data}")
 exe=src/bin/Debug/EVVOLIN.exe
-if [ ! -f "$exe" ] || [ -n "$(find src stubs -name '*.cs' -newer "$exe" | head -1)" ]; then
+# Only the program's own sources and the stand-ins it builds with count, not what a build writes to obj/.
+if [ ! -f "$exe" ] || [ -n "$(find src stubs/SqlServerCe stubs/Excel -name '*.cs' -not -path '*/obj/*' -newer "$exe" | head -1)" ]; then
     dotnet build src/EVVOLIN.csproj -nologo -v q
 fi
 mkdir -p "$data"

@@ -1,4 +1,4 @@
--- EVVOLIN database: every table and column the program's SQL names (design §5).
+-- EVVOLIN database: every table and column that the SQL in src/ names, keyed as its inserts expect.
 -- Column types are written as SQL Server Compact would declare them; under the SQLite stand-in the
 -- declared type decides what Mono.Data.Sqlite returns: bigint Int64, int Int32, float Double,
 -- nvarchar String, datetime DateTime.

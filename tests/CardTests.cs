@@ -351,21 +351,6 @@ namespace EVVOLIN.Tests
     public class DefinitionTests
     {
         [Fact]
-        public void ADepartmentAddedInTheDepartmentWindowReachesTheCardPage()
-        {
-            using (Sandbox sb = CardSandbox.Started())
-            {
-                sb.Call("button54_Click", null, EventArgs.Empty);
-                Form window = Application.OpenForms["MDIParent3"];
-                ((DataGridView)window.Controls.Find("dataGridView1", true).Single()).Rows.Add("DEPO");
-                ((Button)window.Controls.Find("button1", true).Single()).PerformClick();
-                window.Close();
-                sb.Call("comboBox7_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-                Assert.Contains("DEPO", sb.Get<ComboBox>("comboBox7").Items.Cast<object>());
-            }
-        }
-
-        [Fact]
         public void GroupsAndDoorsSavedInTheDefinitionsWindowReachTheListsWhenItCloses()
         {
             using (Sandbox sb = CardSandbox.Started())

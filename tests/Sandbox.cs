@@ -78,11 +78,6 @@ namespace EVVOLIN.Tests
             return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
         }
 
-        public void Set(string name, object value)
-        {
-            typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(Form, value);
-        }
-
         public string[] Items(string listBox)
         {
             return Get<ListBox>(listBox).Items.Cast<object>().Select(Convert.ToString).ToArray();

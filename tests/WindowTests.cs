@@ -19,7 +19,7 @@ namespace EVVOLIN.Tests
         }
 
         [Fact]
-        public void TheDepartmentWindowAddsAndDeletesDepartments()
+        public void TheDepartmentWindowAddsAndDeletesDepartmentsAndTheCardPageListsThem()
         {
             using (Sandbox sb = new Sandbox("INSERT INTO bolum(bolum) VALUES ('ESKİ')"))
             {
@@ -36,6 +36,8 @@ namespace EVVOLIN.Tests
 
                 Assert.Equal(new object[] { "ÜRETİM" }, sb.Rows("SELECT bolum FROM bolum").Select(r => r[0]));
                 Assert.Equal("1", sb.Get<TextBox>("textBox151").Text);
+                sb.Call("comboBox7_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(new object[] { "ÜRETİM" }, sb.Get<ComboBox>("comboBox7").Items.Cast<object>());
             }
         }
 
