@@ -290,7 +290,7 @@ public partial class Form1 : Form
         if (this.textBox103.Text == "")
         {
             // With an empty card number the sort box is reset unless it already holds KARTNO.
-            if (this.comboBox32.Text == "" || this.comboBox32.Text != "KARTNO") { this.comboBox32.Text = ""; }
+            if (this.comboBox32.Text == "" || this.comboBox32.Text != "KARTNO") { this.comboBox32.Text = ""; this.comboBox32.SelectedIndex = -1; }
         }
         else
         {

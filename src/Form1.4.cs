@@ -881,9 +881,9 @@ namespace EVVOLIN
                     }
                 }
 
-                // The selection is restored by position, not by card number, so after a reorder it
-                // may land on another card.
-                if (NERE != -1) listBox4.SelectedIndex = NERE;
+                // The selection is restored by position (the last card when the list has lost
+                // cards), not by card number, so after a reorder it may land on another card.
+                if (NERE != -1) listBox4.SelectedIndex = Math.Min(NERE, listBox4.Items.Count - 1);
 
                 cn.Close();
             }

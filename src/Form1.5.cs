@@ -181,6 +181,8 @@ namespace EVVOLIN
                     if (comboBox32.Text == "" || comboBox32.Text != "KARTNO")
                     {
                         comboBox32.Text = "";
+                        // The later searches set the text again, and only a new selection sorts and lists.
+                        comboBox32.SelectedIndex = -1;
                     }
                     kartlar_oku();
                 }

@@ -1103,6 +1103,8 @@ namespace EVVOLIN
         {
             if (path != 0)
             {
+                // An empty card-digits box is saved as 13, as checkBox33_Click does.
+                if (textBox152.Text == "") textBox152.Text = "13";
                 if (File.Exists(directorym + "path.txt"))
                 {
                     File.Delete(directorym + "path.txt");
@@ -1127,6 +1129,8 @@ namespace EVVOLIN
         {
             if (path != 0)
             {
+                // An empty card-digits box is saved as 13, as checkBox33_Click does.
+                if (textBox152.Text == "") textBox152.Text = "13";
                 if (File.Exists(directorym + "path.txt"))
                 {
                     File.Delete(directorym + "path.txt");

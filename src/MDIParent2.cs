@@ -20,10 +20,11 @@ namespace EVVOLIN
             public readonly string Tip;     // bigint, int, float, nvarchar, datetime
             public readonly int Uzunluk;    // nvarchar length
             public readonly bool Anahtar;   // part of the primary key
+            public readonly bool Gerekli;   // may not be blank: the card page reads it with no null check
 
-            public Kolon(string ad, string tip, int uzunluk = 0, bool anahtar = false)
+            public Kolon(string ad, string tip, int uzunluk = 0, bool anahtar = false, bool gerekli = false)
             {
-                Ad = ad; Tip = tip; Uzunluk = uzunluk; Anahtar = anahtar;
+                Ad = ad; Tip = tip; Uzunluk = uzunluk; Anahtar = anahtar; Gerekli = gerekli;
             }
         }
 
@@ -49,8 +50,8 @@ namespace EVVOLIN
                 new Kolon("saat11", "datetime"), new Kolon("saat12", "datetime"), new Kolon("saat21", "datetime"),
                 new Kolon("saat22", "datetime"), new Kolon("saat31", "datetime"), new Kolon("saat32", "datetime"),
                 new Kolon("saat41", "datetime"), new Kolon("saat42", "datetime"), new Kolon("saat51", "datetime"),
-                new Kolon("saat52", "datetime"), new Kolon("kontor1", "int"), new Kolon("kontor2", "int"),
-                new Kolon("kontor3", "int"), new Kolon("kontor4", "int"), new Kolon("kontor5", "int"),
+                new Kolon("saat52", "datetime"), new Kolon("kontor1", "int", 0, false, true), new Kolon("kontor2", "int", 0, false, true),
+                new Kolon("kontor3", "int", 0, false, true), new Kolon("kontor4", "int"), new Kolon("kontor5", "int"),
                 new Kolon("anti_pb", "nvarchar", 1) },
             ["bolum"] = new[] {
                 new Kolon("bolum", "nvarchar", 50, true) },
@@ -177,7 +178,7 @@ namespace EVVOLIN
             string s = (yazi ?? "").Trim();
             if (s == "")
             {
-                if (k.Anahtar) { hata = "BOŞ OLAMAZ"; return null; }
+                if (k.Anahtar || k.Gerekli) { hata = "BOŞ OLAMAZ"; return null; }
                 return DBNull.Value;
             }
             switch (k.Tip)
@@ -344,10 +345,12 @@ namespace EVVOLIN
         }
 
         /// <summary>A cell edited or a row deleted by the user. (Mono also removes and adds the
-        /// grid's new row when the window is shown, so RowsRemoved and UserAddedRow are not used.)</summary>
+        /// grid's new row when the window is shown, and reports it as deleted by the user, so
+        /// RowsRemoved and UserAddedRow are not used and the new row is passed over.)</summary>
         private void dataGridView1_Changed(object sender, EventArgs e)
         {
-            if (yukleniyor) return;
+            DataGridViewRowEventArgs silinen = e as DataGridViewRowEventArgs;
+            if (yukleniyor || (silinen != null && silinen.Row.IsNewRow)) return;
             degisti = true;
             label2.Text = "DEĞİŞTİ - KAYDEDİLMEDİ";
         }

@@ -125,6 +125,26 @@ namespace EVVOLIN.Tests
         }
 
         [Fact]
+        public void ANameSearchAfterListingAllCardsListsAgain()
+        {
+            using (Sandbox sb = CardSandbox.Started())
+            {
+                sb.Key("textBox104", Keys.Return, "ALİ");
+                sb.Key("textBox103", Keys.Return, "");
+                Assert.Equal(new[] { "11", "22" }, sb.List());
+                sb.Key("textBox104", Keys.Return, "ALİ");
+                Assert.Equal(new[] { "11" }, sb.List());
+
+                // Leaving the empty card-number box clears the sort choice too.
+                sb.Get<TextBox>("textBox103").Text = "";
+                sb.Call("textBox103_Validated", null, EventArgs.Empty);
+                sb.Get<ListBox>("listBox4").Items.Clear();
+                sb.Key("textBox104", Keys.Return, "ALİ");
+                Assert.Equal(new[] { "11" }, sb.List());
+            }
+        }
+
+        [Fact]
         public void TheSortChoiceOrdersTheList()
         {
             using (Sandbox sb = CardSandbox.Started())
@@ -186,6 +206,22 @@ namespace EVVOLIN.Tests
                 Assert.Equal(new DateTime(2030, 1, 2), ((DateTime)sb.Card(44)[6]).Date);
                 Assert.Contains("44", sb.List());
                 Assert.Contains("TERMİNAL IP 127.0.0.1 bağlantı kurulamıyor...", sb.Get<ListBox>("listBox5").Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void TheLastUndefinedCardIsSavedWithAGroup()
+        {
+            using (Sandbox sb = CardSandbox.Started())
+            {
+                sb.Click("button71_Click");
+                sb.Get<ListBox>("listBox4").SelectedIndex = 0;
+                sb.Call("listBox4_Click", null, EventArgs.Empty);
+                sb.Tick(1);
+                sb.Click("button49_Click");
+
+                Assert.Equal(1L, sb.Card(33)[4]);
+                Assert.Empty(sb.List());
             }
         }
 
@@ -465,6 +501,26 @@ namespace EVVOLIN.Tests
                 Assert.Equal("aylik\\", sb.Get<TextBox>("textBox86").Text);
                 Assert.Equal("10", sb.Get<TextBox>("textBox152").Text);
                 Assert.True(sb.Get<CheckBox>("checkBox33").Checked);
+            }
+        }
+
+        [Fact]
+        public void AFolderSavedAfterAWrongDigitsEntryWrites13Digits()
+        {
+            using (Sandbox sb = new Sandbox())
+            {
+                sb.Start();
+                TextBox digits = sb.Get<TextBox>("textBox152");
+                sb.Call("textBox152_MouseClick", null, null);
+                sb.Answer(() => digits.Text = "10a");
+                Assert.Equal("", digits.Text);
+                sb.Call("textBox85_MouseClick", null, null);
+                sb.Get<TextBox>("textBox85").Text = "kayit\\";
+                Assert.Equal("13", File.ReadAllLines("path.txt")[2]);
+
+                sb.Form.Dispose();
+                sb.Start();
+                Assert.Equal("13", sb.Get<TextBox>("textBox152").Text);
             }
         }
 

@@ -61,5 +61,27 @@ namespace EVVOLIN.Tests
                 Assert.Single(sb.Rows("SELECT id_no FROM ipler"));
             }
         }
+
+        [Fact]
+        public void TheDefinitionsWindowRefusesARightsRowWithABlankPassCount()
+        {
+            using (Sandbox sb = new Sandbox("INSERT INTO kart_grubu(kart_grup,tanim) VALUES (1,'PERSONEL')"))
+            {
+                sb.Start();
+                sb.Call("button53_Click_1", null, EventArgs.Empty);
+                Form window = Application.OpenForms["MDIParent2"];
+                sb.Answer(() =>
+                {
+                    // Nothing has changed yet, so the table is switched without a question.
+                    ((ComboBox)window.Controls.Find("comboBox1", true).Single()).SelectedItem = "kart_grubu_detay";
+                    // kontor1 is 5, kontor2 and kontor3 are left blank.
+                    Grid(window).Rows.Add("1", "1", "127.0.0.1", "08:00", "17:00", "", "", "", "", "", "", "", "", "5", "", "", "", "", "1");
+                    Save(window);
+                });
+                window.Close();
+                Assert.Equal("1. SATIR, kontor2 : BOŞ OLAMAZ", sb.Messages.Single());
+                Assert.Empty(sb.Rows("SELECT * FROM kart_grubu_detay"));
+            }
+        }
     }
 }
