@@ -640,6 +640,11 @@ namespace EVVOLIN
         private void checkBox33_Click(object sender, EventArgs e)
         {
 
+            // The box is filled before the file is opened: its own handler may rewrite the file.
+            if (textBox152.Text == "")
+            {
+                textBox152.Text = "13";
+            }
             string path = directorym + "path.txt";
             if (File.Exists(path))
             {
@@ -650,10 +655,6 @@ namespace EVVOLIN
             vtxt.WriteLine(k);
             k = textBox86.Text;
             vtxt.WriteLine(k);
-            if (textBox152.Text == "")
-            {
-                textBox152.Text = "13";
-            }
             k = textBox152.Text;
             vtxt.WriteLine(k);
             if (checkBox33.Checked) { k = "1";}  else  { k = "0";}

@@ -1096,29 +1096,12 @@ namespace EVVOLIN
 
         /// <summary>
         /// path stays 0 until one of the boxes is clicked, so text set from code does not rewrite
-        /// path.txt. The file is rebuilt with textBox85, textBox86, then the card digits and seconds
-        /// lines that Form1_Load reads with them.
+        /// path.txt. The file is rebuilt by checkBox33_Click: textBox85, textBox86, then the card
+        /// digits (13 when the box is empty) and seconds lines that Form1_Load reads with them.
         /// </summary>
         private void textBox85_TextChanged(object sender, EventArgs e)
         {
-            if (path != 0)
-            {
-                // An empty card-digits box is saved as 13, as checkBox33_Click does.
-                if (textBox152.Text == "") textBox152.Text = "13";
-                if (File.Exists(directorym + "path.txt"))
-                {
-                    File.Delete(directorym + "path.txt");
-                }
-                StreamWriter s = File.AppendText(directorym + "path.txt");
-                string tetw;
-                tetw = textBox85.Text;
-                s.WriteLine(tetw);
-                tetw = textBox86.Text;
-                s.WriteLine(tetw);
-                s.WriteLine(textBox152.Text);
-                s.WriteLine(checkBox33.Checked ? "1" : "0");
-                s.Close();
-            }
+            if (path != 0) checkBox33_Click(sender, e);
         }
 
 
@@ -1127,24 +1110,7 @@ namespace EVVOLIN
         /// </summary>
         private void textBox86_TextChanged(object sender, EventArgs e)
         {
-            if (path != 0)
-            {
-                // An empty card-digits box is saved as 13, as checkBox33_Click does.
-                if (textBox152.Text == "") textBox152.Text = "13";
-                if (File.Exists(directorym + "path.txt"))
-                {
-                    File.Delete(directorym + "path.txt");
-                }
-                StreamWriter s = File.AppendText(directorym + "path.txt");
-                string tetw;
-                tetw = textBox85.Text;
-                s.WriteLine(tetw);
-                tetw = textBox86.Text;
-                s.WriteLine(tetw);
-                s.WriteLine(textBox152.Text);
-                s.WriteLine(checkBox33.Checked ? "1" : "0");
-                s.Close();
-            }
+            if (path != 0) checkBox33_Click(sender, e);
         }
 
         private void textBox85_MouseClick(object sender, MouseEventArgs e)
