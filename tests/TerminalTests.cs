@@ -220,7 +220,7 @@ namespace EVVOLIN.Tests
                 using (Bitmap photo = new Bitmap(7, 5)) photo.Save("1234567.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                 sb.Start();
                 sb.Get<DataGridView>("dataGridView13")[0, 0].Value = true;
-                sb.Get<System.Windows.Forms.Timer>("timer11").Interval = 100;
+                sb.Get<System.Windows.Forms.Timer>("timer11").Interval = 1000;
                 sb.Call("button11_Click", null, EventArgs.Empty);
                 sb.Until(() => sb.Get<TextBox>("textBox12").Text != "");
 
