@@ -97,6 +97,8 @@ namespace EVVOLIN
 
             System.Drawing.Printing.PrintDocument pdoc = new System.Drawing.Printing.PrintDocument();
             pdoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.OnPrintDocument);
+            pdoc.PrinterSettings = printDialog1.PrinterSettings;
+            pdoc.DefaultPageSettings = printDocument1.DefaultPageSettings;
 
             PrintPreviewDialog ppd = new PrintPreviewDialog() { Document = pdoc };
             ppd.Show();
@@ -114,6 +116,8 @@ namespace EVVOLIN
                 System.Drawing.Printing.PrintDocument pdoc = new System.Drawing.Printing.PrintDocument();
 
                 pdoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.OnPrintDocument);
+                pdoc.PrinterSettings = printDialog1.PrinterSettings;
+                pdoc.DefaultPageSettings = printDocument1.DefaultPageSettings;
 
                 try
                 {
@@ -121,7 +125,7 @@ namespace EVVOLIN
                 }
                 catch
                 {
-                    Console.WriteLine("Yazici çiktisi alinamiyor...");
+                    MessageBox.Show("Yazici çiktisi alinamiyor...");
                 }
                 finally
                 {
@@ -155,6 +159,7 @@ namespace EVVOLIN
             // Five lines are held back from the page height for the header and page number.
             float linesPerPage = (e.MarginBounds.Height / printFont.GetHeight()) - 5;
 
+            printFont.Dispose();
             printFont = new Font("Microsoft Sans Serif", 8);
 
             // The title and its blank spacer line appear only on the first page, while prsira is
@@ -177,6 +182,7 @@ namespace EVVOLIN
             e.Graphics.DrawString(line, printFont, Brushes.Black, xpoz, ypoz);
             sayac++;
 
+            printFont.Dispose();
             printFont = new Font("Courier New", 8);
             xpoz = (float)40;
 
@@ -210,6 +216,7 @@ namespace EVVOLIN
             // The page number uses a fixed position in page units, regardless of margins or paper
             // size.
             e.Graphics.DrawString(page, printFont, Brushes.Black, 380, 1100);
+            printFont.Dispose();
             sayfasayisi++;
 
             // At the end of the document, the counters are reset so that a later preview or print

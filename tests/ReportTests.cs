@@ -312,6 +312,10 @@ namespace EVVOLIN.Tests
                     }
                 });
                 PrintPreviewDialog preview = Application.OpenForms.OfType<PrintPreviewDialog>().Single();
+                // The pages are laid out for the printer and page setup the dialogs left (Mono
+                // reads neither without a printer).
+                Assert.Same(sb.Get<PrintDialog>("printDialog1").PrinterSettings, preview.Document.PrinterSettings);
+                Assert.Same(sb.Get<PrintDocument>("printDocument1").DefaultPageSettings, preview.Document.DefaultPageSettings);
                 List<Bitmap> pages = Print(preview.Document);
                 preview.Close();
 
