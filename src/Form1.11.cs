@@ -181,9 +181,12 @@ namespace EVVOLIN
                         sicil = Convert.ToString(userArray[3].Trim());
                         bolum = Convert.ToString(userArray[4].Trim());
                         // Any existing row for the card is deleted first, so the INSERT below
-                        // replaces it. Errors from the delete are ignored.
+                        // replaces it. Errors from the delete are ignored. The delete is undone
+                        // when the INSERT fails, so the card keeps its old row.
+                        SqlCeTransaction islem = batabanı.BeginTransaction();
                         using (SqlCeCommand update20 = new SqlCeCommand("DELETE from kartlar WHERE kartno = @kartno", batabanı))
                         {
+                            update20.Transaction = islem;
                             update20.Parameters.AddWithValue("@kartno", (Convert.ToInt64(userArray[0].Trim())));
                             try
                             {
@@ -200,6 +203,7 @@ namespace EVVOLIN
                         {
                             using (SqlCeCommand komut2 = new SqlCeCommand("INSERT INTO bolum(bolum) VALUES (@bolum)", batabanı))
                             {
+                                komut2.Transaction = islem;
                                 komut2.Parameters.AddWithValue("@bolum", (bolum));
                                 try
                                 {
@@ -213,6 +217,7 @@ namespace EVVOLIN
 
                         using (SqlCeCommand komut = new SqlCeCommand("INSERT INTO kartlar (kartno,ad,soyad,tarih1,tarih2,kart_grup,sicil,bolum,saat_ucret) VALUES (@kartno,@ad,@soyad,@tarih1,@tarih2,@kart_grup,@sicil,@bolum,0)", batabanı))
                         {
+                            komut.Transaction = islem;
                             komut.Parameters.AddWithValue("@kartno", (Convert.ToInt64(userArray[0].Trim())));
                             komut.Parameters.AddWithValue("@ad", ad);
                             komut.Parameters.AddWithValue("@soyad", soyad);
@@ -227,10 +232,12 @@ namespace EVVOLIN
                             try
                             {
                                 komut.ExecuteNonQuery();
+                                islem.Commit();
                                 olumlu1();
                             }
                             catch (SqlCeException e12)
                             {
+                                islem.Rollback();
 
 
                                 // A failed insert shows one message and the loop moves on to the

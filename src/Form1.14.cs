@@ -21,9 +21,9 @@ public partial class Form1 : Form
             using (System.Data.SqlServerCe.SqlCeConnection con = new System.Data.SqlServerCe.SqlCeConnection(conString))
             {
                 con.Open();
-                // Convert.ToInt64 throws on text that is not a whole number, so only digits should
-                // reach this point.
-                long c = Convert.ToInt64(this.textBox203.Text);
+                // Text that is not a whole number reads as 0, which no card has, so it is
+                // refused as a wrong number below.
+                long c = 0; Int64.TryParse(this.textBox203.Text, out c);
                 int v = 0;
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno", con))
                 {
@@ -60,7 +60,7 @@ public partial class Form1 : Form
             using (System.Data.SqlServerCe.SqlCeConnection con = new System.Data.SqlServerCe.SqlCeConnection(conString))
             {
                 con.Open();
-                long c = Convert.ToInt64(this.textBox203.Text);
+                long c = 0; Int64.TryParse(this.textBox203.Text, out c);
                 int v = 0;
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno", con))
                 {
@@ -96,8 +96,12 @@ public partial class Form1 : Form
             con.Open();
             // c is the new card number and c1 the old one; every later statement depends on this
             // pairing.
-            long c = Convert.ToInt64(this.textBox210.Text);
-            long c1 = Convert.ToInt64(this.textBox203.Text);
+            long c, c1;
+            if (!Int64.TryParse(this.textBox210.Text, out c) || !Int64.TryParse(this.textBox203.Text, out c1))
+            {
+                MessageBox.Show("HATALI KART NUMARASI!!!");
+                return;
+            }
             int v = 0;
 
             // A row with a non-null kart_grup counts as an assigned card, so the move is refused
@@ -130,12 +134,18 @@ public partial class Form1 : Form
                     }
                 }
 
+                // The move runs in one transaction: a failed step undoes every step, so the old
+                // card keeps its row and history.
+                System.Data.SqlServerCe.SqlCeTransaction islem = con.BeginTransaction();
+                int hata = 0;
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("DELETE FROM kartlar  where kartno=@kartno and kart_grup is  null ", con))
                 {
+                    cmd.Transaction = islem;
                     cmd.Parameters.AddWithValue("@kartno", c);
                     try { cmd.ExecuteNonQuery(); }
                     catch (System.Data.SqlServerCe.SqlCeException x)
                     {
+                        hata = 1;
                         MessageBox.Show("delete111 " + x.NativeError.ToString());
                     }
                 }
@@ -143,6 +153,7 @@ public partial class Form1 : Form
                 // column from it; the delete of c1 must stay after both copies.
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad,sicil,bolum,saat_ucret,tarih1,tarih2,g_gecis,g_sure,genel_kontor,anti_pb,gg_kont,gs_kont,kapasite_kont,kontor_kont,skontor_kont,s_disi_kont,gg_gec_kont,kart_grup,resim,tcno,tel,adres,e_mail,hesap,notlar FROM kartlar  where kartno=@kartno", con))
                 {
+                    cmd.Transaction = islem;
                     cmd.Parameters.AddWithValue("@kartno", c1);
                     System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
                     while (rssss.Read())
@@ -151,6 +162,7 @@ public partial class Form1 : Form
                         // columns 0..25 in sequence.
                         using (System.Data.SqlServerCe.SqlCeCommand cmd1 = new System.Data.SqlServerCe.SqlCeCommand("INSERT INTO kartlar(ad,soyad,sicil,bolum,saat_ucret,tarih1,tarih2,g_gecis,g_sure,genel_kontor,anti_pb,gg_kont,gs_kont,kapasite_kont,kontor_kont,skontor_kont,s_disi_kont,gg_gec_kont,kart_grup,resim,tcno,tel,adres,e_mail,hesap,notlar,giris_tarih,kartno) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18,@p19,@p20,@p21,@p22,@p23,@p24,@p25,@p26,@giris_tarih,@kartno )", con))
                         {
+                            cmd1.Transaction = islem;
                             cmd1.Parameters.AddWithValue("@p1", rssss[0]); cmd1.Parameters.AddWithValue("@p2", rssss[1]); cmd1.Parameters.AddWithValue("@p3", rssss[2]);
                             cmd1.Parameters.AddWithValue("@p4", rssss[3]); cmd1.Parameters.AddWithValue("@p5", rssss[4]); cmd1.Parameters.AddWithValue("@p6", rssss[5]);
                             cmd1.Parameters.AddWithValue("@p7", rssss[6]); cmd1.Parameters.AddWithValue("@p8", rssss[7]); cmd1.Parameters.AddWithValue("@p9", rssss[8]);
@@ -169,6 +181,7 @@ public partial class Form1 : Form
                             try { cmd1.ExecuteNonQuery(); }
                             catch (System.Data.SqlServerCe.SqlCeException x)
                             {
+                                hata = 1;
                                 MessageBox.Show("insert111 " + x.NativeError.ToString());
                             }
                         }
@@ -178,12 +191,14 @@ public partial class Form1 : Form
                 // old number, is not used.
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT kartno,tarih,term_id,reader_id,ad,soyad,sicil,bolum,kart_grup,reader_tanim,term_tanim,saat_ucret FROM kart_hareket  where kartno=@kartno", con))
                 {
+                    cmd.Transaction = islem;
                     cmd.Parameters.AddWithValue("@kartno", c1);
                     System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
                     while (rssss.Read())
                     {
                         using (System.Data.SqlServerCe.SqlCeCommand cmd1 = new System.Data.SqlServerCe.SqlCeCommand("INSERT INTO kart_hareket(kartno,tarih,term_id,reader_id,ad,soyad,sicil,bolum,kart_grup,reader_tanim,term_tanim,saat_ucret ) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12 )", con))
                         {
+                            cmd1.Transaction = islem;
                             cmd1.Parameters.AddWithValue("@p1", c); cmd1.Parameters.AddWithValue("@p2", rssss[1]); cmd1.Parameters.AddWithValue("@p3", rssss[2]);
                             cmd1.Parameters.AddWithValue("@p4", rssss[3]); cmd1.Parameters.AddWithValue("@p5", rssss[4]); cmd1.Parameters.AddWithValue("@p6", rssss[5]);
                             cmd1.Parameters.AddWithValue("@p7", rssss[6]); cmd1.Parameters.AddWithValue("@p8", rssss[7]); cmd1.Parameters.AddWithValue("@p9", rssss[8]);
@@ -191,32 +206,38 @@ public partial class Form1 : Form
                             try { cmd1.ExecuteNonQuery(); }
                             catch (System.Data.SqlServerCe.SqlCeException x)
                             {
+                                hata = 1;
                                 MessageBox.Show("insert111 " + x.NativeError.ToString());
                             }
                         }
                     }
                 }
-                // Both deletes run only after the copies, so a failure during copying leaves the
-                // old card's rows in place.
+                // Both deletes run only after the copies.
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("DELETE from kartlar where kartno=@kartno", con))
                 {
+                    cmd.Transaction = islem;
                     cmd.Parameters.AddWithValue("@kartno", c1);
                     try { cmd.ExecuteNonQuery(); }
                     catch (System.Data.SqlServerCe.SqlCeException x)
                     {
+                        hata = 1;
                         MessageBox.Show("insert111 " + x.NativeError.ToString());
                     }
                 }
-                // A failure here is ignored, so history rows for the old number can remain while
-                // the moved copies already exist.
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("DELETE from kart_hareket where kartno=@kartno", con))
                 {
+                    cmd.Transaction = islem;
                     cmd.Parameters.AddWithValue("@kartno", c1);
                     try { cmd.ExecuteNonQuery(); }
-                    catch (System.Data.SqlServerCe.SqlCeException) { }
+                    catch (System.Data.SqlServerCe.SqlCeException x)
+                    {
+                        hata = 1;
+                        MessageBox.Show("delete111 " + x.NativeError.ToString());
+                    }
                 }
 
-                this.olumlu16();
+                if (hata == 0) { islem.Commit(); this.olumlu16(); }
+                else islem.Rollback();
             }
             con.Close();
         }

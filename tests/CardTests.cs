@@ -382,6 +382,52 @@ namespace EVVOLIN.Tests
                 Assert.Equal(new object[] { "ORNEK YAPI", "DEMO DÖKÜM", "TEST ENERJİ" }, sb.Rows("SELECT bolum FROM kart_hareket ORDER BY kartno").Select(r => r[0]));
             }
         }
+        [Fact]
+        public void AnImportLineTheDatabaseRefusesKeepsTheCardItWouldReplace()
+        {
+            // SQL CE refuses a name longer than its nvarchar(50); the SQLite stand-in does not, so a trigger does.
+            using (Sandbox sb = CardSandbox.Started("CREATE TRIGGER uzun BEFORE INSERT ON kartlar WHEN length(NEW.ad) > 50 BEGIN SELECT RAISE(ABORT, 'too long'); END"))
+            {
+                File.WriteAllText("kart.txt", "11;" + new string('A', 51) + ";YILMAZ\r\n", Encoding.GetEncoding("iso-8859-9"));
+                sb.Click("button9_Click");
+                Assert.Equal(new[] { "11 kartta sorun var.  25019", "kart.txt dosyası yazıldı. " }, sb.Messages);
+                Assert.Equal(new object[] { "ALİ", "VELİ", "S1", "MUHASEBE", 1L }, sb.Card(11).Take(5));
+            }
+        }
+
+        [Fact]
+        public void AMoveWhoseCopyFailsLeavesTheHolderOnTheOldCard()
+        {
+            using (Sandbox sb = CardSandbox.Started(
+                "INSERT INTO kart_hareket(kartno,tarih,term_id,reader_id,ad,soyad) VALUES (11,'2024-06-05 08:00:00',1,1,'ALİ','VELİ')",
+                "CREATE TRIGGER dolu BEFORE INSERT ON kart_hareket WHEN NEW.kartno = 66 BEGIN SELECT RAISE(ABORT, 'full'); END"))
+            {
+                sb.Get<TextBox>("textBox203").Text = "11";
+                sb.Get<TextBox>("textBox210").Text = "66";
+                sb.Click("button60_Click");
+                Assert.Equal(new[] { "insert111 25019" }, sb.Messages);
+                Assert.Equal("ALİ", sb.Card(11)[0]);
+                Assert.Null(sb.Card(66));
+                Assert.Equal(new object[] { 11L }, sb.Rows("SELECT kartno FROM kart_hareket").Select(r => r[0]));
+            }
+        }
+
+        [Fact]
+        public void AWrongNumberInTheMoveBoxesIsRefused()
+        {
+            using (Sandbox sb = CardSandbox.Started())
+            {
+                sb.Key("textBox203", Keys.Return, "1a");
+                sb.Key("textBox203", Keys.Return, "");
+                sb.Get<TextBox>("textBox203").Text = "1a";
+                sb.Answer(() => sb.Call("textBox203_Leave", null, EventArgs.Empty));
+                sb.Get<TextBox>("textBox203").Text = "11";
+                sb.Get<TextBox>("textBox210").Text = "";
+                sb.Click("button60_Click");
+                Assert.Equal(Enumerable.Repeat("HATALI KART NUMARASI!!!", 4), sb.Messages);
+                Assert.Equal("ALİ", sb.Card(11)[0]);
+            }
+        }
     }
 
     public class DefinitionTests

@@ -57,6 +57,32 @@ namespace System.Data.SqlServerCe
         {
             Close();
         }
+
+        public SqlCeTransaction BeginTransaction()
+        {
+            return new SqlCeTransaction(Inner.BeginTransaction());
+        }
+    }
+
+    /// <summary>A transaction of the connection; closing the connection before Commit rolls it back.</summary>
+    public class SqlCeTransaction
+    {
+        internal readonly SqliteTransaction Inner;
+
+        internal SqlCeTransaction(SqliteTransaction inner)
+        {
+            Inner = inner;
+        }
+
+        public void Commit()
+        {
+            Inner.Commit();
+        }
+
+        public void Rollback()
+        {
+            Inner.Rollback();
+        }
     }
 
     public class SqlCeParameterCollection
@@ -82,6 +108,8 @@ namespace System.Data.SqlServerCe
 
         public SqlCeParameterCollection Parameters { get; } = new SqlCeParameterCollection();
 
+        public SqlCeTransaction Transaction { get; set; }
+
         SqliteCommand Prepare()
         {
             if (connection == null || connection.Inner == null)
@@ -90,6 +118,10 @@ namespace System.Data.SqlServerCe
             }
             SqliteCommand cmd = connection.Inner.CreateCommand();
             cmd.CommandText = text;
+            if (Transaction != null)
+            {
+                cmd.Transaction = Transaction.Inner;
+            }
             // SQL CE accepts parameters that the statement does not name; only the named ones are bound.
             foreach (Match m in Regex.Matches(text, @"@(\w+)"))
             {
