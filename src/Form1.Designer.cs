@@ -301,6 +301,7 @@ namespace EVVOLIN
                         cn.Close();
 
                         MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
+                        return;
                     }
                 }
                 using (SqlCeCommand cmd = new SqlCeCommand(("DELETE from terminal_grup"), cn))
@@ -314,6 +315,7 @@ namespace EVVOLIN
                         cn.Close();
 
                         MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
+                        return;
                     }
                 }
                 using (SqlCeCommand cmd = new SqlCeCommand(("DELETE from kart_grup_detay"), cn))
@@ -327,6 +329,7 @@ namespace EVVOLIN
                         cn.Close();
 
                         MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
+                        return;
                     }
                 }
                 using (SqlCeCommand cmd = new SqlCeCommand(("DELETE from kart_grup"), cn))
@@ -340,6 +343,7 @@ namespace EVVOLIN
                         cn.Close();
 
                         MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
+                        return;
                     }
                 }
                 using (SqlCeCommand cmd = new SqlCeCommand(("DELETE from terminal"), cn))
@@ -353,6 +357,7 @@ namespace EVVOLIN
                         cn.Close();
 
                         MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
+                        return;
                     }
                 }
                 using (SqlCeCommand cmd = new SqlCeCommand(("DELETE from planla"), cn))
@@ -366,6 +371,7 @@ namespace EVVOLIN
                         cn.Close();
 
                         MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
+                        return;
                     }
                 }
                 using (SqlCeCommand cmd = new SqlCeCommand(("DELETE from bilgi"), cn))
@@ -379,6 +385,7 @@ namespace EVVOLIN
                         cn.Close();
 
                         MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
+                        return;
                     }
                 }
                 using (SqlCeCommand cmd = new SqlCeCommand(("DELETE from islem"), cn))
@@ -392,6 +399,7 @@ namespace EVVOLIN
                         cn.Close();
 
                         MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
+                        return;
                     }
                 }
                 using (SqlCeCommand cmd = new SqlCeCommand(("DELETE from kart_index"), cn))
@@ -405,6 +413,7 @@ namespace EVVOLIN
                         cn.Close();
 
                         MessageBox.Show("delete kartlar " + ex.NativeError.ToString());
+                        return;
                     }
                 }
                 MessageBox.Show("delete tamam ");
@@ -433,6 +442,7 @@ namespace EVVOLIN
                                 cn2.Close();
 
                                 MessageBox.Show("delete kullanici " + ex.NativeError.ToString());
+                                return;
                             }
                         }
                         using (SqlCeCommand cmd = new SqlCeCommand(("DELETE from reader where r_termid=@term_id"), cn2))
@@ -447,6 +457,7 @@ namespace EVVOLIN
                                 cn2.Close();
 
                                 MessageBox.Show("delete kullanici " + ex.NativeError.ToString());
+                                return;
                             }
                         }
                         cn2.Close();

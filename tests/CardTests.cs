@@ -516,6 +516,29 @@ namespace EVVOLIN.Tests
                 Assert.Equal(3, sb.Rows("SELECT * FROM kartlar").Count);
             }
         }
+        [Fact]
+        public void AFailedTerminalDeleteKeepsTheRowAndStopsTheWipe()
+        {
+            using (Sandbox sb = new Sandbox(
+                "INSERT INTO terminal(term_id,tanim) VALUES (1,'GİRİŞ')",
+                "INSERT INTO reader(r_termid,r_id,tanim) VALUES (1,1,'ÖN')",
+                "CREATE TRIGGER kilitli BEFORE DELETE ON terminal BEGIN SELECT RAISE(ABORT, 'locked'); END"))
+            {
+                File.WriteAllText("ipler.txt", "127.0.0.1;5000;0;0;01GİRİŞ; ; ;STATİK IP;\n");
+                sb.Start();
+                sb.Get<TextBox>("textBox1").Text = "admin";
+                DataGridView terminals = sb.Get<DataGridView>("dataGridView3");
+                terminals.CurrentCell = terminals[0, 0];
+                sb.RightClick("dataGridView3");
+                Assert.Equal(new[] { "SEÇİLMİŞ SATIR SİLİNECEKTİR", "delete kullanici 25019" }, sb.Messages);
+                Assert.Equal("01", terminals[0, 0].Value);
+                Assert.Single(sb.Rows("SELECT r_id FROM reader"));
+
+                sb.Messages.Clear();
+                sb.Click("button7_Click");
+                Assert.Equal(new[] { "delete kartlar 25019" }, sb.Messages);
+            }
+        }
     }
 
     public class SettingsTests
