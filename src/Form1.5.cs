@@ -685,17 +685,16 @@ namespace EVVOLIN
             {
                 return;
             }
-            // Only the last character is checked for being a digit, since the text is checked
-            // after each change. Char.IsNumber also accepts non-ASCII digits, which
-            // Convert.ToInt16 may then reject.
-            if (!(Char.IsNumber(Convert.ToChar(textBox152.Text.Substring(textBox152.Text.Length - 1, 1)))))
+            // The whole text must read as a number, since a character may be typed anywhere in it.
+            short sayi;
+            if (!Int16.TryParse(textBox152.Text, out sayi))
             {
                 MessageBox.Show("Hatalı giriş. Girilen NUMERİK  olmalı. ", "Giriş hatası", MessageBoxButtons.OK);
                 textBox152.Text = "";
                 return;
             }
-            // The allowed upper limit is 13. Convert.ToInt16 throws on values above 32767.
-            if (Convert.ToInt16(textBox152.Text) > 13)
+            // The allowed upper limit is 13.
+            if (sayi > 13)
             {
                 MessageBox.Show("Hatalı giriş. Sayı 13 den büyük olamaz. ", "Giriş hatası", MessageBoxButtons.OK);
                 textBox152.Text = "";
@@ -793,8 +792,7 @@ namespace EVVOLIN
             {
                 File.Delete(path);
             }
-            // Writes the same layout as checkBox33_Click, but the checkbox33 state line is written
-            // twice, so this file has five lines.
+            // Writes the same layout as checkBox33_Click, then the checkBox34 state as a fifth line.
             StreamWriter vtxt = File.AppendText(path);
             string k = textBox85.Text;
             vtxt.WriteLine(k);
@@ -808,6 +806,7 @@ namespace EVVOLIN
             vtxt.WriteLine(k);
             if (checkBox33.Checked) { k = "1"; } else { k = "0"; }
             vtxt.WriteLine(k);
+            if (checkBox34.Checked) { k = "1"; } else { k = "0"; }
             vtxt.WriteLine(k);
             vtxt.Close();
         }

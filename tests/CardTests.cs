@@ -635,5 +635,22 @@ namespace EVVOLIN.Tests
                 }, sb.Messages);
             }
         }
+
+        [Fact]
+        public void ALetterBeforeTheDigitsIsRefusedAndTheSaveBoxIsSaved()
+        {
+            using (Sandbox sb = new Sandbox())
+            {
+                sb.Start();
+                TextBox digits = sb.Get<TextBox>("textBox152");
+                sb.Answer(() => digits.Text = "a1");
+                Assert.Equal(new[] { "Hatalı giriş. Girilen NUMERİK  olmalı. " }, sb.Messages);
+                Assert.Equal("", digits.Text);
+
+                sb.Get<CheckBox>("checkBox34").Checked = true;
+                sb.Call("checkBox34_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "", "", "13", "0", "1" }, File.ReadAllLines("path.txt"));
+            }
+        }
     }
 }
