@@ -133,11 +133,11 @@ namespace EVVOLIN
                             {
                                 batabanı.Close();
                                 MessageBox.Show("delete kapi " + e2.NativeError);
+                                return;
                             }
                         }
                         batabanı.Close();
                     }
-                    // The row is removed from the grid whether or not the DELETE raised an error.
                     dataGridView16.Rows.RemoveAt(r);
                 }
             }
@@ -172,10 +172,15 @@ namespace EVVOLIN
                     {
                         // Appending six separators guarantees that fields 1-5 exist on short
                         // lines. For example, "123;Ali" becomes 8 fields, with "Ali" in field 1
-                        // and the rest empty. Field 0 must still be a number: a blank or
-                        // non-numeric line throws and ends the import.
+                        // and the rest empty. A blank line is passed over; a line whose card or
+                        // group is not a number is shown and passed over.
                         satır = oku.ReadLine() + ";;;;;;";
                         userArray = satır.Split(';');
+                        if (!Int64.TryParse(userArray[0].Trim(), out _) || (userArray[5].Trim() != "" && !Int32.TryParse(userArray[5].Trim(), out _)))
+                        {
+                            if (satır.Trim(';', ' ') != "") MessageBox.Show(userArray[0].Trim() + " kartta sorun var.  ");
+                            continue;
+                        }
                         ad = Convert.ToString(userArray[1].Trim());
                         soyad = Convert.ToString(userArray[2].Trim());
                         sicil = Convert.ToString(userArray[3].Trim());
@@ -349,6 +354,7 @@ namespace EVVOLIN
                                     try { DateTime aa10 = Convert.ToDateTime(oku1[16]); dataGridView2[19, ree].Value = aa10.Hour.ToString("00") + ":" + aa10.Minute.ToString("00"); }
                                     catch { }
                                 }
+                                oku1.Close();
                             }
                         }
                     }

@@ -261,6 +261,7 @@ public partial class Form1 : Form
                 {
                     con.Close();
                     MessageBox.Show("delete kartlar " + x.NativeError.ToString());
+                    return;
                 }
             }
             using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("update kart_hareket set bolum='DEMO DÖKÜM' WHERE kartno>100000 AND kartno<200000", con))
@@ -270,6 +271,7 @@ public partial class Form1 : Form
                 {
                     con.Close();
                     MessageBox.Show("delete kartlar " + x.NativeError.ToString());
+                    return;
                 }
             }
             using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("update kart_hareket set bolum='TEST ENERJİ' WHERE kartno>200000 ", con))

@@ -103,12 +103,11 @@ namespace EVVOLIN
                             {
                                 conn.Close();
                                 MessageBox.Show("delete kartlar " + x.NativeError.ToString());
+                                return;
                             }
                         }
                         conn.Close();
                     }
-                    // The list row is removed even when the DELETE above raised a SqlCeException,
-                    // so the list can drop a card that is still in the table.
                     listBox4.Items.RemoveAt(listBox4.SelectedIndex);
                 }
             }
