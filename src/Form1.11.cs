@@ -133,11 +133,11 @@ namespace EVVOLIN
                             {
                                 batabanı.Close();
                                 MessageBox.Show("delete kapi " + e2.NativeError);
+                                return;
                             }
                         }
                         batabanı.Close();
                     }
-                    // The row is removed from the grid whether or not the DELETE raised an error.
                     dataGridView16.Rows.RemoveAt(r);
                 }
             }
@@ -172,18 +172,26 @@ namespace EVVOLIN
                     {
                         // Appending six separators guarantees that fields 1-5 exist on short
                         // lines. For example, "123;Ali" becomes 8 fields, with "Ali" in field 1
-                        // and the rest empty. Field 0 must still be a number: a blank or
-                        // non-numeric line throws and ends the import.
+                        // and the rest empty. A blank line is passed over; a line whose card or
+                        // group is not a number is shown and passed over.
                         satır = oku.ReadLine() + ";;;;;;";
                         userArray = satır.Split(';');
+                        if (!Int64.TryParse(userArray[0].Trim(), out _) || (userArray[5].Trim() != "" && !Int32.TryParse(userArray[5].Trim(), out _)))
+                        {
+                            if (satır.Trim(';', ' ') != "") MessageBox.Show(userArray[0].Trim() + " kartta sorun var.  ");
+                            continue;
+                        }
                         ad = Convert.ToString(userArray[1].Trim());
                         soyad = Convert.ToString(userArray[2].Trim());
                         sicil = Convert.ToString(userArray[3].Trim());
                         bolum = Convert.ToString(userArray[4].Trim());
                         // Any existing row for the card is deleted first, so the INSERT below
-                        // replaces it. Errors from the delete are ignored.
+                        // replaces it. Errors from the delete are ignored. The delete is undone
+                        // when the INSERT fails, so the card keeps its old row.
+                        SqlCeTransaction islem = batabanı.BeginTransaction();
                         using (SqlCeCommand update20 = new SqlCeCommand("DELETE from kartlar WHERE kartno = @kartno", batabanı))
                         {
+                            update20.Transaction = islem;
                             update20.Parameters.AddWithValue("@kartno", (Convert.ToInt64(userArray[0].Trim())));
                             try
                             {
@@ -200,6 +208,7 @@ namespace EVVOLIN
                         {
                             using (SqlCeCommand komut2 = new SqlCeCommand("INSERT INTO bolum(bolum) VALUES (@bolum)", batabanı))
                             {
+                                komut2.Transaction = islem;
                                 komut2.Parameters.AddWithValue("@bolum", (bolum));
                                 try
                                 {
@@ -213,6 +222,7 @@ namespace EVVOLIN
 
                         using (SqlCeCommand komut = new SqlCeCommand("INSERT INTO kartlar (kartno,ad,soyad,tarih1,tarih2,kart_grup,sicil,bolum,saat_ucret) VALUES (@kartno,@ad,@soyad,@tarih1,@tarih2,@kart_grup,@sicil,@bolum,0)", batabanı))
                         {
+                            komut.Transaction = islem;
                             komut.Parameters.AddWithValue("@kartno", (Convert.ToInt64(userArray[0].Trim())));
                             komut.Parameters.AddWithValue("@ad", ad);
                             komut.Parameters.AddWithValue("@soyad", soyad);
@@ -227,10 +237,12 @@ namespace EVVOLIN
                             try
                             {
                                 komut.ExecuteNonQuery();
+                                islem.Commit();
                                 olumlu1();
                             }
                             catch (SqlCeException e12)
                             {
+                                islem.Rollback();
 
 
                                 // A failed insert shows one message and the loop moves on to the
@@ -342,6 +354,7 @@ namespace EVVOLIN
                                     try { DateTime aa10 = Convert.ToDateTime(oku1[16]); dataGridView2[19, ree].Value = aa10.Hour.ToString("00") + ":" + aa10.Minute.ToString("00"); }
                                     catch { }
                                 }
+                                oku1.Close();
                             }
                         }
                     }
