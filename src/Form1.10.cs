@@ -326,9 +326,12 @@ namespace EVVOLIN
 
                 string k_bolum = "";
                 int k_id = 0;
-                // Each filter grid keeps the value of the last checked row, so checking several
-                // rows filters by only the lowest one.
-                for (int i = 0; i < dataGridView9.RowCount; ++i) if (Convert.ToBoolean(dataGridView9[0, i].Value)) if (dataGridView9[1, i].Value != null) k_id = Convert.ToInt16(dataGridView9[1, i].Value);
+                // Every checked terminal goes into the query's IN list, one parameter each (@t0,
+                // @t1, ...). The other grids keep the value of the last checked row; their
+                // CurrentCellChanged handlers leave only one row checked.
+                System.Collections.Generic.List<int> k_idler = new System.Collections.Generic.List<int>();
+                string k_in = "-1";
+                for (int i = 0; i < dataGridView9.RowCount; ++i) if (Convert.ToBoolean(dataGridView9[0, i].Value)) if (dataGridView9[1, i].Value != null) { k_id = Convert.ToInt16(dataGridView9[1, i].Value); k_in += ",@t" + k_idler.Count; k_idler.Add(k_id); }
                 for (int i = 0; i < dataGridView10.RowCount; ++i) if (Convert.ToBoolean(dataGridView10[0, i].Value)) if (dataGridView10[1, i].Value != null) k_kartno = Convert.ToInt64(dataGridView10[1, i].Value);
                 for (int i = 0; i < dataGridView11.RowCount; ++i) if (Convert.ToBoolean(dataGridView11[0, i].Value)) if (dataGridView11[1, i].Value != null) k_kartgrup = Convert.ToInt64(dataGridView11[1, i].Value);
                 for (int i = 0; i < dataGridView12.RowCount; ++i) if (Convert.ToBoolean(dataGridView12[0, i].Value)) if (dataGridView12[1, i].Value != null) k_bolum = Convert.ToString(dataGridView12[1, i].Value);
@@ -389,9 +392,9 @@ namespace EVVOLIN
                 gironcikan = 1;
                 totalt2 = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
                 // Only card group above zero and readers marked as entry (1) or exit (2) are read.
-                // A zero card number, group or empty department in the filters disables that
-                // filter.
-                using (SqlCeCommand command1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  (r_termid=term_id and r_id=reader_id)  and r.gir_cik in (1,2) order by ad,soyad,kartno,tarih", baglanti))
+                // A zero card number, group or door, an empty department or no checked terminal
+                // disables that filter.
+                using (SqlCeCommand command1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and (@k_say=0 or term_id in (" + k_in + ")) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)) and  (r_termid=term_id and r_id=reader_id)  and r.gir_cik in (1,2) order by ad,soyad,kartno,tarih", baglanti))
                 {
                     try
                     {
@@ -399,6 +402,8 @@ namespace EVVOLIN
                         command1.Parameters.AddWithValue("@tarih1", varsayilan_tarih1);
                         command1.Parameters.AddWithValue("@tarih2", varsayilan_tarih2);
                         command1.Parameters.AddWithValue("@k_id", k_id);
+                        command1.Parameters.AddWithValue("@k_say", k_idler.Count);
+                        for (int t = 0; t < k_idler.Count; t++) command1.Parameters.AddWithValue("@t" + t, k_idler[t]);
                         command1.Parameters.AddWithValue("@k_bolum", k_bolum);
                         command1.Parameters.AddWithValue("@kart_grup", k_kartgrup);
                         command1.Parameters.AddWithValue("@k_kapi", k_kapi);

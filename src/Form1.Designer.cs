@@ -89,7 +89,10 @@ namespace EVVOLIN
                 int k_girisrd = 0;
                 int k_cikisid = 0;
                 int k_cikisrd = 0;
-                for (int i = 0; i < dataGridView9.RowCount; i++) { if (System.Convert.ToBoolean(dataGridView9[0, i].Value) == true) { if ((dataGridView9[1, i].Value) != null) { k_id = System.Convert.ToInt16(dataGridView9[1, i].Value); } } }
+                // Every checked terminal goes into the query's IN list, one parameter each.
+                System.Collections.Generic.List<int> k_idler = new System.Collections.Generic.List<int>();
+                string k_in = "-1";
+                for (int i = 0; i < dataGridView9.RowCount; i++) { if (System.Convert.ToBoolean(dataGridView9[0, i].Value) == true) { if ((dataGridView9[1, i].Value) != null) { k_id = System.Convert.ToInt16(dataGridView9[1, i].Value); k_in += ",@t" + k_idler.Count; k_idler.Add(k_id); } } }
                 for (int i = 0; i < dataGridView10.RowCount; i++) { if (System.Convert.ToBoolean(dataGridView10[0, i].Value) == true) { if ((dataGridView10[1, i].Value) != null) { ktno = System.Convert.ToInt64(dataGridView10[1, i].Value); } } }
                 for (int i = 0; i < dataGridView11.RowCount; i++) { if (System.Convert.ToBoolean(dataGridView11[0, i].Value) == true) { if ((dataGridView11[1, i].Value) != null) { ktno2 = System.Convert.ToInt64(dataGridView11[1, i].Value); } } }
                 for (int i = 0; i < dataGridView12.RowCount; i++) { if (System.Convert.ToBoolean(dataGridView12[0, i].Value) == true) { if ((dataGridView12[1, i].Value) != null) { bol = System.Convert.ToString(dataGridView12[1, i].Value); } } }
@@ -141,13 +144,15 @@ namespace EVVOLIN
                 tot_mol_say = System.Convert.ToDateTime("00:00", enGB) - System.Convert.ToDateTime("00:00", enGB);
                 tot_line_time = System.Convert.ToDateTime("00:00", enGB) - System.Convert.ToDateTime("00:00", enGB);
 
-                SqlCeCommand komut = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  (r_termid=term_id and r_id=reader_id)  and r.gir_cik in (1,2) order by ad,soyad,kartno,tarih", cn);
+                SqlCeCommand komut = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and (@k_say=0 or term_id in (" + k_in + ")) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)) and  (r_termid=term_id and r_id=reader_id)  and r.gir_cik in (1,2) order by ad,soyad,kartno,tarih", cn);
                 try
                 {
                     komut.Parameters.AddWithValue("@kartno", ktno);
                     komut.Parameters.AddWithValue("@tarih1", txtntarih);
                     komut.Parameters.AddWithValue("@tarih2", txtntarih2);
                     komut.Parameters.AddWithValue("@k_id", k_id);
+                    komut.Parameters.AddWithValue("@k_say", k_idler.Count);
+                    for (int t = 0; t < k_idler.Count; t++) komut.Parameters.AddWithValue("@t" + t, k_idler[t]);
                     komut.Parameters.AddWithValue("@k_bolum", bol);
                     komut.Parameters.AddWithValue("@kart_grup", ktno2);
                     komut.Parameters.AddWithValue("@k_kapi", k_kapi);

@@ -193,6 +193,38 @@ namespace EVVOLIN.Tests
         }
 
         [Fact]
+        public void TheOverrunReportsKeepToTheCheckedTerminalsAndDoor()
+        {
+            using (Sandbox sb = Open(
+                "UPDATE kartlar SET saat_ucret=12",
+                "INSERT INTO reader(r_termid,r_id,r_grup,tanim,kapi_no,gir_cik) VALUES (1,1,0,'G',1,1),(2,1,0,'C',1,2),(3,1,0,'G2',2,1),(4,1,0,'C2',2,2)",
+                "INSERT INTO kapi(kapi,giris_id,giris_rd,cikis_id,cikis_rd) VALUES (1,1,1,2,1),(2,3,1,4,1)",
+                "INSERT INTO bilgi(sirket,sure,sayi,katsayi) VALUES ('F',30,1,1)",
+                Pass(11, "2024-06-05 08:00:00", 1), Pass(11, "2024-06-05 09:35:30", 2),
+                Pass(22, "2024-06-05 08:00:00", 3), Pass(22, "2024-06-05 09:35:30", 4)))
+            {
+                // The overrun report (asim_oku) and the fee list; the card is their second field.
+                Func<string[][]> cards = () =>
+                {
+                    sb.Get<ListBox>("listBox8").Items.Clear();
+                    sb.Call("asim_oku");
+                    string[] asim = Fields(sb);
+                    Click(sb, "tutarListesiToolStripMenuItem");
+                    return new[] { asim, Fields(sb) }.Select(r => r.Select(l => l.Split(';')[1]).ToArray()).ToArray();
+                };
+                DataGridView terminals = sb.Get<DataGridView>("dataGridView9");
+                terminals[0, 0].Value = true;
+                terminals[0, 1].Value = true;
+                Assert.All(cards(), r => Assert.Equal(new[] { "00011" }, r));
+
+                terminals[0, 0].Value = false;
+                terminals[0, 1].Value = false;
+                sb.Get<DataGridView>("dataGridView8")[0, 1].Value = true;
+                Assert.All(cards(), r => Assert.Equal(new[] { "00022" }, r));
+            }
+        }
+
+        [Fact]
         public void WhoIsInsideListsTheCardsWhoseLastPassageIsAnEntry()
         {
             using (Sandbox sb = Open(Pass(11, "2024-06-05 08:00:00", 1), Pass(22, "2024-06-05 08:00:00", 1), Pass(22, "2024-06-05 09:00:00", 2)))
