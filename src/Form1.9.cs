@@ -447,6 +447,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -470,6 +471,9 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                // The new card-day has no entry or exit yet: a day without a pair shows
+                                // its own date at 00:00, not the times of the day before.
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -487,6 +491,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             // Maps the terminal function to 1 for an entry and 2 for an exit. Any
                             // other value gives 0, which never matches kart_giris, so such rows
@@ -599,6 +604,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -613,6 +619,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -627,6 +634,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
@@ -718,6 +726,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -732,6 +741,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -746,6 +756,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
@@ -837,6 +848,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -851,6 +863,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -865,6 +878,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
@@ -956,6 +970,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -970,6 +985,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -984,6 +1000,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
@@ -1075,6 +1092,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -1089,6 +1107,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -1103,6 +1122,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {

@@ -175,6 +175,22 @@ namespace EVVOLIN.Tests
         }
 
         [Fact]
+        public void TheDailyReportShowsADayWithoutAPairWithoutTheTimesOfTheDayBefore()
+        {
+            using (Sandbox sb = Open(Pass(11, "2024-06-05 08:00:00", 1), Pass(11, "2024-06-05 17:30:15", 2), Pass(11, "2024-06-06 08:10:00", 1), Pass(11, "2024-06-07 12:00:00", 2)))
+            {
+                Click(sb, "süreAşımRaporuToolStripMenuItem");
+
+                Assert.Equal(new[]
+                {
+                    "ALİ VELİ;00011;MUHASEBE;05.06.2024 08:00;17:30;09:30:15;",
+                    "ALİ VELİ;00011;MUHASEBE;06.06.2024 08:10;00:00;00:00:00;",
+                    "ALİ VELİ;00011;MUHASEBE;07.06.2024 00:00;00:00;00:00:00;",
+                }, Fields(sb));
+            }
+        }
+
+        [Fact]
         public void TheOvertimeFeeListChargesTheMinutesAboveTheAllowance()
         {
             using (Sandbox sb = Open(
