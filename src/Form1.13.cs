@@ -99,8 +99,8 @@ namespace EVVOLIN {
                 int kapi = 0;
                 int kapi_giris_IP=0, kapi_giris_ID=0, kapi_cikis_IP_ = 0, kapi_cikis_ID_ = 0;
                 // Up to 25 selected terminal ids, bound one to one to @id1..@id25. Slots with no
-                // selected terminal keep 0.
-                int id1 = 0, id2 = 0, id3 = 0, id4 = 0, id5 = 0, id6 = 0, id7 = 0, id8 = 0, id9 = 0, id10 = 0, id11 = 0, id12 = 0, id13 = 0, id14 = 0, id15 = 0, id16 = 0, id17 = 0, id18 = 0, id19 = 0, id20 = 0, id21 = 0, id22 = 0, id23 = 0, id24 = 0, id25 = 0;
+                // selected terminal keep -1, which no terminal has.
+                int id1 = -1, id2 = -1, id3 = -1, id4 = -1, id5 = -1, id6 = -1, id7 = -1, id8 = -1, id9 = -1, id10 = -1, id11 = -1, id12 = -1, id13 = -1, id14 = -1, id15 = -1, id16 = -1, id17 = -1, id18 = -1, id19 = -1, id20 = -1, id21 = -1, id22 = -1, id23 = -1, id24 = -1, id25 = -1;
                 // IP Terminal id 
                 for (int x2 = 0; x2 < dataGridView9.RowCount; x2++)
                     if (Convert.ToBoolean(dataGridView9[0, x2].Value) == true && dataGridView9[1, x2].Value != null)

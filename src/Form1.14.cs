@@ -350,31 +350,31 @@ public partial class Form1 : Form
             int i;
             int say1 = 0;
             int sayy = 0; double tutarr = 0; double tutar1 = 0;
-            int s0 = 0;
-            int s1 = 0;
-            int s2 = 0;
-            int s3 = 0;
-            int s4 = 0;
-            int s5 = 0;
-            int s6 = 0;
-            int s7 = 0;
-            int s8 = 0;
-            int s9 = 0;
-            int s10 = 0;
-            int s11 = 0;
-            int s12 = 0;
-            int s13 = 0;
-            int s14 = 0;
-            int s15 = 0;
-            int s16 = 0;
-            int s17 = 0;
-            int s18 = 0;
-            int s19 = 0;
-            int s20 = 0;
-            int s21 = 0;
-            int s22 = 0;
-            int s23 = 0;
-            int s24 = 0;
+            int s0 = -1;
+            int s1 = -1;
+            int s2 = -1;
+            int s3 = -1;
+            int s4 = -1;
+            int s5 = -1;
+            int s6 = -1;
+            int s7 = -1;
+            int s8 = -1;
+            int s9 = -1;
+            int s10 = -1;
+            int s11 = -1;
+            int s12 = -1;
+            int s13 = -1;
+            int s14 = -1;
+            int s15 = -1;
+            int s16 = -1;
+            int s17 = -1;
+            int s18 = -1;
+            int s19 = -1;
+            int s20 = -1;
+            int s21 = -1;
+            int s22 = -1;
+            int s23 = -1;
+            int s24 = -1;
             int ss = 0; string kart_no = "00000";
             System.DateTime tar34 = Convert.ToDateTime("00:00", enGB);
             System.DateTime tar43 = Convert.ToDateTime("00:00", enGB);
@@ -421,7 +421,7 @@ public partial class Form1 : Form
                 }
                 i = 0;
                 // The first 25 ticked ids, in ascending order, go into s0..s24; any further ids
-                // are dropped, and unused slots stay 0.
+                // are dropped, and unused slots stay -1, which no terminal has.
                 for (; i < 99; i++)
                 {
                     if (ch3[i].ToString() == "1")

@@ -114,31 +114,31 @@ namespace EVVOLIN
                     
 
                 int id_var = 0;
-                int id_deger1 = 0;
-                int id_deger2 = 0;
-                int id_deger3 = 0;
-                int id_deger4 = 0;
-                int id_deger5 = 0;
-                int id_deger6 = 0;
-                int id_deger7 = 0;
-                int id_deger8 = 0;
-                int id_deger9 = 0;
-                int id_deger10 = 0;
-                int id_deger11 = 0;
-                int id_deger12 = 0;
-                int id_deger13 = 0;
-                int id_deger14 = 0;
-                int id_deger15 = 0;
-                int id_deger16 = 0;
-                int id_deger17 = 0;
-                int id_deger18 = 0;
-                int id_deger19 = 0;
-                int id_deger20 = 0;
-                int id_deger21 = 0;
-                int id_deger22 = 0;
-                int id_deger23 = 0;
-                int id_deger24 = 0;
-                int id_deger25 = 0;
+                int id_deger1 = -1;
+                int id_deger2 = -1;
+                int id_deger3 = -1;
+                int id_deger4 = -1;
+                int id_deger5 = -1;
+                int id_deger6 = -1;
+                int id_deger7 = -1;
+                int id_deger8 = -1;
+                int id_deger9 = -1;
+                int id_deger10 = -1;
+                int id_deger11 = -1;
+                int id_deger12 = -1;
+                int id_deger13 = -1;
+                int id_deger14 = -1;
+                int id_deger15 = -1;
+                int id_deger16 = -1;
+                int id_deger17 = -1;
+                int id_deger18 = -1;
+                int id_deger19 = -1;
+                int id_deger20 = -1;
+                int id_deger21 = -1;
+                int id_deger22 = -1;
+                int id_deger23 = -1;
+                int id_deger24 = -1;
+                int id_deger25 = -1;
 
                 int kapi_var = 0;
                 int kapi_var_id=0;
@@ -189,8 +189,8 @@ namespace EVVOLIN
                             w++;
                             // Only the first 25 set positions are kept, because the query has
                             // exactly 25 IN placeholders. A 26th and later checked terminal sets
-                            // no slot and is dropped from the filter. Slots left unfilled stay 0,
-                            // so they match terminal 0 if such a terminal exists.
+                            // no slot and is dropped from the filter. Slots left unfilled stay -1,
+                            // which no terminal has, so an unchecked terminal 0 stays out.
                             if (w == 1)
                             {
                                 id_deger1 = j;

@@ -116,31 +116,31 @@ namespace EVVOLIN
                 DateTime kisi_tarihsaat;
                 DateTime kisi_tarih = Convert.ToDateTime("00:00", enGB); // tarih+saat
                 int kart_hatali = 0; int okt_kontrol = 0;
-                int terminal1 = 0;
-                int terminal2 = 0;
-                int terminal3 = 0;
-                int terminal4 = 0;
-                int terminal5 = 0;
-                int terminal6 = 0;
-                int terminal7 = 0;
-                int terminal8 = 0;
-                int terminal9 = 0;
-                int terminal10 = 0;
-                int terminal11 = 0;
-                int terminal12 = 0;
-                int terminal13 = 0;
-                int terminal14 = 0;
-                int terminal15 = 0;
-                int terminal16 = 0;
-                int terminal17 = 0;
-                int terminal18 = 0;
-                int terminal19 = 0;
-                int terminal20 = 0;
-                int terminal21 = 0;
-                int terminal22 = 0;
-                int terminal23 = 0;
-                int terminal24 = 0;
-                int terminal25 = 0;
+                int terminal1 = -1;
+                int terminal2 = -1;
+                int terminal3 = -1;
+                int terminal4 = -1;
+                int terminal5 = -1;
+                int terminal6 = -1;
+                int terminal7 = -1;
+                int terminal8 = -1;
+                int terminal9 = -1;
+                int terminal10 = -1;
+                int terminal11 = -1;
+                int terminal12 = -1;
+                int terminal13 = -1;
+                int terminal14 = -1;
+                int terminal15 = -1;
+                int terminal16 = -1;
+                int terminal17 = -1;
+                int terminal18 = -1;
+                int terminal19 = -1;
+                int terminal20 = -1;
+                int terminal21 = -1;
+                int terminal22 = -1;
+                int terminal23 = -1;
+                int terminal24 = -1;
+                int terminal25 = -1;
 
 
                 //terminal 
@@ -173,8 +173,8 @@ namespace EVVOLIN
                     int q_say = 0;
                     // Scanning the flags in index order puts the checked ids into
                     // terminal1..terminal25 in ascending order. Only the first 25 are used.
-                    // Unfilled slots stay 0 and match term_id 0 in the IN list. Example: checked
-                    // ids 7, 3 and 7 give terminal1=3 and terminal2=7, and the rest are 0.
+                    // Unfilled slots stay -1, which matches no term_id. Example: checked ids 7, 3
+                    // and 7 give terminal1=3 and terminal2=7, and the rest are -1.
                     for (int k_id = 0; k_id < 99; k_id++)
                     {
                         if (fbyte[k_id].ToString() == "1")
@@ -1206,9 +1206,10 @@ namespace EVVOLIN
 
                 // Terminal filter as in kontgun_oku: the last checked id switches it on (0 leaves
                 // it off), then the checked ids, ascending and each once, fill the 25 slots of the
-                // IN list; unused slots stay 0.
+                // IN list; unused slots stay -1, which no terminal has.
                 int vardiya = 0;
                 int[] terminal = new int[25];
+                for (int n = 0; n < 25; n++) terminal[n] = -1;
                 for (int k_id = 0; k_id < dataGridView9.RowCount; k_id++)
                 {
                     if (Convert.ToBoolean(dataGridView9[0, k_id].Value) == true && dataGridView9[1, k_id].Value != null)

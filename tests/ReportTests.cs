@@ -269,6 +269,25 @@ namespace EVVOLIN.Tests
             }
         }
 
+        [Fact]
+        public void AnUncheckedTerminal0StaysOutOfTheReports()
+        {
+            using (Sandbox sb = Open("INSERT INTO ipler(id_no,tanim,ip_no,port,fonk) VALUES (0,'SIFIR','127.0.0.1',5002,'GIRIS')", Pass(11, "2024-06-05 08:00:00", 1), Pass(11, "2024-06-05 17:30:15", 2), Pass(22, "2024-06-05 09:00:00", 0)))
+            {
+                // Terminal 0 is in the data but not on the list (ipler.txt): 1 and 2 are checked.
+                DataGridView terminals = sb.Get<DataGridView>("dataGridView9");
+                terminals[0, 0].Value = true;
+                terminals[0, 1].Value = true;
+                foreach (string report in new[] { "hareketRaporuToolStripMenuItem", "saatAralığıHareketleriToolStripMenuItem", "süreAşımRaporuToolStripMenuItem", "kontrolRaporuToolStripMenuItem", "içerdekilerToolStripMenuItem" })
+                {
+                    Click(sb, report);
+                    string[] shown = sb.Items("listBox6");
+                    Assert.DoesNotContain(shown, l => l.Contains("00022"));
+                    Assert.Contains(shown, l => l.Contains("00011") || report == "içerdekilerToolStripMenuItem");
+                }
+            }
+        }
+
         /// <summary>
         /// Writes out the sheets the Excel stand-in keeps (it does so when the program ends), forgets
         /// them, and reads the files back.
