@@ -25,7 +25,7 @@ void kartbiten_oku()
     SqlCeConnection conn = new SqlCeConnection(conString);
     conn.Open();
 
-	DateTime d_tarih1 = dateTimePicker6.Value;
+	DateTime d_tarih1 = dateTimePicker6.Value.Date;
 	DateTime d_tarih2 = dateTimePicker7.Value;
 	
 	int sayici=0;

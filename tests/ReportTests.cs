@@ -122,6 +122,11 @@ namespace EVVOLIN.Tests
                 Assert.Equal("1", sb.Get<TextBox>("textBox11").Text);
                 // The last date cut to ten characters: the day 7 keeps its leading zero.
                 Assert.Equal(new[] { "ALİ VELİ;00011;MUHASEBE;PERSONEL;07.06.2024;" }, Fields(sb));
+
+                // A range starting that day at a later hour still takes the card.
+                sb.Get<DateTimePicker>("dateTimePicker6").Value = new DateTime(2024, 6, 7, 9, 30, 0);
+                Click(sb, "toolStripMenuItem2");
+                Assert.Equal(new[] { "ALİ VELİ;00011;MUHASEBE;PERSONEL;07.06.2024;" }, Fields(sb));
             }
         }
 
