@@ -185,8 +185,8 @@ namespace EVVOLIN
 
                             if (toplamsureonrs > 0)
                             {
-                                listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + tot_line_time.ToString().Substring(0, 5) + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
-                                listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + tot_line_time.ToString().Substring(0, 5) + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
+                                listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
+                                listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
                                 tot_pay_check_tutar = pay_check_ustu_tutar + tot_pay_check_tutar;
                                 tot_mol_say = tot_line_time + tot_mol_say;
                                 toplamsure = toplamsureonrs + toplamsure;
@@ -259,8 +259,8 @@ namespace EVVOLIN
 
                     if (toplamsureonrs > 0)
                     {
-                        listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + tot_line_time.ToString().Substring(0, 5) + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
-                        listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + tot_line_time.ToString().Substring(0, 5) + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
+                        listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
+                        listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
 
                         tot_pay_check_tutar = pay_check_ustu_tutar + tot_pay_check_tutar;
                         tot_mol_say = tot_line_time + tot_mol_say;
@@ -270,7 +270,7 @@ namespace EVVOLIN
                     {
                         listBox6.Items.Add("                     ");
                         listBox6.Items.Add("========================================================================================================================");
-                        listBox6.Items.Add("        TOPLAM ...........      " + tot_mol_say.ToString().Substring(0, 5) + "  " + toplamsure.ToString().PadLeft(8) + tot_pay_check_tutar.ToString().PadLeft(12));
+                        listBox6.Items.Add("        TOPLAM ...........      " + ((int)tot_mol_say.TotalHours).ToString("00") + ":" + tot_mol_say.Minutes.ToString("00") + "  " + toplamsure.ToString().PadLeft(8) + tot_pay_check_tutar.ToString().PadLeft(12));
                     }
                 }
                 finally

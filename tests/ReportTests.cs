@@ -246,6 +246,23 @@ namespace EVVOLIN.Tests
         }
 
         [Fact]
+        public void TheOvertimeFeeListCountsItsHoursPast24()
+        {
+            using (Sandbox sb = Open(
+                "UPDATE kartlar SET saat_ucret=12",
+                "INSERT INTO reader(r_termid,r_id,r_grup,tanim,kapi_no,gir_cik) VALUES (1,1,0,'G',1,1),(2,1,0,'C',1,2)",
+                "INSERT INTO bilgi(sirket,sure,sayi,katsayi) VALUES ('F',30,1,1)",
+                Pass(11, "2024-06-05 08:00:00", 1), Pass(11, "2024-06-05 21:00:00", 2), Pass(11, "2024-06-06 08:00:00", 1), Pass(11, "2024-06-06 21:00:00", 2),
+                Pass(22, "2024-06-05 08:00:00", 1), Pass(22, "2024-06-05 21:00:00", 2)))
+            {
+                Click(sb, "tutarListesiToolStripMenuItem");
+
+                Assert.Equal(new[] { "ALİ VELİ;00011;26:00;1500;300;", "ZEYNEP AK;00022;13:00;750;150;" }, Fields(sb));
+                Assert.Equal("        TOPLAM ...........      39:00      2250         450", sb.Items("listBox6").Last());
+            }
+        }
+
+        [Fact]
         public void WhoIsInsideListsTheCardsWhoseLastPassageIsAnEntry()
         {
             using (Sandbox sb = Open(Pass(11, "2024-06-05 08:00:00", 1), Pass(22, "2024-06-05 08:00:00", 1), Pass(22, "2024-06-05 09:00:00", 2)))
