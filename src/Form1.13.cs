@@ -88,9 +88,8 @@ namespace EVVOLIN {
                         fmt = "0000000000000";
                         break;
                 }
-                // A 99-character flag array indexed by terminal id. A checked terminal's id must
-                // therefore lie between 0 and 98.
-                char[] price = ("000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000").ToCharArray();
+                // A 256-character flag array indexed by terminal id, a byte in 0..255.
+                char[] price = new string('0', 256).ToCharArray();
                 toplam1 = 0; toplam2 = 0;
                 long kartk = 0;
                 long kartk_grup = 0;
@@ -104,10 +103,10 @@ namespace EVVOLIN {
                 // IP Terminal id 
                 for (int x2 = 0; x2 < dataGridView9.RowCount; x2++)
                     if (Convert.ToBoolean(dataGridView9[0, x2].Value) == true && dataGridView9[1, x2].Value != null)
-                        term_id = Convert.ToInt16(dataGridView9[1, x2].Value);
-                // term_id is only a "some terminal is selected" marker, set from the last checked
-                // row. When it stays 0, the id slots stay 0 and the query's @k_id=0 switch drops
-                // the terminal filter entirely.
+                        term_id = 1;
+                // term_id is only a "some terminal is selected" marker, set by any checked row,
+                // terminal 0 too. When it stays 0, the id slots stay -1 and the query's @k_id=0
+                // switch drops the terminal filter entirely.
                 if (term_id != 0)
                 {
                     // Marking flags rather than collecting ids directly leaves each id once,
@@ -122,7 +121,7 @@ namespace EVVOLIN {
                     int say_ip_id = 0;
                     // Only the first 25 flagged ids, in ascending order, reach id1..id25. Further
                     // selected terminals are counted in say_ip_id but take no part in the query.
-                    for (int x2 = 0; x2 < 99; x2++) // secili ip diziye dönüştürülüyor
+                    for (int x2 = 0; x2 < 256; x2++) // secili ip diziye dönüştürülüyor
                         if (price[x2].ToString() == "1")
                         {
                             say_ip_id++;

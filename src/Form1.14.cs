@@ -389,9 +389,8 @@ public partial class Form1 : Form
             // "000000", which prints card 1234 as 001234. Any other value keeps the default of
             // five zeros.
             switch (this.textBox152.Text) { case "1": kart_no = "0"; break; case "2": kart_no = "00"; break; case "3": kart_no = "000"; break; case "4": kart_no = "0000"; break; case "5": kart_no = "00000"; break; case "6": kart_no = "000000"; break; case "7": kart_no = "0000000"; break; case "8": kart_no = "00000000"; break; case "9": kart_no = "000000000"; break; case "10": kart_no = "0000000000"; break; case "11": kart_no = "00000000000"; break; case "12": kart_no = "000000000000"; break; case "13": kart_no = "0000000000000"; break; }
-            // ch3 holds one flag per terminal id; only ids 0 to 98 are scanned below, and a larger
-            // id in the grid would fall past the end of the array.
-            char[] ch3 = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000".ToCharArray(); say1 = 0; tutarr = 0;
+            // ch3 holds one flag per terminal id; a terminal id is a byte, 0 to 255.
+            char[] ch3 = new string('0', 256).ToCharArray(); say1 = 0; tutarr = 0;
             long kart_sor = 0; long kart_sor1 = 0; string bol_sor = ""; long grup_sor1 = 0; string term_sor = "";
             int k_id = 0;
             int k_kapi = 0;
@@ -405,11 +404,11 @@ public partial class Form1 : Form
             tutarr = 0;
             short cins1 = 0; string kartt = ""; string soyisim1 = "";
             b = 0;
-            // k_id ends up as the id of the last ticked terminal row; it stays 0 when none is
+            // k_id is 1 when a terminal row is ticked, terminal 0 too; it stays 0 when none is
             // ticked, which the query reads as no terminal filter.
             for (; b < dataGridView9.RowCount; b += 1)
             {
-                if (Convert.ToBoolean(dataGridView9[0, b].Value) && (dataGridView9[1, b].Value != null)) { k_id = Convert.ToInt16(dataGridView9[1, b].Value); }
+                if (Convert.ToBoolean(dataGridView9[0, b].Value) && (dataGridView9[1, b].Value != null)) { k_id = 1; }
             }
             if (k_id != 0)
             {
@@ -422,7 +421,7 @@ public partial class Form1 : Form
                 i = 0;
                 // The first 25 ticked ids, in ascending order, go into s0..s24; any further ids
                 // are dropped, and unused slots stay -1, which no terminal has.
-                for (; i < 99; i++)
+                for (; i < 256; i++)
                 {
                     if (ch3[i].ToString() == "1")
                     {

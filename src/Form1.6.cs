@@ -99,10 +99,9 @@ namespace EVVOLIN
                         break;
                 }
 
-                // The 99 characters act as a presence map indexed by terminal ID, so every checked
-                // terminal ID must lie in 0..98. A larger or negative ID makes the write at
-                // degerler[dat] throw before any query runs.
-                degerler = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000".ToCharArray();            
+                // The 256 characters act as a presence map indexed by terminal ID, a byte in
+                // 0..255.
+                degerler = new string('0', 256).ToCharArray();            
 
 
                 sayi = 0;
@@ -146,26 +145,24 @@ namespace EVVOLIN
                 int kapi_cikis_id=0;
                 int kapi_cikis_rd=0;
 
-                // id_var ends up holding the value of the last checked row that has an ID. It is
-                // only used as an on/off switch for the terminal filter, both here and as @k_id in
-                // the query.
+                // id_var is 1 when some row with an ID is checked, terminal 0 too. It is only
+                // used as an on/off switch for the terminal filter, both here and as @k_id in the
+                // query.
                 for (i = 0; i < dataGridView9.RowCount ; i++)
                 {
                     if (Convert.ToBoolean(dataGridView9[0, i].Value) == true)
                     {
                         if (dataGridView9[1, i].Value != null)
                         {
-                            // Convert.ToInt16 throws for IDs above 32767 or for non-numeric cell
-                            // text. A row whose checkbox cell is null converts to false and is
+                            // A row whose checkbox cell is null converts to false and is
                             // skipped.
-                            id_var = Convert.ToInt16(dataGridView9[1, i].Value);
+                            id_var = 1;
                         }
                     }
                 }
 
-                // If the only checked terminal has ID 0, or nothing is checked, id_var stays 0.
-                // The slots are then not filled and the query ignores the terminal filter
-                // entirely.
+                // If nothing is checked, id_var stays 0. The slots are then not filled and the
+                // query ignores the terminal filter entirely.
                 if (id_var != 0)
                 {
                     for (j = 0; j < dataGridView9.RowCount ; j++)
@@ -182,7 +179,7 @@ namespace EVVOLIN
                     // The scan walks the map upward from 0, so the chosen IDs land in the slots in
                     // ascending order whatever order the rows were ticked in. A terminal checked
                     // twice still fills only one slot.
-                    for (j = 0; j < 99; j++)
+                    for (j = 0; j < 256; j++)
                     {
                         if (degerler[j].ToString() == "1")
                         {

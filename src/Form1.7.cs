@@ -164,9 +164,7 @@ namespace EVVOLIN
                     {
                         if (dataGridView9[1, i].Value != null)
                         {
-                            // Convert.ToInt16 throws OverflowException for ids outside
-                            // -32768..32767.
-                            id = Convert.ToInt16(dataGridView9[1, i].Value);
+                            id = Convert.ToInt32(dataGridView9[1, i].Value);
                         }
                     }
                 }

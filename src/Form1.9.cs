@@ -94,9 +94,9 @@ namespace EVVOLIN
                         break;
                 }
 
-                // One flag per terminal id, indexed by the id itself. The 99 slots mean a checked
-                // terminal id must be in 0..98.
-                char[] fbyte = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000".ToCharArray();
+                // One flag per terminal id, indexed by the id itself: a terminal id is a byte,
+                // 0..255.
+                char[] fbyte = new string('0', 256).ToCharArray();
                 sayac = 0;
                 ucret_toplam = 0;
 
@@ -146,13 +146,12 @@ namespace EVVOLIN
                 //terminal 
                 for (int k_id = 0; k_id < dataGridView9.RowCount; k_id++)
                 {
-                    // Only the last checked row with a value is kept. It serves as an on/off
-                    // switch for the terminal filter, because @k_id=0 in the query disables the
-                    // term_id IN list. If the only checked terminal has id 0, the filter stays
-                    // off.
+                    // Any checked row with a value, terminal 0 too, sets 1. It serves as an
+                    // on/off switch for the terminal filter, because @k_id=0 in the query
+                    // disables the term_id IN list.
                     if (Convert.ToBoolean(dataGridView9[0, k_id].Value) == true && dataGridView9[1, k_id].Value != null)
                     {
-                        vardiya = Convert.ToInt16(dataGridView9[1, k_id].Value );
+                        vardiya = 1;
                     }
                 }
 
@@ -175,7 +174,7 @@ namespace EVVOLIN
                     // terminal1..terminal25 in ascending order. Only the first 25 are used.
                     // Unfilled slots stay -1, which matches no term_id. Example: checked ids 7, 3
                     // and 7 give terminal1=3 and terminal2=7, and the rest are -1.
-                    for (int k_id = 0; k_id < 99; k_id++)
+                    for (int k_id = 0; k_id < 256; k_id++)
                     {
                         if (fbyte[k_id].ToString() == "1")
                         {
@@ -1204,7 +1203,7 @@ namespace EVVOLIN
                 int sayac = 0; // yazilan satir sayisi
                 string sifirlar = kart_basamak();
 
-                // Terminal filter as in kontgun_oku: the last checked id switches it on (0 leaves
+                // Terminal filter as in kontgun_oku: any checked id switches it on (none leaves
                 // it off), then the checked ids, ascending and each once, fill the 25 slots of the
                 // IN list; unused slots stay -1, which no terminal has.
                 int vardiya = 0;
@@ -1214,7 +1213,7 @@ namespace EVVOLIN
                 {
                     if (Convert.ToBoolean(dataGridView9[0, k_id].Value) == true && dataGridView9[1, k_id].Value != null)
                     {
-                        vardiya = Convert.ToInt16(dataGridView9[1, k_id].Value);
+                        vardiya = 1;
                     }
                 }
                 if (vardiya != 0)
