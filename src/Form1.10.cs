@@ -352,7 +352,7 @@ namespace EVVOLIN
                         using (SqlCeCommand command = new SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi  ", baglanti))
                         {
                             command.Parameters.AddWithValue("@kapi", k_kapi);
-                            SqlCeDataReader reader2 = command.ExecuteReader();
+                            using (SqlCeDataReader reader2 = command.ExecuteReader())
                             while (reader2.Read())
                             {
                                 k_girisid = Convert.ToInt16(reader2[0].ToString());
@@ -369,7 +369,7 @@ namespace EVVOLIN
                 // zero, so any stay counts and every fee is zero.
                 using (SqlCeCommand command4 = new SqlCeCommand("SELECT sirket,sure,sayi,katsayi FROM bilgi", baglanti))
                 {
-                    SqlCeDataReader reader4 = command4.ExecuteReader();
+                    using (SqlCeDataReader reader4 = command4.ExecuteReader())
                     while (reader4.Read())
                     {
                         try
@@ -411,8 +411,8 @@ namespace EVVOLIN
                         command1.Parameters.AddWithValue("@k_girisrd", k_girisrd);
                         command1.Parameters.AddWithValue("@k_cikisid", k_cikisid);
                         command1.Parameters.AddWithValue("@k_cikisrd", k_cikisrd);
-                        SqlCeDataReader reader = command1.ExecuteReader();
                         int dunumu = 0;
+                        using (SqlCeDataReader reader = command1.ExecuteReader())
                         // Rows arrive ordered by name, card number and time, so one card's
                         // movements are contiguous and a day or card change can close the running
                         // total before the next group starts.

@@ -201,7 +201,7 @@ namespace EVVOLIN {
                         using (var cmd6 = new SqlCeCommand(@"SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi ", cn))
                         {
                             cmd6.Parameters.AddWithValue("@kapi", kapi);
-                            SqlCeDataReader rdr6 = cmd6.ExecuteReader();
+                            using (SqlCeDataReader rdr6 = cmd6.ExecuteReader())
 
                             // If the door table returns several rows, the last row's entry and
                             // exit terminal and reader pairs win. If it returns none, they keep
@@ -265,7 +265,7 @@ namespace EVVOLIN {
                         // Columns are read by position further down: 0 card number, 1 date and
                         // time, 2 first name, 3 surname, 4 sicil, 5 department, 6 card group, 9
                         // terminal name. Changing the SELECT list changes all of them.
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         while (rdr.Read())
                         {
                             // The SQL only matched the last checked group. This grid check keeps a
@@ -374,7 +374,7 @@ namespace EVVOLIN {
                         cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                         cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                         cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         // Row handling is identical to the KARTNO branch: the group and department
                         // grid checks, then the time window and fixed-width output.
                         while (rdr.Read())
@@ -459,7 +459,7 @@ namespace EVVOLIN {
                         cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                         cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                         cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         while (rdr.Read())
                         {
                             int bolum_kodu = 0;
@@ -542,7 +542,7 @@ namespace EVVOLIN {
                         cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                         cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                         cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         while (rdr.Read())
                         {
                             int bolum_kodu = 0;
@@ -624,7 +624,7 @@ namespace EVVOLIN {
                         cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                         cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                         cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         while (rdr.Read())
                         {
                             int bolum_kodu = 0;
@@ -707,7 +707,7 @@ namespace EVVOLIN {
                         cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                         cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                         cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         while (rdr.Read())
                         {
                             int bolum_kodu = 0;
@@ -790,7 +790,7 @@ namespace EVVOLIN {
                     cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                    SqlCeDataReader rdr = cmd.ExecuteReader();
+                    using (SqlCeDataReader rdr = cmd.ExecuteReader())
                     while (rdr.Read())
                     {
                         int bolum_kodu = 0;

@@ -355,7 +355,7 @@ namespace EVVOLIN
                             {
                                 da.Parameters.AddWithValue("@kapi", kapi_var);
 
-                                SqlCeDataReader rd = da.ExecuteReader();
+                                using (SqlCeDataReader rd = da.ExecuteReader())
                                 // If the door appears in several rows, the last row read wins. If
                                 // it is missing, all four values stay 0, and with @k_kapi non-zero
                                 // only passes on terminal 0, reader 0 would match.
@@ -425,7 +425,7 @@ namespace EVVOLIN
                         // Column indexes follow the SELECT list: 0 kartno, 1 tarih, 2 ad, 3 soyad,
                         // 4 sicil, 5 bolum, 6 kart_grup, 9 tanim. Reordering the SELECT would
                         // silently shift every field below.
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -571,7 +571,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);                    
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -685,7 +685,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -798,7 +798,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -910,7 +910,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -1024,7 +1024,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -1140,7 +1140,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;

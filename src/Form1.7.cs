@@ -222,7 +222,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
                     
 
@@ -263,7 +263,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
 
 
@@ -291,7 +291,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
                     while (dr3.Read())
                     {
@@ -315,7 +315,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
                     while (dr3.Read())
                     {
@@ -339,7 +339,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
                     while (dr3.Read())
                     {
@@ -363,7 +363,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
                     while (dr3.Read())
                     {

@@ -355,7 +355,7 @@ namespace EVVOLIN
                         {
                             comm25.Parameters.AddWithValue("@kapi", kart_kapi);
 
-                            SqlCeDataReader reader25 = comm25.ExecuteReader();
+                            using (SqlCeDataReader reader25 = comm25.ExecuteReader())
                             while (reader25.Read())
                             {
                                 kapi_giris_id = Convert.ToInt16(reader25[0].ToString());
@@ -372,7 +372,7 @@ namespace EVVOLIN
                 string sqlcomm36 = "SELECT count(kapi) FROM kapi ";
                 using (SqlCeCommand comm36 = new SqlCeCommand(sqlcomm36, baglanti))
                 {
-                    SqlCeDataReader reader36 = comm36.ExecuteReader();
+                    using (SqlCeDataReader reader36 = comm36.ExecuteReader())
                     while (reader36.Read())
                     {
                         // Row count of kapi. Only the last row read is kept, and a count query
@@ -434,7 +434,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -593,7 +593,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -715,7 +715,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -837,7 +837,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -959,7 +959,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -1081,7 +1081,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;

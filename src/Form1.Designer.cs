@@ -107,7 +107,7 @@ namespace EVVOLIN
                             using (SqlCeCommand komut3 = new SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi  ", cn))
                             {
                                 komut3.Parameters.AddWithValue("@kapi", k_kapi);
-                                dr = komut3.ExecuteReader();
+                                using (dr = komut3.ExecuteReader())
                                 while (dr.Read())
                                 {
                                     k_girisid = System.Convert.ToInt16(dr[0].ToString());
@@ -122,7 +122,7 @@ namespace EVVOLIN
 
                 using (SqlCeCommand komut1 = new SqlCeCommand("SELECT sirket,sure,sayi,katsayi FROM bilgi", cn))
                 {
-                    SqlCeDataReader dr1 = komut1.ExecuteReader();
+                    using (SqlCeDataReader dr1 = komut1.ExecuteReader())
                     while (dr1.Read())
                     {
                         try
@@ -160,7 +160,7 @@ namespace EVVOLIN
                     komut.Parameters.AddWithValue("@k_girisrd", k_girisrd);
                     komut.Parameters.AddWithValue("@k_cikisid", k_cikisid);
                     komut.Parameters.AddWithValue("@k_cikisrd", k_cikisrd);
-                    dr = komut.ExecuteReader();
+                    using (dr = komut.ExecuteReader())
                     while (dr.Read())
                     {
                         ktno0 = System.Convert.ToInt64(dr[0].ToString());
