@@ -577,7 +577,7 @@ public partial class Form1 : Form
             }
             // Rows are ordered by card number and then newest first, so the first row of each card
             // is its most recent pass; the loop depends on this order.
-            using (System.Data.SqlServerCe.SqlCeCommand cmd1 = new System.Data.SqlServerCe.SqlCeCommand("SELECT kartno,tarih,ad,soyad,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih desc", con))
+            using (System.Data.SqlServerCe.SqlCeCommand cmd1 = new System.Data.SqlServerCe.SqlCeCommand("SELECT kartno,tarih,ad,soyad,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih desc", con))
             {
                 cmd1.Parameters.AddWithValue("@kartno", kart_sor);
                 cmd1.Parameters.AddWithValue("@tarih1", d1);
@@ -610,7 +610,6 @@ public partial class Form1 : Form
                 cmd1.Parameters.AddWithValue("@id25", s24);
                 cmd1.Parameters.AddWithValue("@k_bolum", bol_sor);
                 cmd1.Parameters.AddWithValue("@kart_grup", grup_sor1);
-                // These door parameters have no placeholder in the SQL text above.
                 cmd1.Parameters.AddWithValue("@k_kapi", k_kapi);
                 cmd1.Parameters.AddWithValue("@kapi_say", kapi_sayi);
                 cmd1.Parameters.AddWithValue("@k_girisid", k_girisid);
