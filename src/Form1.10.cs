@@ -333,9 +333,12 @@ namespace EVVOLIN
 
                 string k_bolum = "";
                 int k_id = 0;
-                // Each filter grid keeps the value of the last checked row, so checking several
-                // rows filters by only the lowest one.
-                for (int i = 0; i < dataGridView9.RowCount; ++i) if (Convert.ToBoolean(dataGridView9[0, i].Value)) if (dataGridView9[1, i].Value != null) k_id = Convert.ToInt16(dataGridView9[1, i].Value);
+                // Every checked terminal goes into the query's IN list, one parameter each (@t0,
+                // @t1, ...). The other grids keep the value of the last checked row; their
+                // CurrentCellChanged handlers leave only one row checked.
+                System.Collections.Generic.List<int> k_idler = new System.Collections.Generic.List<int>();
+                string k_in = "-1";
+                for (int i = 0; i < dataGridView9.RowCount; ++i) if (Convert.ToBoolean(dataGridView9[0, i].Value)) if (dataGridView9[1, i].Value != null) { k_id = Convert.ToInt16(dataGridView9[1, i].Value); k_in += ",@t" + k_idler.Count; k_idler.Add(k_id); }
                 for (int i = 0; i < dataGridView10.RowCount; ++i) if (Convert.ToBoolean(dataGridView10[0, i].Value)) if (dataGridView10[1, i].Value != null) k_kartno = Convert.ToInt64(dataGridView10[1, i].Value);
                 for (int i = 0; i < dataGridView11.RowCount; ++i) if (Convert.ToBoolean(dataGridView11[0, i].Value)) if (dataGridView11[1, i].Value != null) k_kartgrup = Convert.ToInt64(dataGridView11[1, i].Value);
                 for (int i = 0; i < dataGridView12.RowCount; ++i) if (Convert.ToBoolean(dataGridView12[0, i].Value)) if (dataGridView12[1, i].Value != null) k_bolum = Convert.ToString(dataGridView12[1, i].Value);
@@ -356,7 +359,7 @@ namespace EVVOLIN
                         using (SqlCeCommand command = new SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi  ", baglanti))
                         {
                             command.Parameters.AddWithValue("@kapi", k_kapi);
-                            SqlCeDataReader reader2 = command.ExecuteReader();
+                            using (SqlCeDataReader reader2 = command.ExecuteReader())
                             while (reader2.Read())
                             {
                                 k_girisid = Convert.ToInt16(reader2[0].ToString());
@@ -373,7 +376,7 @@ namespace EVVOLIN
                 // zero, so any stay counts and every fee is zero.
                 using (SqlCeCommand command4 = new SqlCeCommand("SELECT sirket,sure,sayi,katsayi FROM bilgi", baglanti))
                 {
-                    SqlCeDataReader reader4 = command4.ExecuteReader();
+                    using (SqlCeDataReader reader4 = command4.ExecuteReader())
                     while (reader4.Read())
                     {
                         try
@@ -396,9 +399,9 @@ namespace EVVOLIN
                 gironcikan = 1;
                 totalt2 = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
                 // Only card group above zero and readers marked as entry (1) or exit (2) are read.
-                // A zero card number, group or empty department in the filters disables that
-                // filter.
-                using (SqlCeCommand command1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  (r_termid=term_id and r_id=reader_id)  and r.gir_cik in (1,2) order by ad,soyad,kartno,tarih", baglanti))
+                // A zero card number, group or door, an empty department or no checked terminal
+                // disables that filter.
+                using (SqlCeCommand command1 = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and (@k_say=0 or term_id in (" + k_in + ")) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)) and  (r_termid=term_id and r_id=reader_id)  and r.gir_cik in (1,2) order by ad,soyad,kartno,tarih", baglanti))
                 {
                     try
                     {
@@ -406,6 +409,8 @@ namespace EVVOLIN
                         command1.Parameters.AddWithValue("@tarih1", varsayilan_tarih1);
                         command1.Parameters.AddWithValue("@tarih2", varsayilan_tarih2);
                         command1.Parameters.AddWithValue("@k_id", k_id);
+                        command1.Parameters.AddWithValue("@k_say", k_idler.Count);
+                        for (int t = 0; t < k_idler.Count; t++) command1.Parameters.AddWithValue("@t" + t, k_idler[t]);
                         command1.Parameters.AddWithValue("@k_bolum", k_bolum);
                         command1.Parameters.AddWithValue("@kart_grup", k_kartgrup);
                         command1.Parameters.AddWithValue("@k_kapi", k_kapi);
@@ -413,8 +418,8 @@ namespace EVVOLIN
                         command1.Parameters.AddWithValue("@k_girisrd", k_girisrd);
                         command1.Parameters.AddWithValue("@k_cikisid", k_cikisid);
                         command1.Parameters.AddWithValue("@k_cikisrd", k_cikisrd);
-                        SqlCeDataReader reader = command1.ExecuteReader();
                         int dunumu = 0;
+                        using (SqlCeDataReader reader = command1.ExecuteReader())
                         // Rows arrive ordered by name, card number and time, so one card's
                         // movements are contiguous and a day or card change can close the running
                         // total before the next group starts.

@@ -88,9 +88,8 @@ namespace EVVOLIN {
                         fmt = "0000000000000";
                         break;
                 }
-                // A 99-character flag array indexed by terminal id. A checked terminal's id must
-                // therefore lie between 0 and 98.
-                char[] price = ("000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000").ToCharArray();
+                // A 256-character flag array indexed by terminal id, a byte in 0..255.
+                char[] price = new string('0', 256).ToCharArray();
                 toplam1 = 0; toplam2 = 0;
                 long kartk = 0;
                 long kartk_grup = 0;
@@ -99,15 +98,15 @@ namespace EVVOLIN {
                 int kapi = 0;
                 int kapi_giris_IP=0, kapi_giris_ID=0, kapi_cikis_IP_ = 0, kapi_cikis_ID_ = 0;
                 // Up to 25 selected terminal ids, bound one to one to @id1..@id25. Slots with no
-                // selected terminal keep 0.
-                int id1 = 0, id2 = 0, id3 = 0, id4 = 0, id5 = 0, id6 = 0, id7 = 0, id8 = 0, id9 = 0, id10 = 0, id11 = 0, id12 = 0, id13 = 0, id14 = 0, id15 = 0, id16 = 0, id17 = 0, id18 = 0, id19 = 0, id20 = 0, id21 = 0, id22 = 0, id23 = 0, id24 = 0, id25 = 0;
+                // selected terminal keep -1, which no terminal has.
+                int id1 = -1, id2 = -1, id3 = -1, id4 = -1, id5 = -1, id6 = -1, id7 = -1, id8 = -1, id9 = -1, id10 = -1, id11 = -1, id12 = -1, id13 = -1, id14 = -1, id15 = -1, id16 = -1, id17 = -1, id18 = -1, id19 = -1, id20 = -1, id21 = -1, id22 = -1, id23 = -1, id24 = -1, id25 = -1;
                 // IP Terminal id 
                 for (int x2 = 0; x2 < dataGridView9.RowCount; x2++)
                     if (Convert.ToBoolean(dataGridView9[0, x2].Value) == true && dataGridView9[1, x2].Value != null)
-                        term_id = Convert.ToInt16(dataGridView9[1, x2].Value);
-                // term_id is only a "some terminal is selected" marker, set from the last checked
-                // row. When it stays 0, the id slots stay 0 and the query's @k_id=0 switch drops
-                // the terminal filter entirely.
+                        term_id = 1;
+                // term_id is only a "some terminal is selected" marker, set by any checked row,
+                // terminal 0 too. When it stays 0, the id slots stay -1 and the query's @k_id=0
+                // switch drops the terminal filter entirely.
                 if (term_id != 0)
                 {
                     // Marking flags rather than collecting ids directly leaves each id once,
@@ -122,7 +121,7 @@ namespace EVVOLIN {
                     int say_ip_id = 0;
                     // Only the first 25 flagged ids, in ascending order, reach id1..id25. Further
                     // selected terminals are counted in say_ip_id but take no part in the query.
-                    for (int x2 = 0; x2 < 99; x2++) // secili ip diziye dönüştürülüyor
+                    for (int x2 = 0; x2 < 256; x2++) // secili ip diziye dönüştürülüyor
                         if (price[x2].ToString() == "1")
                         {
                             say_ip_id++;
@@ -202,7 +201,7 @@ namespace EVVOLIN {
                         using (var cmd6 = new SqlCeCommand(@"SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi ", cn))
                         {
                             cmd6.Parameters.AddWithValue("@kapi", kapi);
-                            SqlCeDataReader rdr6 = cmd6.ExecuteReader();
+                            using (SqlCeDataReader rdr6 = cmd6.ExecuteReader())
 
                             // If the door table returns several rows, the last row's entry and
                             // exit terminal and reader pairs win. If it returns none, they keep
@@ -266,7 +265,7 @@ namespace EVVOLIN {
                         // Columns are read by position further down: 0 card number, 1 date and
                         // time, 2 first name, 3 surname, 4 sicil, 5 department, 6 card group, 9
                         // terminal name. Changing the SELECT list changes all of them.
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         while (rdr.Read())
                         {
                             // The SQL only matched the last checked group. This grid check keeps a
@@ -375,7 +374,7 @@ namespace EVVOLIN {
                         cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                         cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                         cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         // Row handling is identical to the KARTNO branch: the group and department
                         // grid checks, then the time window and fixed-width output.
                         while (rdr.Read())
@@ -460,7 +459,7 @@ namespace EVVOLIN {
                         cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                         cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                         cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         while (rdr.Read())
                         {
                             int bolum_kodu = 0;
@@ -543,7 +542,7 @@ namespace EVVOLIN {
                         cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                         cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                         cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         while (rdr.Read())
                         {
                             int bolum_kodu = 0;
@@ -625,7 +624,7 @@ namespace EVVOLIN {
                         cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                         cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                         cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         while (rdr.Read())
                         {
                             int bolum_kodu = 0;
@@ -708,7 +707,7 @@ namespace EVVOLIN {
                         cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                         cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                         cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                        SqlCeDataReader rdr = cmd.ExecuteReader();
+                        using (SqlCeDataReader rdr = cmd.ExecuteReader())
                         while (rdr.Read())
                         {
                             int bolum_kodu = 0;
@@ -791,7 +790,7 @@ namespace EVVOLIN {
                     cmd.Parameters.AddWithValue("@k_girisrd", kapi_giris_ID);
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_IP_);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_ID_);
-                    SqlCeDataReader rdr = cmd.ExecuteReader();
+                    using (SqlCeDataReader rdr = cmd.ExecuteReader())
                     while (rdr.Read())
                     {
                         int bolum_kodu = 0;

@@ -373,31 +373,31 @@ public partial class Form1 : Form
             int i;
             int say1 = 0;
             int sayy = 0; double tutarr = 0; double tutar1 = 0;
-            int s0 = 0;
-            int s1 = 0;
-            int s2 = 0;
-            int s3 = 0;
-            int s4 = 0;
-            int s5 = 0;
-            int s6 = 0;
-            int s7 = 0;
-            int s8 = 0;
-            int s9 = 0;
-            int s10 = 0;
-            int s11 = 0;
-            int s12 = 0;
-            int s13 = 0;
-            int s14 = 0;
-            int s15 = 0;
-            int s16 = 0;
-            int s17 = 0;
-            int s18 = 0;
-            int s19 = 0;
-            int s20 = 0;
-            int s21 = 0;
-            int s22 = 0;
-            int s23 = 0;
-            int s24 = 0;
+            int s0 = -1;
+            int s1 = -1;
+            int s2 = -1;
+            int s3 = -1;
+            int s4 = -1;
+            int s5 = -1;
+            int s6 = -1;
+            int s7 = -1;
+            int s8 = -1;
+            int s9 = -1;
+            int s10 = -1;
+            int s11 = -1;
+            int s12 = -1;
+            int s13 = -1;
+            int s14 = -1;
+            int s15 = -1;
+            int s16 = -1;
+            int s17 = -1;
+            int s18 = -1;
+            int s19 = -1;
+            int s20 = -1;
+            int s21 = -1;
+            int s22 = -1;
+            int s23 = -1;
+            int s24 = -1;
             int ss = 0; string kart_no = "00000";
             System.DateTime tar34 = Convert.ToDateTime("00:00", enGB);
             System.DateTime tar43 = Convert.ToDateTime("00:00", enGB);
@@ -412,9 +412,8 @@ public partial class Form1 : Form
             // "000000", which prints card 1234 as 001234. Any other value keeps the default of
             // five zeros.
             switch (this.textBox152.Text) { case "1": kart_no = "0"; break; case "2": kart_no = "00"; break; case "3": kart_no = "000"; break; case "4": kart_no = "0000"; break; case "5": kart_no = "00000"; break; case "6": kart_no = "000000"; break; case "7": kart_no = "0000000"; break; case "8": kart_no = "00000000"; break; case "9": kart_no = "000000000"; break; case "10": kart_no = "0000000000"; break; case "11": kart_no = "00000000000"; break; case "12": kart_no = "000000000000"; break; case "13": kart_no = "0000000000000"; break; }
-            // ch3 holds one flag per terminal id; only ids 0 to 98 are scanned below, and a larger
-            // id in the grid would fall past the end of the array.
-            char[] ch3 = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000".ToCharArray(); say1 = 0; tutarr = 0;
+            // ch3 holds one flag per terminal id; a terminal id is a byte, 0 to 255.
+            char[] ch3 = new string('0', 256).ToCharArray(); say1 = 0; tutarr = 0;
             long kart_sor = 0; long kart_sor1 = 0; string bol_sor = ""; long grup_sor1 = 0; string term_sor = "";
             int k_id = 0;
             int k_kapi = 0;
@@ -428,11 +427,11 @@ public partial class Form1 : Form
             tutarr = 0;
             short cins1 = 0; string kartt = ""; string soyisim1 = "";
             b = 0;
-            // k_id ends up as the id of the last ticked terminal row; it stays 0 when none is
+            // k_id is 1 when a terminal row is ticked, terminal 0 too; it stays 0 when none is
             // ticked, which the query reads as no terminal filter.
             for (; b < dataGridView9.RowCount; b += 1)
             {
-                if (Convert.ToBoolean(dataGridView9[0, b].Value) && (dataGridView9[1, b].Value != null)) { k_id = Convert.ToInt16(dataGridView9[1, b].Value); }
+                if (Convert.ToBoolean(dataGridView9[0, b].Value) && (dataGridView9[1, b].Value != null)) { k_id = 1; }
             }
             if (k_id != 0)
             {
@@ -444,8 +443,8 @@ public partial class Form1 : Form
                 }
                 i = 0;
                 // The first 25 ticked ids, in ascending order, go into s0..s24; any further ids
-                // are dropped, and unused slots stay 0.
-                for (; i < 99; i++)
+                // are dropped, and unused slots stay -1, which no terminal has.
+                for (; i < 256; i++)
                 {
                     if (ch3[i].ToString() == "1")
                     {
@@ -601,7 +600,7 @@ public partial class Form1 : Form
             }
             // Rows are ordered by card number and then newest first, so the first row of each card
             // is its most recent pass; the loop depends on this order.
-            using (System.Data.SqlServerCe.SqlCeCommand cmd1 = new System.Data.SqlServerCe.SqlCeCommand("SELECT kartno,tarih,ad,soyad,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih desc", con))
+            using (System.Data.SqlServerCe.SqlCeCommand cmd1 = new System.Data.SqlServerCe.SqlCeCommand("SELECT kartno,tarih,ad,soyad,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (@k_bolum='' or bolum=@k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih desc", con))
             {
                 cmd1.Parameters.AddWithValue("@kartno", kart_sor);
                 cmd1.Parameters.AddWithValue("@tarih1", d1);
@@ -634,7 +633,6 @@ public partial class Form1 : Form
                 cmd1.Parameters.AddWithValue("@id25", s24);
                 cmd1.Parameters.AddWithValue("@k_bolum", bol_sor);
                 cmd1.Parameters.AddWithValue("@kart_grup", grup_sor1);
-                // These door parameters have no placeholder in the SQL text above.
                 cmd1.Parameters.AddWithValue("@k_kapi", k_kapi);
                 cmd1.Parameters.AddWithValue("@kapi_say", kapi_sayi);
                 cmd1.Parameters.AddWithValue("@k_girisid", k_girisid);

@@ -99,10 +99,9 @@ namespace EVVOLIN
                         break;
                 }
 
-                // The 99 characters act as a presence map indexed by terminal ID, so every checked
-                // terminal ID must lie in 0..98. A larger or negative ID makes the write at
-                // degerler[dat] throw before any query runs.
-                degerler = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000".ToCharArray();            
+                // The 256 characters act as a presence map indexed by terminal ID, a byte in
+                // 0..255.
+                degerler = new string('0', 256).ToCharArray();            
 
 
                 sayi = 0;
@@ -114,31 +113,31 @@ namespace EVVOLIN
                     
 
                 int id_var = 0;
-                int id_deger1 = 0;
-                int id_deger2 = 0;
-                int id_deger3 = 0;
-                int id_deger4 = 0;
-                int id_deger5 = 0;
-                int id_deger6 = 0;
-                int id_deger7 = 0;
-                int id_deger8 = 0;
-                int id_deger9 = 0;
-                int id_deger10 = 0;
-                int id_deger11 = 0;
-                int id_deger12 = 0;
-                int id_deger13 = 0;
-                int id_deger14 = 0;
-                int id_deger15 = 0;
-                int id_deger16 = 0;
-                int id_deger17 = 0;
-                int id_deger18 = 0;
-                int id_deger19 = 0;
-                int id_deger20 = 0;
-                int id_deger21 = 0;
-                int id_deger22 = 0;
-                int id_deger23 = 0;
-                int id_deger24 = 0;
-                int id_deger25 = 0;
+                int id_deger1 = -1;
+                int id_deger2 = -1;
+                int id_deger3 = -1;
+                int id_deger4 = -1;
+                int id_deger5 = -1;
+                int id_deger6 = -1;
+                int id_deger7 = -1;
+                int id_deger8 = -1;
+                int id_deger9 = -1;
+                int id_deger10 = -1;
+                int id_deger11 = -1;
+                int id_deger12 = -1;
+                int id_deger13 = -1;
+                int id_deger14 = -1;
+                int id_deger15 = -1;
+                int id_deger16 = -1;
+                int id_deger17 = -1;
+                int id_deger18 = -1;
+                int id_deger19 = -1;
+                int id_deger20 = -1;
+                int id_deger21 = -1;
+                int id_deger22 = -1;
+                int id_deger23 = -1;
+                int id_deger24 = -1;
+                int id_deger25 = -1;
 
                 int kapi_var = 0;
                 int kapi_var_id=0;
@@ -146,26 +145,24 @@ namespace EVVOLIN
                 int kapi_cikis_id=0;
                 int kapi_cikis_rd=0;
 
-                // id_var ends up holding the value of the last checked row that has an ID. It is
-                // only used as an on/off switch for the terminal filter, both here and as @k_id in
-                // the query.
+                // id_var is 1 when some row with an ID is checked, terminal 0 too. It is only
+                // used as an on/off switch for the terminal filter, both here and as @k_id in the
+                // query.
                 for (i = 0; i < dataGridView9.RowCount ; i++)
                 {
                     if (Convert.ToBoolean(dataGridView9[0, i].Value) == true)
                     {
                         if (dataGridView9[1, i].Value != null)
                         {
-                            // Convert.ToInt16 throws for IDs above 32767 or for non-numeric cell
-                            // text. A row whose checkbox cell is null converts to false and is
+                            // A row whose checkbox cell is null converts to false and is
                             // skipped.
-                            id_var = Convert.ToInt16(dataGridView9[1, i].Value);
+                            id_var = 1;
                         }
                     }
                 }
 
-                // If the only checked terminal has ID 0, or nothing is checked, id_var stays 0.
-                // The slots are then not filled and the query ignores the terminal filter
-                // entirely.
+                // If nothing is checked, id_var stays 0. The slots are then not filled and the
+                // query ignores the terminal filter entirely.
                 if (id_var != 0)
                 {
                     for (j = 0; j < dataGridView9.RowCount ; j++)
@@ -182,15 +179,15 @@ namespace EVVOLIN
                     // The scan walks the map upward from 0, so the chosen IDs land in the slots in
                     // ascending order whatever order the rows were ticked in. A terminal checked
                     // twice still fills only one slot.
-                    for (j = 0; j < 99; j++)
+                    for (j = 0; j < 256; j++)
                     {
                         if (degerler[j].ToString() == "1")
                         {
                             w++;
                             // Only the first 25 set positions are kept, because the query has
                             // exactly 25 IN placeholders. A 26th and later checked terminal sets
-                            // no slot and is dropped from the filter. Slots left unfilled stay 0,
-                            // so they match terminal 0 if such a terminal exists.
+                            // no slot and is dropped from the filter. Slots left unfilled stay -1,
+                            // which no terminal has, so an unchecked terminal 0 stays out.
                             if (w == 1)
                             {
                                 id_deger1 = j;
@@ -358,7 +355,7 @@ namespace EVVOLIN
                             {
                                 da.Parameters.AddWithValue("@kapi", kapi_var);
 
-                                SqlCeDataReader rd = da.ExecuteReader();
+                                using (SqlCeDataReader rd = da.ExecuteReader())
                                 // If the door appears in several rows, the last row read wins. If
                                 // it is missing, all four values stay 0, and with @k_kapi non-zero
                                 // only passes on terminal 0, reader 0 would match.
@@ -428,7 +425,7 @@ namespace EVVOLIN
                         // Column indexes follow the SELECT list: 0 kartno, 1 tarih, 2 ad, 3 soyad,
                         // 4 sicil, 5 bolum, 6 kart_grup, 9 tanim. Reordering the SELECT would
                         // silently shift every field below.
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -574,7 +571,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);                    
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -688,7 +685,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -801,7 +798,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -913,7 +910,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -1027,7 +1024,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;
@@ -1143,7 +1140,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                     cmd.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
 
-                        SqlCeDataReader dr = cmd.ExecuteReader();
+                        using (SqlCeDataReader dr = cmd.ExecuteReader())
                         while (dr.Read())
                         {
                             var_girisli = 0;

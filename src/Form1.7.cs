@@ -164,9 +164,7 @@ namespace EVVOLIN
                     {
                         if (dataGridView9[1, i].Value != null)
                         {
-                            // Convert.ToInt16 throws OverflowException for ids outside
-                            // -32768..32767.
-                            id = Convert.ToInt16(dataGridView9[1, i].Value);
+                            id = Convert.ToInt32(dataGridView9[1, i].Value);
                         }
                     }
                 }
@@ -224,7 +222,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
                     
 
@@ -265,7 +263,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
 
 
@@ -293,7 +291,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
                     while (dr3.Read())
                     {
@@ -317,7 +315,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
                     while (dr3.Read())
                     {
@@ -341,7 +339,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
                     while (dr3.Read())
                     {
@@ -365,7 +363,7 @@ namespace EVVOLIN
                     cmd3.Parameters.AddWithValue("@k_id", id);
                     cmd3.Parameters.AddWithValue("@k_bolum", k_bolum);
                     cmd3.Parameters.AddWithValue("@kart_grup", kart_grupp);
-                    SqlCeDataReader dr3 = cmd3.ExecuteReader();
+                    using (SqlCeDataReader dr3 = cmd3.ExecuteReader())
 
                     while (dr3.Read())
                     {

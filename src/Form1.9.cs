@@ -94,9 +94,9 @@ namespace EVVOLIN
                         break;
                 }
 
-                // One flag per terminal id, indexed by the id itself. The 99 slots mean a checked
-                // terminal id must be in 0..98.
-                char[] fbyte = "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000".ToCharArray();
+                // One flag per terminal id, indexed by the id itself: a terminal id is a byte,
+                // 0..255.
+                char[] fbyte = new string('0', 256).ToCharArray();
                 sayac = 0;
                 ucret_toplam = 0;
 
@@ -116,43 +116,42 @@ namespace EVVOLIN
                 DateTime kisi_tarihsaat;
                 DateTime kisi_tarih = Convert.ToDateTime("00:00", enGB); // tarih+saat
                 int kart_hatali = 0; int okt_kontrol = 0;
-                int terminal1 = 0;
-                int terminal2 = 0;
-                int terminal3 = 0;
-                int terminal4 = 0;
-                int terminal5 = 0;
-                int terminal6 = 0;
-                int terminal7 = 0;
-                int terminal8 = 0;
-                int terminal9 = 0;
-                int terminal10 = 0;
-                int terminal11 = 0;
-                int terminal12 = 0;
-                int terminal13 = 0;
-                int terminal14 = 0;
-                int terminal15 = 0;
-                int terminal16 = 0;
-                int terminal17 = 0;
-                int terminal18 = 0;
-                int terminal19 = 0;
-                int terminal20 = 0;
-                int terminal21 = 0;
-                int terminal22 = 0;
-                int terminal23 = 0;
-                int terminal24 = 0;
-                int terminal25 = 0;
+                int terminal1 = -1;
+                int terminal2 = -1;
+                int terminal3 = -1;
+                int terminal4 = -1;
+                int terminal5 = -1;
+                int terminal6 = -1;
+                int terminal7 = -1;
+                int terminal8 = -1;
+                int terminal9 = -1;
+                int terminal10 = -1;
+                int terminal11 = -1;
+                int terminal12 = -1;
+                int terminal13 = -1;
+                int terminal14 = -1;
+                int terminal15 = -1;
+                int terminal16 = -1;
+                int terminal17 = -1;
+                int terminal18 = -1;
+                int terminal19 = -1;
+                int terminal20 = -1;
+                int terminal21 = -1;
+                int terminal22 = -1;
+                int terminal23 = -1;
+                int terminal24 = -1;
+                int terminal25 = -1;
 
 
                 //terminal 
                 for (int k_id = 0; k_id < dataGridView9.RowCount; k_id++)
                 {
-                    // Only the last checked row with a value is kept. It serves as an on/off
-                    // switch for the terminal filter, because @k_id=0 in the query disables the
-                    // term_id IN list. If the only checked terminal has id 0, the filter stays
-                    // off.
+                    // Any checked row with a value, terminal 0 too, sets 1. It serves as an
+                    // on/off switch for the terminal filter, because @k_id=0 in the query
+                    // disables the term_id IN list.
                     if (Convert.ToBoolean(dataGridView9[0, k_id].Value) == true && dataGridView9[1, k_id].Value != null)
                     {
-                        vardiya = Convert.ToInt16(dataGridView9[1, k_id].Value );
+                        vardiya = 1;
                     }
                 }
 
@@ -173,9 +172,9 @@ namespace EVVOLIN
                     int q_say = 0;
                     // Scanning the flags in index order puts the checked ids into
                     // terminal1..terminal25 in ascending order. Only the first 25 are used.
-                    // Unfilled slots stay 0 and match term_id 0 in the IN list. Example: checked
-                    // ids 7, 3 and 7 give terminal1=3 and terminal2=7, and the rest are 0.
-                    for (int k_id = 0; k_id < 99; k_id++)
+                    // Unfilled slots stay -1, which matches no term_id. Example: checked ids 7, 3
+                    // and 7 give terminal1=3 and terminal2=7, and the rest are -1.
+                    for (int k_id = 0; k_id < 256; k_id++)
                     {
                         if (fbyte[k_id].ToString() == "1")
                         {
@@ -356,7 +355,7 @@ namespace EVVOLIN
                         {
                             comm25.Parameters.AddWithValue("@kapi", kart_kapi);
 
-                            SqlCeDataReader reader25 = comm25.ExecuteReader();
+                            using (SqlCeDataReader reader25 = comm25.ExecuteReader())
                             while (reader25.Read())
                             {
                                 kapi_giris_id = Convert.ToInt16(reader25[0].ToString());
@@ -373,7 +372,7 @@ namespace EVVOLIN
                 string sqlcomm36 = "SELECT count(kapi) FROM kapi ";
                 using (SqlCeCommand comm36 = new SqlCeCommand(sqlcomm36, baglanti))
                 {
-                    SqlCeDataReader reader36 = comm36.ExecuteReader();
+                    using (SqlCeDataReader reader36 = comm36.ExecuteReader())
                     while (reader36.Read())
                     {
                         // Row count of kapi. Only the last row read is kept, and a count query
@@ -395,7 +394,7 @@ namespace EVVOLIN
                     // The ORDER BY must keep all rows of one card together and in time order.
                     // Grouping below only compares each row with the previous one, so a card or
                     // day that reappears later in the result becomes a new output row.
-                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih";
+                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih";
                     using (SqlCeCommand comm = new SqlCeCommand(sqlcomm, baglanti))
                     {
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
@@ -435,7 +434,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -447,6 +446,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -470,6 +470,9 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                // The new card-day has no entry or exit yet: a day without a pair shows
+                                // its own date at 00:00, not the times of the day before.
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -487,6 +490,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             // Maps the terminal function to 1 for an entry and 2 for an exit. Any
                             // other value gives 0, which never matches kart_giris, so such rows
@@ -549,7 +553,7 @@ namespace EVVOLIN
                 // ORDER BY.
                 if (comboBox1.Text == "AD")
                 {
-                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum)  and kart_grup>0 and  term_id=i.id_no order by ad,kartno,tarih";
+                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by ad,kartno,tarih";
                     using (SqlCeCommand comm = new SqlCeCommand(sqlcomm, baglanti))
                     {
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
@@ -589,7 +593,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -599,6 +603,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -613,6 +618,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -627,6 +633,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
@@ -668,7 +675,7 @@ namespace EVVOLIN
                 // Same processing, ordered by surname, then card number, then time.
                 if (comboBox1.Text == "SOYAD")
                 {
-                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum)  and kart_grup>0 and  term_id=i.id_no order by soyad,kartno,tarih";
+                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by soyad,kartno,tarih";
                     using (SqlCeCommand comm = new SqlCeCommand(sqlcomm, baglanti))
                     {
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
@@ -708,7 +715,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -718,6 +725,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -732,6 +740,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -746,6 +755,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
@@ -787,7 +797,7 @@ namespace EVVOLIN
                 // The option text must match exactly, including the dotted capital İ.
                 if (comboBox1.Text == "SİCİL")
                 {
-                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum)  and kart_grup>0 and  term_id=i.id_no order by sicil,kartno,tarih";
+                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by sicil,kartno,tarih";
                     using (SqlCeCommand comm = new SqlCeCommand(sqlcomm, baglanti))
                     {
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
@@ -827,7 +837,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -837,6 +847,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -851,6 +862,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -865,6 +877,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
@@ -906,7 +919,7 @@ namespace EVVOLIN
                 // Same processing, ordered by group, then name, then card number, then time.
                 if (comboBox1.Text == "K.GRUP")
                 {
-                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kart_grup,ad,soyad,kartno,tarih";
+                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by kart_grup,ad,soyad,kartno,tarih";
                     using (SqlCeCommand comm = new SqlCeCommand(sqlcomm, baglanti))
                     {
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
@@ -946,7 +959,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -956,6 +969,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -970,6 +984,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -984,6 +999,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
@@ -1025,7 +1041,7 @@ namespace EVVOLIN
                 // Any other option text falls back to ordering by card number, like KARTNO.
                 if (comboBox1.Text != "K.GRUP" && comboBox1.Text != "SİCİL" && comboBox1.Text != "SOYAD" && comboBox1.Text != "AD" && comboBox1.Text != "KARTNO")
                 { 
-                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum)  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih";
+                    string sqlcomm = "SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,i.fonk FROM kart_hareket ,ipler i where kartno > 0 and (@kartno=0 or kartno=@kartno) and (@kart_grup=0 or kart_grup=@kart_grup) and tarih >= @tarih1 and tarih <= @tarih2 and (@k_id=0 or term_id in (@id1,@id2,@id3,@id4,@id5,@id6,@id7,@id8,@id9,@id10,@id11,@id12,@id13,@id14,@id15,@id16,@id17,@id18,@id19,@id20,@id21,@id22,@id23,@id24,@id25)) and (bolum like @k_bolum) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id))  and kart_grup>0 and  term_id=i.id_no order by kartno,tarih";
                     using (SqlCeCommand comm = new SqlCeCommand(sqlcomm, baglanti))
                     {
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
@@ -1065,7 +1081,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@k_girisrd", kapi_giris_rd);
                         comm.Parameters.AddWithValue("@k_cikisid", kapi_cikis_id);
                         comm.Parameters.AddWithValue("@k_cikisrd", kapi_cikis_rd);
-                        SqlCeDataReader reader = comm.ExecuteReader();
+                        using (SqlCeDataReader reader = comm.ExecuteReader())
                         while (reader.Read())
                         {
                             id_no1 = Convert.ToInt64(reader[0].ToString()); ;
@@ -1075,6 +1091,7 @@ namespace EVVOLIN
                                 okt_kontrol = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -1089,6 +1106,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                                 kisi = Convert.ToString(reader[1].ToString() + " " + reader[2].ToString());
                                 kisi_bolum = Convert.ToString(reader[5]);
                             }
@@ -1103,6 +1121,7 @@ namespace EVVOLIN
                                 kart_giris = 1;
                                 kartno = id_no1;
                                 kisi_tarih = Convert.ToDateTime(reader[3]);
+                                giris = cikis = kisi_tarih.Date;
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
@@ -1184,16 +1203,17 @@ namespace EVVOLIN
                 int sayac = 0; // yazilan satir sayisi
                 string sifirlar = kart_basamak();
 
-                // Terminal filter as in kontgun_oku: the last checked id switches it on (0 leaves
+                // Terminal filter as in kontgun_oku: any checked id switches it on (none leaves
                 // it off), then the checked ids, ascending and each once, fill the 25 slots of the
-                // IN list; unused slots stay 0.
+                // IN list; unused slots stay -1, which no terminal has.
                 int vardiya = 0;
                 int[] terminal = new int[25];
+                for (int n = 0; n < 25; n++) terminal[n] = -1;
                 for (int k_id = 0; k_id < dataGridView9.RowCount; k_id++)
                 {
                     if (Convert.ToBoolean(dataGridView9[0, k_id].Value) == true && dataGridView9[1, k_id].Value != null)
                     {
-                        vardiya = Convert.ToInt16(dataGridView9[1, k_id].Value);
+                        vardiya = 1;
                     }
                 }
                 if (vardiya != 0)

@@ -89,7 +89,10 @@ namespace EVVOLIN
                 int k_girisrd = 0;
                 int k_cikisid = 0;
                 int k_cikisrd = 0;
-                for (int i = 0; i < dataGridView9.RowCount; i++) { if (System.Convert.ToBoolean(dataGridView9[0, i].Value) == true) { if ((dataGridView9[1, i].Value) != null) { k_id = System.Convert.ToInt16(dataGridView9[1, i].Value); } } }
+                // Every checked terminal goes into the query's IN list, one parameter each.
+                System.Collections.Generic.List<int> k_idler = new System.Collections.Generic.List<int>();
+                string k_in = "-1";
+                for (int i = 0; i < dataGridView9.RowCount; i++) { if (System.Convert.ToBoolean(dataGridView9[0, i].Value) == true) { if ((dataGridView9[1, i].Value) != null) { k_id = System.Convert.ToInt16(dataGridView9[1, i].Value); k_in += ",@t" + k_idler.Count; k_idler.Add(k_id); } } }
                 for (int i = 0; i < dataGridView10.RowCount; i++) { if (System.Convert.ToBoolean(dataGridView10[0, i].Value) == true) { if ((dataGridView10[1, i].Value) != null) { ktno = System.Convert.ToInt64(dataGridView10[1, i].Value); } } }
                 for (int i = 0; i < dataGridView11.RowCount; i++) { if (System.Convert.ToBoolean(dataGridView11[0, i].Value) == true) { if ((dataGridView11[1, i].Value) != null) { ktno2 = System.Convert.ToInt64(dataGridView11[1, i].Value); } } }
                 for (int i = 0; i < dataGridView12.RowCount; i++) { if (System.Convert.ToBoolean(dataGridView12[0, i].Value) == true) { if ((dataGridView12[1, i].Value) != null) { bol = System.Convert.ToString(dataGridView12[1, i].Value); } } }
@@ -104,7 +107,7 @@ namespace EVVOLIN
                             using (SqlCeCommand komut3 = new SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi  ", cn))
                             {
                                 komut3.Parameters.AddWithValue("@kapi", k_kapi);
-                                dr = komut3.ExecuteReader();
+                                using (dr = komut3.ExecuteReader())
                                 while (dr.Read())
                                 {
                                     k_girisid = System.Convert.ToInt16(dr[0].ToString());
@@ -119,7 +122,7 @@ namespace EVVOLIN
 
                 using (SqlCeCommand komut1 = new SqlCeCommand("SELECT sirket,sure,sayi,katsayi FROM bilgi", cn))
                 {
-                    SqlCeDataReader dr1 = komut1.ExecuteReader();
+                    using (SqlCeDataReader dr1 = komut1.ExecuteReader())
                     while (dr1.Read())
                     {
                         try
@@ -141,13 +144,15 @@ namespace EVVOLIN
                 tot_mol_say = System.Convert.ToDateTime("00:00", enGB) - System.Convert.ToDateTime("00:00", enGB);
                 tot_line_time = System.Convert.ToDateTime("00:00", enGB) - System.Convert.ToDateTime("00:00", enGB);
 
-                SqlCeCommand komut = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and  (r_termid=term_id and r_id=reader_id)  and r.gir_cik in (1,2) order by ad,soyad,kartno,tarih", cn);
+                SqlCeCommand komut = new SqlCeCommand("SELECT kartno,ad,soyad,tarih,sicil,bolum,saat_ucret,r.kapi_no,r.gir_cik FROM kart_hareket ,reader r where kartno > 0 and (@kartno=0 or kartno=@kartno) and tarih >= @tarih1 and tarih <= @tarih2 and(@kart_grup=0 or kart_grup=@kart_grup) and (@k_bolum='' or bolum=@k_bolum)  and kart_grup>0 and (@k_say=0 or term_id in (" + k_in + ")) and (@k_kapi=0 or (@k_girisid=term_id and @k_girisrd=reader_id) or (@k_cikisid=term_id and @k_cikisrd=reader_id)) and  (r_termid=term_id and r_id=reader_id)  and r.gir_cik in (1,2) order by ad,soyad,kartno,tarih", cn);
                 try
                 {
                     komut.Parameters.AddWithValue("@kartno", ktno);
                     komut.Parameters.AddWithValue("@tarih1", txtntarih);
                     komut.Parameters.AddWithValue("@tarih2", txtntarih2);
                     komut.Parameters.AddWithValue("@k_id", k_id);
+                    komut.Parameters.AddWithValue("@k_say", k_idler.Count);
+                    for (int t = 0; t < k_idler.Count; t++) komut.Parameters.AddWithValue("@t" + t, k_idler[t]);
                     komut.Parameters.AddWithValue("@k_bolum", bol);
                     komut.Parameters.AddWithValue("@kart_grup", ktno2);
                     komut.Parameters.AddWithValue("@k_kapi", k_kapi);
@@ -155,7 +160,7 @@ namespace EVVOLIN
                     komut.Parameters.AddWithValue("@k_girisrd", k_girisrd);
                     komut.Parameters.AddWithValue("@k_cikisid", k_cikisid);
                     komut.Parameters.AddWithValue("@k_cikisrd", k_cikisrd);
-                    dr = komut.ExecuteReader();
+                    using (dr = komut.ExecuteReader())
                     while (dr.Read())
                     {
                         ktno0 = System.Convert.ToInt64(dr[0].ToString());
@@ -180,8 +185,8 @@ namespace EVVOLIN
 
                             if (toplamsureonrs > 0)
                             {
-                                listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + tot_line_time.ToString().Substring(0, 5) + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
-                                listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + tot_line_time.ToString().Substring(0, 5) + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
+                                listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
+                                listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
                                 tot_pay_check_tutar = pay_check_ustu_tutar + tot_pay_check_tutar;
                                 tot_mol_say = tot_line_time + tot_mol_say;
                                 toplamsure = toplamsureonrs + toplamsure;
@@ -254,8 +259,8 @@ namespace EVVOLIN
 
                     if (toplamsureonrs > 0)
                     {
-                        listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + tot_line_time.ToString().Substring(0, 5) + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
-                        listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + tot_line_time.ToString().Substring(0, 5) + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
+                        listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
+                        listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
 
                         tot_pay_check_tutar = pay_check_ustu_tutar + tot_pay_check_tutar;
                         tot_mol_say = tot_line_time + tot_mol_say;
@@ -265,7 +270,7 @@ namespace EVVOLIN
                     {
                         listBox6.Items.Add("                     ");
                         listBox6.Items.Add("========================================================================================================================");
-                        listBox6.Items.Add("        TOPLAM ...........      " + tot_mol_say.ToString().Substring(0, 5) + "  " + toplamsure.ToString().PadLeft(8) + tot_pay_check_tutar.ToString().PadLeft(12));
+                        listBox6.Items.Add("        TOPLAM ...........      " + ((int)tot_mol_say.TotalHours).ToString("00") + ":" + tot_mol_say.Minutes.ToString("00") + "  " + toplamsure.ToString().PadLeft(8) + tot_pay_check_tutar.ToString().PadLeft(12));
                     }
                 }
                 finally

@@ -122,6 +122,11 @@ namespace EVVOLIN.Tests
                 Assert.Equal("1", sb.Get<TextBox>("textBox11").Text);
                 // The last date cut to ten characters: the day 7 keeps its leading zero.
                 Assert.Equal(new[] { "ALİ VELİ;00011;MUHASEBE;PERSONEL;07.06.2024;" }, Fields(sb));
+
+                // A range starting that day at a later hour still takes the card.
+                sb.Get<DateTimePicker>("dateTimePicker6").Value = new DateTime(2024, 6, 7, 9, 30, 0);
+                Click(sb, "toolStripMenuItem2");
+                Assert.Equal(new[] { "ALİ VELİ;00011;MUHASEBE;PERSONEL;07.06.2024;" }, Fields(sb));
             }
         }
 
@@ -175,6 +180,22 @@ namespace EVVOLIN.Tests
         }
 
         [Fact]
+        public void TheDailyReportShowsADayWithoutAPairWithoutTheTimesOfTheDayBefore()
+        {
+            using (Sandbox sb = Open(Pass(11, "2024-06-05 08:00:00", 1), Pass(11, "2024-06-05 17:30:15", 2), Pass(11, "2024-06-06 08:10:00", 1), Pass(11, "2024-06-07 12:00:00", 2)))
+            {
+                Click(sb, "süreAşımRaporuToolStripMenuItem");
+
+                Assert.Equal(new[]
+                {
+                    "ALİ VELİ;00011;MUHASEBE;05.06.2024 08:00;17:30;09:30:15;",
+                    "ALİ VELİ;00011;MUHASEBE;06.06.2024 08:10;00:00;00:00:00;",
+                    "ALİ VELİ;00011;MUHASEBE;07.06.2024 00:00;00:00;00:00:00;",
+                }, Fields(sb));
+            }
+        }
+
+        [Fact]
         public void TheOvertimeFeeListChargesTheMinutesAboveTheAllowance()
         {
             using (Sandbox sb = Open(
@@ -189,6 +210,55 @@ namespace EVVOLIN.Tests
 
                 // 95 minutes, 65 above the 30 allowed, at 12 an hour: 13.
                 Assert.Equal(new[] { "ALİ VELİ;00011;01:35;65;13;" }, Fields(sb));
+            }
+        }
+
+        [Fact]
+        public void TheOverrunReportsKeepToTheCheckedTerminalsAndDoor()
+        {
+            using (Sandbox sb = Open(
+                "UPDATE kartlar SET saat_ucret=12",
+                "INSERT INTO reader(r_termid,r_id,r_grup,tanim,kapi_no,gir_cik) VALUES (1,1,0,'G',1,1),(2,1,0,'C',1,2),(3,1,0,'G2',2,1),(4,1,0,'C2',2,2)",
+                "INSERT INTO kapi(kapi,giris_id,giris_rd,cikis_id,cikis_rd) VALUES (1,1,1,2,1),(2,3,1,4,1)",
+                "INSERT INTO bilgi(sirket,sure,sayi,katsayi) VALUES ('F',30,1,1)",
+                Pass(11, "2024-06-05 08:00:00", 1), Pass(11, "2024-06-05 09:35:30", 2),
+                Pass(22, "2024-06-05 08:00:00", 3), Pass(22, "2024-06-05 09:35:30", 4)))
+            {
+                // The overrun report (asim_oku) and the fee list; the card is their second field.
+                Func<string[][]> cards = () =>
+                {
+                    sb.Get<ListBox>("listBox8").Items.Clear();
+                    sb.Call("asim_oku");
+                    string[] asim = Fields(sb);
+                    Click(sb, "tutarListesiToolStripMenuItem");
+                    return new[] { asim, Fields(sb) }.Select(r => r.Select(l => l.Split(';')[1]).ToArray()).ToArray();
+                };
+                DataGridView terminals = sb.Get<DataGridView>("dataGridView9");
+                terminals[0, 0].Value = true;
+                terminals[0, 1].Value = true;
+                Assert.All(cards(), r => Assert.Equal(new[] { "00011" }, r));
+
+                terminals[0, 0].Value = false;
+                terminals[0, 1].Value = false;
+                sb.Get<DataGridView>("dataGridView8")[0, 1].Value = true;
+                Assert.All(cards(), r => Assert.Equal(new[] { "00022" }, r));
+            }
+        }
+
+        [Fact]
+        public void TheOvertimeFeeListCountsItsHoursPast24()
+        {
+            using (Sandbox sb = Open(
+                "UPDATE kartlar SET saat_ucret=12",
+                "INSERT INTO reader(r_termid,r_id,r_grup,tanim,kapi_no,gir_cik) VALUES (1,1,0,'G',1,1),(2,1,0,'C',1,2)",
+                "INSERT INTO bilgi(sirket,sure,sayi,katsayi) VALUES ('F',30,1,1)",
+                Pass(11, "2024-06-05 08:00:00", 1), Pass(11, "2024-06-05 21:00:00", 2), Pass(11, "2024-06-06 08:00:00", 1), Pass(11, "2024-06-06 21:00:00", 2),
+                Pass(22, "2024-06-05 08:00:00", 1), Pass(22, "2024-06-05 21:00:00", 2)))
+            {
+                Click(sb, "tutarListesiToolStripMenuItem");
+
+                Assert.Equal(new[] { "ALİ VELİ;00011;26:00;1500;300;", "ZEYNEP AK;00022;13:00;750;150;" }, Fields(sb));
+                Assert.Equal("        TOPLAM ...........      39:00      2250         450", sb.Items("listBox6").Last());
             }
         }
 
@@ -218,6 +288,25 @@ namespace EVVOLIN.Tests
                 Click(sb, "kontrolRaporuToolStripMenuItem");
                 Assert.Empty(sb.Items("listBox8"));
                 Assert.Equal("Terminal ID , Kartlar ve Tarih aralığını kontrol ediniz...", sb.Get<ListBox>("listBox6").Items[1]);
+            }
+        }
+
+        [Fact]
+        public void AnUncheckedTerminal0StaysOutOfTheReports()
+        {
+            using (Sandbox sb = Open("INSERT INTO ipler(id_no,tanim,ip_no,port,fonk) VALUES (0,'SIFIR','127.0.0.1',5002,'GIRIS')", Pass(11, "2024-06-05 08:00:00", 1), Pass(11, "2024-06-05 17:30:15", 2), Pass(22, "2024-06-05 09:00:00", 0)))
+            {
+                // Terminal 0 is in the data but not on the list (ipler.txt): 1 and 2 are checked.
+                DataGridView terminals = sb.Get<DataGridView>("dataGridView9");
+                terminals[0, 0].Value = true;
+                terminals[0, 1].Value = true;
+                foreach (string report in new[] { "hareketRaporuToolStripMenuItem", "saatAralığıHareketleriToolStripMenuItem", "süreAşımRaporuToolStripMenuItem", "kontrolRaporuToolStripMenuItem", "içerdekilerToolStripMenuItem" })
+                {
+                    Click(sb, report);
+                    string[] shown = sb.Items("listBox6");
+                    Assert.DoesNotContain(shown, l => l.Contains("00022"));
+                    Assert.Contains(shown, l => l.Contains("00011") || report == "içerdekilerToolStripMenuItem");
+                }
             }
         }
 
