@@ -36,7 +36,7 @@ namespace EVVOLIN
                 if (tcpClient[nbag] != null && tcpClient[nbag].Client != null && tcpClient[nbag].Connected == true) tcpClient[nbag].Close();
                 tcpClient[nbag] = new TcpClient();
                 tps = (Convert.ToString(dataGridView7[1, nbag].Value));
-                port = Convert.ToInt16(dataGridView7[2, nbag].Value);
+                port = Convert.ToInt32(dataGridView7[2, nbag].Value);
                 try
                 {
                     tcpClient[nbag].Connect(tps, port);

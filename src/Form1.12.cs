@@ -54,12 +54,12 @@ namespace EVVOLIN
                 aynit = 0; nbag = -1;
                 Application.DoEvents();
                 // Both folder paths must end with a backslash before file names are appended. An
-                // empty box throws here because Substring gets a negative start.
-                if (textBox85.Text.Substring(textBox85.Text.Length - 1, 1) != "\\")
+                // empty box is left empty.
+                if (textBox85.Text != "" && textBox85.Text.Substring(textBox85.Text.Length - 1, 1) != "\\")
                 {
                     textBox85.Text = textBox85.Text + "\\";
                 }
-                if (textBox86.Text.Substring(textBox86.Text.Length - 1, 1) != "\\")
+                if (textBox86.Text != "" && textBox86.Text.Substring(textBox86.Text.Length - 1, 1) != "\\")
                 {
                     textBox86.Text = textBox86.Text + "\\";
                 }
@@ -100,7 +100,7 @@ namespace EVVOLIN
             // One past the last terminal row ends the cycle: polling stops and the collected
             // records are resolved against the database. RowCount - 1 skips the grid's new-row
             // placeholder.
-            if (nbag >=dataGridView1.RowCount - 1)
+            if (nbag >=dataGridView13.RowCount - 1)
             {
                 nbag = 0;
                 timer12.Enabled = false;
@@ -204,7 +204,7 @@ namespace EVVOLIN
             if (!Convert.ToBoolean(dataGridView13[0, nbag].Value)) goto con_baska;
 
             object xmld = dataGridView13[1, nbag].Value;
-            port = Convert.ToInt16(dataGridView13[2, nbag].Value);
+            port = Convert.ToInt32(dataGridView13[2, nbag].Value);
             
             tpsonl = Convert.ToString(xmld);
             // A row with an empty address is skipped without touching its client.

@@ -114,7 +114,7 @@ namespace EVVOLIN {
             if (Convert.ToBoolean(dataGridView7[0, nbag].Value) != true) return;
 
             object cevap = dataGridView7[1, nbag].Value;
-            port = Convert.ToInt16(dataGridView7[2, nbag].Value);
+            port = Convert.ToInt32(dataGridView7[2, nbag].Value);
 
             tpsonl = Convert.ToString(cevap);
             if (tpsonl == "") return;
@@ -585,7 +585,8 @@ namespace EVVOLIN {
             if (e.Button == MouseButtons.Right) {
                 if (MessageBox.Show("SEÇİLMİŞ SATIR SİLİNECEKTİR", "SATIR SİL", MessageBoxButtons.OKCancel) == DialogResult.OK) {
                     int dd = dataGridView1.CurrentRow.Index;
-                    dataGridView1.Rows.RemoveAt(dd);
+                    // The empty new row at the end can't be removed.
+                    if (!dataGridView1.CurrentRow.IsNewRow) dataGridView1.Rows.RemoveAt(dd);
                 }
 
                 // The file is rebuilt on every right-click, also when the deletion is cancelled.
@@ -700,6 +701,7 @@ namespace EVVOLIN {
                 con.Open();
                 using (SqlCeCommand cmd = new SqlCeCommand("INSERT INTO terminal(term_id,tanim) VALUES (@termid,@tanim)", con)) {
                     cmd.Parameters.AddWithValue("@termid", terminalid);
+                    cmd.Parameters.AddWithValue("@tanim", Convert.ToString(dataGridView7[4, nbag].Value));
 
                     try {
                         cmd.ExecuteNonQuery();
@@ -709,6 +711,7 @@ namespace EVVOLIN {
                         if (myException.NativeError == 25016) {
                             using (SqlCeCommand cmd1 = new SqlCeCommand("UPDATE terminal SET  tanim = @tanim WHERE term_id = @termid ", con)) {
                                 cmd1.Parameters.AddWithValue("@termid", terminalid);
+                                cmd1.Parameters.AddWithValue("@tanim", Convert.ToString(dataGridView7[4, nbag].Value));
                                 cmd1.ExecuteNonQuery();
                             }
                         } else {

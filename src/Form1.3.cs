@@ -27,6 +27,7 @@ namespace EVVOLIN
                 return;
             }
             SqlCeCommand cmd = new SqlCeCommand("SELECT r_id,tanim FROM reader where r_termid = @term_id order by r_id", veri);
+            cmd.Parameters.AddWithValue("@term_id", terminalid);
             SqlCeDataReader rdr = cmd.ExecuteReader();
             int i = 0;
             while (rdr.Read())
@@ -64,23 +65,26 @@ namespace EVVOLIN
         private void ip_oku()
         {
             dataGridView7.Rows.Clear(); dataGridView13.Rows.Clear(); dataGridView9.Rows.Clear(); dataGridView3.Rows.Clear();
-            // The last row of dataGridView1 is skipped, as with the terminal grid.
+            // The last row of dataGridView1 is skipped, as with the terminal grid. Rows without
+            // an ID and name are left out, so the other grids count their own rows in b.
+            int b = 0;
             for (int a = 0; a < dataGridView1.RowCount - 1; a++)
             {
                 if (dataGridView1[4, a].Value != null && dataGridView1[4, a].Value != "")
                 {
-                    dataGridView7.Rows.Add(); dataGridView7[0, a].Value = true; dataGridView7[1, a].Value = dataGridView1[0, a].Value; dataGridView7[2, a].Value = dataGridView1[1, a].Value;
+                    dataGridView7.Rows.Add(); dataGridView7[0, b].Value = true; dataGridView7[1, b].Value = dataGridView1[0, a].Value; dataGridView7[2, b].Value = dataGridView1[1, a].Value;
                     // Column 4 of dataGridView1 is split into its first two characters and the
                     // rest, so the value must be at least two characters long or Substring throws;
                     // a 6-character value gives 2 and 4 characters.
-                    dataGridView7[3, a].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(0, 2); dataGridView7[4, a].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(2, Convert.ToString(dataGridView1[4, a].Value).Length - 2);
-                    dataGridView3.Rows.Add(); dataGridView3[0, a].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(0, 2); dataGridView3[1, a].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(2, Convert.ToString(dataGridView1[4, a].Value).Length - 2);
-                    dataGridView3[3, a].Value = dataGridView1[0, a].Value; dataGridView3[4, a].Value = dataGridView1[1, a].Value;
+                    dataGridView7[3, b].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(0, 2); dataGridView7[4, b].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(2, Convert.ToString(dataGridView1[4, a].Value).Length - 2);
+                    dataGridView3.Rows.Add(); dataGridView3[0, b].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(0, 2); dataGridView3[1, b].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(2, Convert.ToString(dataGridView1[4, a].Value).Length - 2);
+                    dataGridView3[3, b].Value = dataGridView1[0, a].Value; dataGridView3[4, b].Value = dataGridView1[1, a].Value;
 
-                    dataGridView13.Rows.Add(); dataGridView13[0, a].Value = false; dataGridView13[1, a].Value = dataGridView1[0, a].Value; dataGridView13[2, a].Value = dataGridView1[1, a].Value;
-                    dataGridView13[3, a].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(0, 2); dataGridView13[4, a].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(2, Convert.ToString(dataGridView1[4, a].Value).Length - 2);
+                    dataGridView13.Rows.Add(); dataGridView13[0, b].Value = false; dataGridView13[1, b].Value = dataGridView1[0, a].Value; dataGridView13[2, b].Value = dataGridView1[1, a].Value;
+                    dataGridView13[3, b].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(0, 2); dataGridView13[4, b].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(2, Convert.ToString(dataGridView1[4, a].Value).Length - 2);
 
-                    dataGridView9.Rows.Add(); dataGridView9[1, a].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(0, 2); dataGridView9[2, a].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(2, Convert.ToString(dataGridView1[4, a].Value).Length - 2);
+                    dataGridView9.Rows.Add(); dataGridView9[1, b].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(0, 2); dataGridView9[2, b].Value = Convert.ToString(dataGridView1[4, a].Value).Substring(2, Convert.ToString(dataGridView1[4, a].Value).Length - 2);
+                    b++;
                 }
             }
         }
@@ -338,9 +342,9 @@ namespace EVVOLIN
                         // tcpClient must have at least as many slots as there are terminal rows.
                         tcpClient[nbag] = new TcpClient();
                         tps = Convert.ToString(dataGridView2[5, nbag].Value);
-                        // The port is parsed as Int16 outside the try block, so column 14 must
-                        // hold a number from 0 to 32767.
-                        port= Convert.ToInt16(dataGridView2[14, nbag].Value);
+                        // The port is parsed outside the try block, so column 14 must hold a
+                        // number.
+                        port= Convert.ToInt32(dataGridView2[14, nbag].Value);
                         bool baglandi = true;
                         try{tcpClient[nbag].Connect(tps, port);tcpClient[nbag].ReceiveBufferSize = 516;}
                         catch{ listBox5.Items.Add("TERMİNAL IP " + tps + " bağlantı kurulamıyor..."); baglandi = false;}

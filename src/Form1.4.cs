@@ -47,7 +47,7 @@ namespace EVVOLIN
                 if (Convert.ToBoolean(dataGridView3[2, n].Value))
                 {
                     tps = Convert.ToString(dataGridView3[3, n].Value);
-                    port = Convert.ToInt16(dataGridView3[4, n].Value);
+                    port = Convert.ToInt32(dataGridView3[4, n].Value);
                     tcpClient[nbag] = new TcpClient();
 
                     try

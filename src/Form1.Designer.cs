@@ -472,7 +472,7 @@ namespace EVVOLIN
                 }
                 tcpClient[nbag] = new TcpClient();
                 tps = System.Convert.ToString(dataGridView7[1, nbag].Value);
-                port = System.Convert.ToInt16(dataGridView7[2, nbag].Value);
+                port = System.Convert.ToInt32(dataGridView7[2, nbag].Value);
                 try
                 {
                     tcpClient[nbag].Connect(tps, port);
@@ -580,7 +580,7 @@ namespace EVVOLIN
                         }
                         tcpClient[nbag] = new TcpClient();
                         tps = System.Convert.ToString(dataGridView2[5, nbag].Value);
-                        port = System.Convert.ToInt16(dataGridView2[14, nbag].Value);
+                        port = System.Convert.ToInt32(dataGridView2[14, nbag].Value);
 
                         try
                         {

@@ -262,7 +262,7 @@ namespace EVVOLIN
             nbag = nbag + 1;
             // Past the last row the run is reported, and the collected listBox2 records are then
             // stored in kart_hareket.
-            if (nbag >= (dataGridView1.RowCount - 1))
+            if (nbag >= (dataGridView7.RowCount - 1))
             {
                 // End of the data
                 nbag = 0;
@@ -385,7 +385,7 @@ namespace EVVOLIN
                 goto L4;
             }
             object tempport = dataGridView7[1, nbag].Value;
-            port = Convert.ToInt16(dataGridView7[2, nbag].Value);
+            port = Convert.ToInt32(dataGridView7[2, nbag].Value);
             tpsonl = Convert.ToString(tempport);
 
             // A blank address skips the row without any message.
@@ -934,12 +934,12 @@ namespace EVVOLIN
 
                     nbag = -1;
                     // The folder names are joined directly to file names, so a trailing backslash
-                    // is added before a tick can write a log. An empty box throws here.
-                    if (textBox85.Text.Substring(textBox85.Text.Length - 1, 1) != "\\")
+                    // is added before a tick can write a log. An empty box is left empty.
+                    if (textBox85.Text != "" && textBox85.Text.Substring(textBox85.Text.Length - 1, 1) != "\\")
                     {
                         textBox85.Text = textBox85.Text + "\\";
                     }
-                    if (textBox86.Text.Substring(textBox86.Text.Length - 1, 1) != "\\")
+                    if (textBox86.Text != "" && textBox86.Text.Substring(textBox86.Text.Length - 1, 1) != "\\")
                     {
                         textBox86.Text = textBox86.Text + "\\";
                     }
@@ -1161,7 +1161,7 @@ namespace EVVOLIN
                 tusaktif = 1;
                 // The reset goes to the terminal of the current row of the terminal list.
                 nbag = dataGridView1.CurrentCell.RowIndex;
-                try { tcpClient[nbag] = new TcpClient(Convert.ToString(dataGridView1[0, nbag].Value), Convert.ToInt16(dataGridView1[1, nbag].Value)); } catch { }
+                try { tcpClient[nbag] = new TcpClient(Convert.ToString(dataGridView1[0, nbag].Value), Convert.ToInt32(dataGridView1[1, nbag].Value)); } catch { }
                 ethtx9[0] = 4;
                 ethtx9[1] = 8;
                 ethtx9[2] = 0;

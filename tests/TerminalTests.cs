@@ -23,9 +23,14 @@ namespace EVVOLIN.Tests
         readonly List<string> lines = new List<string>();
         readonly Process process;
 
-        public StandIn(int n, string[] cards, params string[] passages)
+        public StandIn(int n, string[] cards, params string[] passages) : this(n, 20000, cards, passages)
         {
-            Port = FreePort("127.0.0." + n);
+        }
+
+        /// <summary>On a port from low up; the tests give 40000 for a port above 32767.</summary>
+        public StandIn(int n, int low, string[] cards, params string[] passages)
+        {
+            Port = FreePort("127.0.0." + n, low);
             string file = Path.GetFullPath("passages-" + Port + ".txt");
             Cards = Path.GetFullPath("cards-" + Port + ".txt");
             File.WriteAllLines(file, passages);
@@ -40,13 +45,13 @@ namespace EVVOLIN.Tests
             Assert.True(Said("terminal on"));
         }
 
-        /// <summary>A free port below 32768: the program reads ports as Int16.</summary>
-        public static int FreePort(string address = "127.0.0.1")
+        /// <summary>A free port from low up to low + 12767.</summary>
+        public static int FreePort(string address = "127.0.0.1", int low = 20000)
         {
             Random random = new Random();
             while (true)
             {
-                TcpListener l = new TcpListener(IPAddress.Parse(address), random.Next(20000, 32768));
+                TcpListener l = new TcpListener(IPAddress.Parse(address), random.Next(low, low + 12768));
                 try
                 {
                     l.Start();
@@ -143,9 +148,11 @@ namespace EVVOLIN.Tests
         {
             using (Sandbox sb = new Sandbox(TerminalSetup.Card))
             using (StandIn a = new StandIn(1, null, "2026-12-01 08:07:09 1234567 1 1"))
-            using (StandIn b = new StandIn(2, null, "2026-11-30 17:00:01 1234567 2 2", "2026-12-01 17:30:00 7654321 2 2"))
+            using (StandIn b = new StandIn(2, 40000, null, "2026-11-30 17:00:01 1234567 2 2", "2026-12-01 17:30:00 7654321 2 2"))
             {
                 sb.Terminals(a.Port, b.Port);
+                // Two rows without an ID and name come first; terminal 2 is on a port above 32767.
+                File.WriteAllLines("ipler.txt", new[] { "127.0.0.8;5000;;;;; ;STATİK IP;", "127.0.0.9;5000;;;;; ;STATİK IP;" }.Concat(File.ReadAllLines("ipler.txt")));
                 sb.Start();
                 sb.Call("button47_Click", null, EventArgs.Empty);
                 sb.Until(() => !sb.Get<System.Windows.Forms.Timer>("timer7").Enabled);
@@ -214,9 +221,13 @@ namespace EVVOLIN.Tests
         public void TheOnlineMonitorShowsTheHolderTheTerminalTheTimeAndThePhotoUntilStopped()
         {
             using (Sandbox sb = new Sandbox(TerminalSetup.Card))
-            using (StandIn a = new StandIn(1, null, "2026-12-01 08:07:09 1234567 1 1"))
+            using (StandIn a = new StandIn(1, 40000, null, "2026-12-01 08:07:09 1234567 1 1"))
             {
                 sb.Terminals(a.Port);
+                // Two rows without an ID and name come before the terminal, and the log folders
+                // are left empty: online polling writes no log.
+                File.WriteAllLines("ipler.txt", new[] { "127.0.0.8;5000;;;;; ;STATİK IP;", "127.0.0.9;5000;;;;; ;STATİK IP;" }.Concat(File.ReadAllLines("ipler.txt")));
+                File.WriteAllLines("path.txt", new[] { "", "", "13", "1" });
                 using (Bitmap photo = new Bitmap(7, 5)) photo.Save("1234567.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
                 sb.Start();
                 sb.Get<DataGridView>("dataGridView13")[0, 0].Value = true;
@@ -228,6 +239,7 @@ namespace EVVOLIN.Tests
                 Assert.Equal("KAPI 1          " + new DateTime(2026, 12, 1, 8, 7, 9), sb.Get<TextBox>("textBox13").Text);
                 Assert.Equal(7, sb.Get<PictureBox>("pictureBox5").Image.Width);
                 Assert.True(a.Said("41 online: card 1234567 at 2026-12-01 08:07:09"));
+                Assert.Equal("", sb.Get<TextBox>("textBox85").Text);
 
                 sb.Call("button56_Click", null, EventArgs.Empty);
                 Assert.False(sb.Get<System.Windows.Forms.Timer>("timer11").Enabled);
@@ -238,7 +250,7 @@ namespace EVVOLIN.Tests
         public void ASavedCardIsSentToEveryTerminal()
         {
             using (Sandbox sb = new Sandbox(TerminalSetup.Card[0]))
-            using (StandIn a = new StandIn(1, null), b = new StandIn(2, null))
+            using (StandIn a = new StandIn(1, null), b = new StandIn(2, 40000, null))
             {
                 sb.Terminals(a.Port, b.Port);
                 sb.Start();
@@ -276,12 +288,12 @@ namespace EVVOLIN.Tests
         [Fact]
         public void LoadingAllCardsErasesTheChosenTerminalAndLoadsEveryCardWithThatTerminalsRights()
         {
-            // Card 7654321's group 2 has rights on terminal 1 only.
+            // Card 7654321's group 2 has rights on terminal 1 only; terminal 2 is on a port above 32767.
             using (Sandbox sb = new Sandbox(TerminalSetup.Card.Concat(new[] {
                 "INSERT INTO kart_grubu(kart_grup,tanim) VALUES (2,'ZIYARETCI')",
                 "INSERT INTO kart_grubu_detay(kart_grup,id_no,ip_no,saat11,saat12,kontor1,kontor2,kontor3,anti_pb) VALUES (2,1,'127.0.0.1','2000-01-01 08:00:00','2000-01-01 17:00:00',5,0,0,'1')",
                 "INSERT INTO kartlar(kartno,ad,soyad,kart_grup,kapasite_kont) VALUES (7654321,'AYŞE','KAYA',2,'0')" }).ToArray()))
-            using (StandIn a = new StandIn(1, null), b = new StandIn(2, new[] { "555;34 allowed;ESKI;KART;-;;on;clear" }))
+            using (StandIn a = new StandIn(1, null), b = new StandIn(2, 40000, new[] { "555;34 allowed;ESKI;KART;-;;on;clear" }))
             {
                 sb.Terminals(a.Port, b.Port);
                 sb.Sql("UPDATE kart_grubu_detay SET saat11='2000-01-01 07:30:00',saat12='2000-01-01 18:30:00',kontor1=3,anti_pb='0' WHERE kart_grup=1 AND id_no=2");
@@ -304,7 +316,7 @@ namespace EVVOLIN.Tests
         public void DeletingACardBarsItOnEveryTerminalAndRemovesItFromTheDatabase()
         {
             using (Sandbox sb = new Sandbox(TerminalSetup.Card))
-            using (StandIn a = new StandIn(1, null), b = new StandIn(2, null))
+            using (StandIn a = new StandIn(1, null), b = new StandIn(2, 40000, null))
             {
                 sb.Terminals(a.Port, b.Port);
                 sb.Start();
@@ -327,7 +339,7 @@ namespace EVVOLIN.Tests
         {
             string[] held = { "1234567;34 allowed;AHMET;YILMAZ;-;;on;reader 1" };
             using (Sandbox sb = new Sandbox(TerminalSetup.Card))
-            using (StandIn a = new StandIn(1, held), b = new StandIn(2, held))
+            using (StandIn a = new StandIn(1, held), b = new StandIn(2, 40000, held))
             {
                 sb.Terminals(a.Port, b.Port);
                 sb.Start();
@@ -344,7 +356,7 @@ namespace EVVOLIN.Tests
         public void ResetRestartsTheTerminalOfTheCurrentRowAndClosesTheProgram()
         {
             using (Sandbox sb = new Sandbox())
-            using (StandIn a = new StandIn(1, null), b = new StandIn(2, null))
+            using (StandIn a = new StandIn(1, null), b = new StandIn(2, 40000, null))
             {
                 sb.Terminals(a.Port, b.Port);
                 sb.Start();
@@ -380,6 +392,26 @@ namespace EVVOLIN.Tests
         }
 
         [Fact]
+        public void TheTerminalADownloadReachedIsStoredWithItsNameAndItsReadersAreRead()
+        {
+            using (Sandbox sb = new Sandbox())
+            {
+                sb.Terminals(StandIn.FreePort());
+                sb.Start();
+                sb.Call("button47_Click", null, EventArgs.Empty);
+                sb.Until(() => !sb.Get<System.Windows.Forms.Timer>("timer7").Enabled);
+
+                // The first call adds terminal 1, the second updates it.
+                for (int i = 0; i < 2; i++)
+                {
+                    sb.Answer(() => sb.Call("terminal_yaz"));
+                    Assert.Equal("1 KAPI", sb.Rows("SELECT term_id,tanim FROM terminal").Select(r => r[0] + " " + r[1]).Single());
+                }
+                sb.Call("READER_oku");
+            }
+        }
+
+        [Fact]
         public void TheTerminalListKeepsItsFileRefusesATwiceGivenAddressAndDeletesARow()
         {
             using (Sandbox sb = new Sandbox())
@@ -411,6 +443,12 @@ namespace EVVOLIN.Tests
                 Assert.Equal(new[] { "127.0.0.2;5001;;;02ÇIKIŞ; ; ;STATİK IP;" }, File.ReadAllLines("ipler.txt"));
                 Assert.Equal("127.0.0.2", sb.Get<DataGridView>("dataGridView7")[1, 0].Value);
                 Assert.Equal(2, sb.Get<DataGridView>("dataGridView7").RowCount);
+
+                // Deleting on the empty new row deletes nothing.
+                list.CurrentCell = list[0, 1];
+                sb.Answer(() => sb.Call("dataGridView1_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                Assert.Equal(new[] { "127.0.0.2;5001;;;02ÇIKIŞ; ; ;STATİK IP;" }, File.ReadAllLines("ipler.txt"));
+                Assert.Equal(2, list.RowCount);
             }
         }
     }
