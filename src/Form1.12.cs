@@ -144,6 +144,7 @@ namespace EVVOLIN
                                     {
                                         term_tanim = dr[0].ToString();
                                     }
+                                    dr.Close();
                                     ; goto aa1;
                                 }
                                 catch { goto aa1; }
@@ -166,6 +167,7 @@ namespace EVVOLIN
                                     kartgrup = Convert.ToInt64(dr[4]);
                                     double saatucret = Convert.ToDouble(dr[5]);
                                 }
+                                dr.Close();
                                 ;
 
                             }
@@ -182,6 +184,7 @@ namespace EVVOLIN
                                 // the working folder; any load failure shows the bundled error
                                 // image.
                                 string resimad = @kartno + ".jpg";
+                                Image eskiresim = pictureBox5.Image;
                                 try
                                 {
 
@@ -191,6 +194,8 @@ namespace EVVOLIN
                                 {
                                     pictureBox5.Image =PAR_OPRG.Properties.Resources.err;
                                 }
+                                // The replaced image is released with its file.
+                                if (eskiresim != null) eskiresim.Dispose();
                             }
                         }
                     }
@@ -214,6 +219,8 @@ namespace EVVOLIN
             // exists, it has dropped or it was closed with no socket left.
             if (tcpClient[nbag] != null && tcpClient[nbag].Client != null) goto islem;
         yeni_bag:
+            // A client left by a dropped or failed connection is closed before it is replaced.
+            if (tcpClient[nbag] != null) tcpClient[nbag].Close();
             tcpClient[nbag] = new TcpClient();
             try
             {

@@ -141,6 +141,8 @@ namespace EVVOLIN {
             }
 
 
+            // A client left by a dropped or failed connection is closed before it is replaced.
+            if (tcpClient[nbag] != null) tcpClient[nbag].Close();
             tcpClient[nbag] = new TcpClient();
             try {
                 tcpClient[nbag].Connect(tpsonl, port);
@@ -411,12 +413,12 @@ namespace EVVOLIN {
                 ayyil = ayyil.Substring(3, 7);
 
                 // A batch that spans months switches to the new month's file when the date
-                // changes.
+                // changes, numbering on from the lines already in it.
                 if (ayyil != oncekiay)
                 {
                     oncekiay = ayyil;
                     dosya = textBox86.Text + ayyil + ".txt";
-                    sira = 0;
+                    sira = System.IO.File.Exists(dosya) ? System.IO.File.ReadAllLines(dosya, Encoding.GetEncoding("iso-8859-9")).Length : 0;
                 }
 
                 // The file is opened and closed for every line, so each line is on disk before the
@@ -531,10 +533,10 @@ namespace EVVOLIN {
 
 
 
-            aditip:
-
                 toolStripStatusLabel1.Text = "Yeni IP dosyaya eklendi ...";
                 timer1.Enabled = true; toolStripStatusLabel1.Visible = true; tools = 0;
+
+            aditip:
                 tusaktif = 0;
                 toolStripProgressBar1.Value = 0;
 

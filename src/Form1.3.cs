@@ -148,8 +148,8 @@ namespace EVVOLIN
         private void kart_oku()
         {
             SqlCeConnection veri = new SqlCeConnection(conString);
-            veri.Open();
             long kno = Convert.ToInt64(textBox103.Text);
+            veri.Open();
             SqlCeCommand cmd = new SqlCeCommand("SELECT ad,soyad,sicil,bolum,saat_ucret,tarih1,tarih2,g_gecis,g_sure,genel_kontor,anti_pb,gg_kont,gs_kont,kapasite_kont,kontor_kont,skontor_kont,s_disi_kont,gg_gec_kont,kart_grup FROM kartlar where kartno=@kartno", veri);
             cmd.Parameters.AddWithValue("@kartno", kno);
             SqlCeDataReader rdr = cmd.ExecuteReader();

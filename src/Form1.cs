@@ -325,6 +325,7 @@ namespace EVVOLIN
                                     r_tanim = oku[0].ToString();
                                     t_tanim = oku[1].ToString();
                                 }
+                                oku.Close();
 
                             }
                             using (SqlCeCommand komut = new SqlCeCommand("SELECT ad,soyad,sicil,bolum,kart_grup,saat_ucret FROM kartlar where kartno=@kartno and kart_grup>0", vtBaglan))
@@ -340,6 +341,7 @@ namespace EVVOLIN
                                     kart_grup = Convert.ToInt64(oku[4]);
                                     saat_ucret = Convert.ToDouble(oku[5]);
                                 }
+                                oku.Close();
 
                             }
                             // kart_grup stays 0 when no card row with kart_grup > 0 exists, so
@@ -404,6 +406,8 @@ namespace EVVOLIN
             }
         Reconnect111:
 
+            // A client left by a dropped or failed connection is closed before it is replaced.
+            if (tcpClient[nbag] != null) tcpClient[nbag].Close();
             tcpClient[nbag] = new TcpClient();
 
             try
@@ -808,7 +812,8 @@ namespace EVVOLIN
                         key1 = Convert.ToString(sat11);
                         key1 = key1.Substring(3, 7);
                         // Lines go to the same file while the month key stays the same. A new key
-                        // closes the current file and switches to that month's file.
+                        // closes the current file and switches to that month's file, numbering on
+                        // from the lines already in it.
                         if (key1 == key)
                         {
 
@@ -826,7 +831,7 @@ namespace EVVOLIN
                             arsiv1.Close();
                             key = key1;
                             arsiv_adi = dir2 + key1 + ".txt";
-                            arsivsayi = 1;
+                            arsivsayi = File.Exists(arsiv_adi) ? File.ReadAllLines(arsiv_adi).Length + 1 : 1;
                             arsiv1 = File.AppendText(arsiv_adi);
                             arsiv1.WriteLine(arsivsayi.ToString("0000000000") + "  " + sat11);
                         }
