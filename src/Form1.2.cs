@@ -114,7 +114,7 @@ namespace EVVOLIN {
             if (Convert.ToBoolean(dataGridView7[0, nbag].Value) != true) return;
 
             object cevap = dataGridView7[1, nbag].Value;
-            port = Convert.ToInt16(dataGridView7[2, nbag].Value);
+            port = Convert.ToInt32(dataGridView7[2, nbag].Value);
 
             tpsonl = Convert.ToString(cevap);
             if (tpsonl == "") return;
@@ -141,6 +141,8 @@ namespace EVVOLIN {
             }
 
 
+            // A client left by a dropped or failed connection is closed before it is replaced.
+            if (tcpClient[nbag] != null) tcpClient[nbag].Close();
             tcpClient[nbag] = new TcpClient();
             try {
                 tcpClient[nbag].Connect(tpsonl, port);
@@ -411,12 +413,12 @@ namespace EVVOLIN {
                 ayyil = ayyil.Substring(3, 7);
 
                 // A batch that spans months switches to the new month's file when the date
-                // changes.
+                // changes, numbering on from the lines already in it.
                 if (ayyil != oncekiay)
                 {
                     oncekiay = ayyil;
                     dosya = textBox86.Text + ayyil + ".txt";
-                    sira = 0;
+                    sira = System.IO.File.Exists(dosya) ? System.IO.File.ReadAllLines(dosya, Encoding.GetEncoding("iso-8859-9")).Length : 0;
                 }
 
                 // The file is opened and closed for every line, so each line is on disk before the
@@ -531,10 +533,10 @@ namespace EVVOLIN {
 
 
 
-            aditip:
-
                 toolStripStatusLabel1.Text = "Yeni IP dosyaya eklendi ...";
                 timer1.Enabled = true; toolStripStatusLabel1.Visible = true; tools = 0;
+
+            aditip:
                 tusaktif = 0;
                 toolStripProgressBar1.Value = 0;
 
@@ -585,7 +587,8 @@ namespace EVVOLIN {
             if (e.Button == MouseButtons.Right) {
                 if (MessageBox.Show("SEÇİLMİŞ SATIR SİLİNECEKTİR", "SATIR SİL", MessageBoxButtons.OKCancel) == DialogResult.OK) {
                     int dd = dataGridView1.CurrentRow.Index;
-                    dataGridView1.Rows.RemoveAt(dd);
+                    // The empty new row at the end can't be removed.
+                    if (!dataGridView1.CurrentRow.IsNewRow) dataGridView1.Rows.RemoveAt(dd);
                 }
 
                 // The file is rebuilt on every right-click, also when the deletion is cancelled.
@@ -700,6 +703,7 @@ namespace EVVOLIN {
                 con.Open();
                 using (SqlCeCommand cmd = new SqlCeCommand("INSERT INTO terminal(term_id,tanim) VALUES (@termid,@tanim)", con)) {
                     cmd.Parameters.AddWithValue("@termid", terminalid);
+                    cmd.Parameters.AddWithValue("@tanim", Convert.ToString(dataGridView7[4, nbag].Value));
 
                     try {
                         cmd.ExecuteNonQuery();
@@ -709,6 +713,7 @@ namespace EVVOLIN {
                         if (myException.NativeError == 25016) {
                             using (SqlCeCommand cmd1 = new SqlCeCommand("UPDATE terminal SET  tanim = @tanim WHERE term_id = @termid ", con)) {
                                 cmd1.Parameters.AddWithValue("@termid", terminalid);
+                                cmd1.Parameters.AddWithValue("@tanim", Convert.ToString(dataGridView7[4, nbag].Value));
                                 cmd1.ExecuteNonQuery();
                             }
                         } else {

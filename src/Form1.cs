@@ -262,7 +262,7 @@ namespace EVVOLIN
             nbag = nbag + 1;
             // Past the last row the run is reported, and the collected listBox2 records are then
             // stored in kart_hareket.
-            if (nbag >= (dataGridView1.RowCount - 1))
+            if (nbag >= (dataGridView7.RowCount - 1))
             {
                 // End of the data
                 nbag = 0;
@@ -325,6 +325,7 @@ namespace EVVOLIN
                                     r_tanim = oku[0].ToString();
                                     t_tanim = oku[1].ToString();
                                 }
+                                oku.Close();
 
                             }
                             using (SqlCeCommand komut = new SqlCeCommand("SELECT ad,soyad,sicil,bolum,kart_grup,saat_ucret FROM kartlar where kartno=@kartno and kart_grup>0", vtBaglan))
@@ -340,6 +341,7 @@ namespace EVVOLIN
                                     kart_grup = Convert.ToInt64(oku[4]);
                                     saat_ucret = Convert.ToDouble(oku[5]);
                                 }
+                                oku.Close();
 
                             }
                             // kart_grup stays 0 when no card row with kart_grup > 0 exists, so
@@ -385,7 +387,7 @@ namespace EVVOLIN
                 goto L4;
             }
             object tempport = dataGridView7[1, nbag].Value;
-            port = Convert.ToInt16(dataGridView7[2, nbag].Value);
+            port = Convert.ToInt32(dataGridView7[2, nbag].Value);
             tpsonl = Convert.ToString(tempport);
 
             // A blank address skips the row without any message.
@@ -404,6 +406,8 @@ namespace EVVOLIN
             }
         Reconnect111:
 
+            // A client left by a dropped or failed connection is closed before it is replaced.
+            if (tcpClient[nbag] != null) tcpClient[nbag].Close();
             tcpClient[nbag] = new TcpClient();
 
             try
@@ -808,7 +812,8 @@ namespace EVVOLIN
                         key1 = Convert.ToString(sat11);
                         key1 = key1.Substring(3, 7);
                         // Lines go to the same file while the month key stays the same. A new key
-                        // closes the current file and switches to that month's file.
+                        // closes the current file and switches to that month's file, numbering on
+                        // from the lines already in it.
                         if (key1 == key)
                         {
 
@@ -826,7 +831,7 @@ namespace EVVOLIN
                             arsiv1.Close();
                             key = key1;
                             arsiv_adi = dir2 + key1 + ".txt";
-                            arsivsayi = 1;
+                            arsivsayi = File.Exists(arsiv_adi) ? File.ReadAllLines(arsiv_adi).Length + 1 : 1;
                             arsiv1 = File.AppendText(arsiv_adi);
                             arsiv1.WriteLine(arsivsayi.ToString("0000000000") + "  " + sat11);
                         }
@@ -934,12 +939,12 @@ namespace EVVOLIN
 
                     nbag = -1;
                     // The folder names are joined directly to file names, so a trailing backslash
-                    // is added before a tick can write a log. An empty box throws here.
-                    if (textBox85.Text.Substring(textBox85.Text.Length - 1, 1) != "\\")
+                    // is added before a tick can write a log. An empty box is left empty.
+                    if (textBox85.Text != "" && textBox85.Text.Substring(textBox85.Text.Length - 1, 1) != "\\")
                     {
                         textBox85.Text = textBox85.Text + "\\";
                     }
-                    if (textBox86.Text.Substring(textBox86.Text.Length - 1, 1) != "\\")
+                    if (textBox86.Text != "" && textBox86.Text.Substring(textBox86.Text.Length - 1, 1) != "\\")
                     {
                         textBox86.Text = textBox86.Text + "\\";
                     }
@@ -1161,7 +1166,7 @@ namespace EVVOLIN
                 tusaktif = 1;
                 // The reset goes to the terminal of the current row of the terminal list.
                 nbag = dataGridView1.CurrentCell.RowIndex;
-                try { tcpClient[nbag] = new TcpClient(Convert.ToString(dataGridView1[0, nbag].Value), Convert.ToInt16(dataGridView1[1, nbag].Value)); } catch { }
+                try { tcpClient[nbag] = new TcpClient(Convert.ToString(dataGridView1[0, nbag].Value), Convert.ToInt32(dataGridView1[1, nbag].Value)); } catch { }
                 ethtx9[0] = 4;
                 ethtx9[1] = 8;
                 ethtx9[2] = 0;
