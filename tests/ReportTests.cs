@@ -210,6 +210,12 @@ namespace EVVOLIN.Tests
 
                 // 95 minutes, 65 above the 30 allowed, at 12 an hour: 13.
                 Assert.Equal(new[] { "ALİ VELİ;00011;01:35;65;13;" }, Fields(sb));
+
+                // Two more days of 13 hours: the time goes on counting hours past 24.
+                sb.Sql(Pass(11, "2024-06-06 08:00:00", 1) + ";" + Pass(11, "2024-06-06 21:00:00", 2) + ";" + Pass(11, "2024-06-07 08:00:00", 1) + ";" + Pass(11, "2024-06-07 21:00:00", 2));
+                Click(sb, "tutarListesiToolStripMenuItem");
+                Assert.Equal(new[] { "ALİ VELİ;00011;27:35;1565;313;" }, Fields(sb));
+                Assert.Equal("        TOPLAM ...........      27:35      1565         313", sb.Items("listBox6").Last());
             }
         }
 
@@ -242,23 +248,6 @@ namespace EVVOLIN.Tests
                 terminals[0, 1].Value = false;
                 sb.Get<DataGridView>("dataGridView8")[0, 1].Value = true;
                 Assert.All(cards(), r => Assert.Equal(new[] { "00022" }, r));
-            }
-        }
-
-        [Fact]
-        public void TheOvertimeFeeListCountsItsHoursPast24()
-        {
-            using (Sandbox sb = Open(
-                "UPDATE kartlar SET saat_ucret=12",
-                "INSERT INTO reader(r_termid,r_id,r_grup,tanim,kapi_no,gir_cik) VALUES (1,1,0,'G',1,1),(2,1,0,'C',1,2)",
-                "INSERT INTO bilgi(sirket,sure,sayi,katsayi) VALUES ('F',30,1,1)",
-                Pass(11, "2024-06-05 08:00:00", 1), Pass(11, "2024-06-05 21:00:00", 2), Pass(11, "2024-06-06 08:00:00", 1), Pass(11, "2024-06-06 21:00:00", 2),
-                Pass(22, "2024-06-05 08:00:00", 1), Pass(22, "2024-06-05 21:00:00", 2)))
-            {
-                Click(sb, "tutarListesiToolStripMenuItem");
-
-                Assert.Equal(new[] { "ALİ VELİ;00011;26:00;1500;300;", "ZEYNEP AK;00022;13:00;750;150;" }, Fields(sb));
-                Assert.Equal("        TOPLAM ...........      39:00      2250         450", sb.Items("listBox6").Last());
             }
         }
 
