@@ -23,7 +23,7 @@ public partial class Form1 : Form
                 con.Open();
                 // Text that is not a whole number reads as 0, which no card has, so it is
                 // refused as a wrong number below.
-                long c = 0; Int64.TryParse(this.textBox203.Text, out c);
+                long c; Int64.TryParse(this.textBox203.Text, out c);
                 int v = 0;
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno", con))
                 {
@@ -60,7 +60,7 @@ public partial class Form1 : Form
             using (System.Data.SqlServerCe.SqlCeConnection con = new System.Data.SqlServerCe.SqlCeConnection(conString))
             {
                 con.Open();
-                long c = 0; Int64.TryParse(this.textBox203.Text, out c);
+                long c; Int64.TryParse(this.textBox203.Text, out c);
                 int v = 0;
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno", con))
                 {
