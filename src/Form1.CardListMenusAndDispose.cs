@@ -28,9 +28,6 @@ namespace EVVOLIN
             
             listBox6.Items.Clear();
             listBox8.Items.Clear();
-            // These picker values are read into locals that nothing here uses.
-            var datetime6 = dateTimePicker6.Value;
-            var datetime7 = dateTimePicker7.Value;
             label133.Text= " BİTEN ÜYELİK KART LİSTESİ ";
             // Report-mode code "1" marks the expired-card report.
             textBox11.Text = "1";
@@ -42,8 +39,6 @@ namespace EVVOLIN
 
             listBox6.Items.Clear();
             listBox8.Items.Clear();
-            var datetime6 = dateTimePicker6.Value;
-            var datetime7 = dateTimePicker7.Value;
             label133.Text = " KART LİSTESİ ";
             // Report-mode code "11" marks the full card list.
             textBox11.Text = "11";

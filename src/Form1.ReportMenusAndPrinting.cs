@@ -47,8 +47,6 @@ namespace EVVOLIN
         {
             listBox6.Items.Clear();
             listBox8.Items.Clear();
-            var varsayilan_tarih1 = (DateTime)(dateTimePicker6.Value); //hareket raporu başlangıç tarihi
-            var varsayilan_tarih2 = (DateTime)(dateTimePicker7.Value); //hareket raporu bitiş tarihi
 
             this.label133.Text = " KART LİSTESİ ";
             this.textBox11.Text = "1";
