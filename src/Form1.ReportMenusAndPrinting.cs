@@ -58,8 +58,8 @@ namespace EVVOLIN
         {
             listBox6.Items.Clear();
             listBox8.Items.Clear();
-            var varsayilan_tarih1 = (DateTime)(dateTimePicker6.Value); //hareket raporu başlangıç tarihi
-            var varsayilan_tarih2 = (DateTime)(dateTimePicker7.Value); //hareket raporu bitiş tarihi
+            var varsayilan_tarih1 = dateTimePicker6.Value; //hareket raporu başlangıç tarihi
+            var varsayilan_tarih2 = dateTimePicker7.Value; //hareket raporu bitiş tarihi
 
             textBox11.Text = "2";
             label133.Text = " HAREKET RAPORU(" + varsayilan_tarih1.Day.ToString("00") + "/" + varsayilan_tarih1.Month.ToString("00") + "/" + varsayilan_tarih1.Year.ToString("00") + " " + varsayilan_tarih1.Hour.ToString("00") + ":" + varsayilan_tarih1.Minute.ToString("00") + " - " + varsayilan_tarih2.Day.ToString("00") + "/" + varsayilan_tarih2.Month.ToString("00") + "/" + varsayilan_tarih2.Year.ToString("00") + " " + varsayilan_tarih2.Hour.ToString("00") + ":" + varsayilan_tarih2.Minute.ToString("00") + ")";
@@ -71,8 +71,8 @@ namespace EVVOLIN
         {
             listBox6.Items.Clear();
             listBox8.Items.Clear();
-            var varsayilan_tarih1 = (DateTime)(dateTimePicker6.Value); //hareket raporu başlangıç tarihi
-            var varsayilan_tarih2 = (DateTime)(dateTimePicker7.Value); //hareket raporu bitiş tarihi
+            var varsayilan_tarih1 = dateTimePicker6.Value; //hareket raporu başlangıç tarihi
+            var varsayilan_tarih2 = dateTimePicker7.Value; //hareket raporu bitiş tarihi
 
             textBox11.Text = "3";
             label133.Text = " KONTROL RAPORU(" + varsayilan_tarih1.Day.ToString("00") + "/" + varsayilan_tarih1.Month.ToString("00") + "/" + varsayilan_tarih1.Year.ToString("00") + " " + varsayilan_tarih1.Hour.ToString("00") + ":" + varsayilan_tarih1.Minute.ToString("00") + " - " + varsayilan_tarih2.Day.ToString("00") + "/" + varsayilan_tarih2.Month.ToString("00") + "/" + varsayilan_tarih2.Year.ToString("00") + " " + varsayilan_tarih2.Hour.ToString("00") + ":" + varsayilan_tarih2.Minute.ToString("00") + ")";
@@ -148,10 +148,10 @@ namespace EVVOLIN
         public void OnPrintDocument(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             Font printFont = new Font("Microsoft Sans Serif", 8);
-            var ypoz = (float)0;
+            float ypoz = 0;
             int sayac = 0;
-            var xpoz = (float)25;
-            var basis = (float)80;
+            float xpoz = 25;
+            float basis = 80;
 
             string line = null;
             // Five lines are held back from the page height for the header and page number.
@@ -182,7 +182,7 @@ namespace EVVOLIN
 
             printFont.Dispose();
             printFont = new Font("Courier New", 8);
-            xpoz = (float)40;
+            xpoz = 40;
 
             bool sayfadolu = false;
             // prsira keeps the next list row across PrintPage calls, so each page continues where
@@ -235,8 +235,8 @@ namespace EVVOLIN
         {
             listBox6.Items.Clear();
             listBox8.Items.Clear();
-            var varsayilan_tarih1 = (DateTime)(dateTimePicker6.Value); //hareket raporu başlangıç tarihi
-            var varsayilan_tarih2 = (DateTime)(dateTimePicker7.Value); //hareket raporu bitiş tarihi
+            var varsayilan_tarih1 = dateTimePicker6.Value; //hareket raporu başlangıç tarihi
+            var varsayilan_tarih2 = dateTimePicker7.Value; //hareket raporu bitiş tarihi
 
             textBox11.Text = "4";
             label133.Text = " GÜNLÜK GİRİŞ-ÇIKIŞ RAPORU(" + varsayilan_tarih1.Day.ToString("00") + "/" + varsayilan_tarih1.Month.ToString("00") + "/" + varsayilan_tarih1.Year.ToString("00") + " - " + varsayilan_tarih2.Day.ToString("00") + "/" + varsayilan_tarih2.Month.ToString("00") + "/" + varsayilan_tarih2.Year.ToString("00") + ")";
@@ -249,8 +249,8 @@ namespace EVVOLIN
             using (SqlCeConnection baglanti = new SqlCeConnection(conString))
             {
                 baglanti.Open();
-                var varsayilan_tarih1 = (DateTime)(dateTimePicker6.Value); //hareket raporu başlangıç tarihi
-                var varsayilan_tarih2 = (DateTime)(dateTimePicker7.Value); //hareket raporu bitiş tarihi
+                var varsayilan_tarih1 = dateTimePicker6.Value; //hareket raporu başlangıç tarihi
+                var varsayilan_tarih2 = dateTimePicker7.Value; //hareket raporu bitiş tarihi
                 int kayitsayisi = 0;
                 int toplamsatir = 0;
                 double toplamtutar = 0;
@@ -469,7 +469,7 @@ namespace EVVOLIN
                             // The day change is detected by comparing the first ten characters of
                             // the culture's date string, so it relies on the current date format
                             // putting the whole date first in exactly ten characters.
-                            if (((DateTime)dtarih).ToString().Substring(0, 10) != Convert.ToDateTime(reader[3]).ToString().Substring(0, 10))
+                            if (dtarih.ToString().Substring(0, 10) != Convert.ToDateTime(reader[3]).ToString().Substring(0, 10))
                             {
                                 saatdiff = totalt2;
                                 if (saatdiff.TotalMinutes > ilksure)
@@ -508,7 +508,7 @@ namespace EVVOLIN
                                         // Only a completed entry-exit pair adds to the day's
                                         // total; an entry still open at a day or card change
                                         // contributes nothing.
-                                        totalt1 = Convert.ToDateTime(Convert.ToDateTime(reader[3])) - baslangic;  // toplam süre
+                                        totalt1 = Convert.ToDateTime(reader[3]) - baslangic;  // toplam süre
                                         kayitsayisi = kayitsayisi + 1;
                                         // Name, department and hourly rate are taken from the exit
                                         // row of a completed pair, so a card whose day has no
@@ -547,7 +547,7 @@ namespace EVVOLIN
                     }
                     finally
                     {
-                        if (command1 != null) ((IDisposable)command1).Dispose();
+                        if (command1 != null) command1.Dispose();
                     }
                     baglanti.Close();
                     // toplamsatir is a running sum of completed pairs, so it stays zero only when
@@ -568,8 +568,8 @@ namespace EVVOLIN
         {
             listBox6.Items.Clear();
             listBox8.Items.Clear();
-            var varsayilan_tarih1 = (DateTime)(dateTimePicker6.Value); //hareket raporu başlangıç tarihi
-            var varsayilan_tarih2 = (DateTime)(dateTimePicker7.Value); //hareket raporu bitiş tarihi
+            var varsayilan_tarih1 = dateTimePicker6.Value; //hareket raporu başlangıç tarihi
+            var varsayilan_tarih2 = dateTimePicker7.Value; //hareket raporu bitiş tarihi
 
             label133.Text = " SÜRE  AŞIM  TUTAR   LİSTESİ(" + varsayilan_tarih1.Day.ToString("00") + "/" + varsayilan_tarih1.Month.ToString("00") + "/" + varsayilan_tarih1.Year.ToString("00") + " - " + varsayilan_tarih2.Day.ToString("00") + "/" + varsayilan_tarih2.Month.ToString("00") + "/" + varsayilan_tarih2.Year.ToString("00") + ")";
             label8.Text = "     AD-SOYAD                          KART                  SÜRE        AŞIM(dak)          TUTAR  ";
