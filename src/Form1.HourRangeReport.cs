@@ -89,7 +89,7 @@ namespace EVVOLIN {
                         break;
                 }
                 // A 256-character flag array indexed by terminal id, a byte in 0..255.
-                char[] price = new string('0', 256).ToCharArray();
+                char[] secili_idler = new string('0', 256).ToCharArray();
                 toplam1 = 0; toplam2 = 0;
                 long kartk = 0;
                 long kartk_grup = 0;
@@ -116,13 +116,13 @@ namespace EVVOLIN {
                         if (Convert.ToBoolean(dataGridView9[0, x2].Value) == true)
                         {
                             int id_ = Convert.ToInt32(dataGridView9[1, x2].Value);// tum iplerin id leri alınıyor
-                            price[id_] = '1'; // secılen IP geçici diziye 1 ataniyor,,
+                            secili_idler[id_] = '1'; // secılen IP geçici diziye 1 ataniyor,,
                         }
                     int say_ip_id = 0;
                     // Only the first 25 flagged ids, in ascending order, reach id1..id25. Further
                     // selected terminals are counted in say_ip_id but take no part in the query.
                     for (int x2 = 0; x2 < 256; x2++) // secili ip diziye dönüştürülüyor
-                        if (price[x2].ToString() == "1")
+                        if (secili_idler[x2].ToString() == "1")
                         {
                             say_ip_id++;
                             if (say_ip_id == 1)
