@@ -302,7 +302,7 @@ namespace EVVOLIN {
                                 if (bolum_kodu != 1)
                                     continue; // gelecek tarihe döngü
                             }
-                            long cmdNo = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
+                            long kartno = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
                             thx_tm = Convert.ToDateTime(rdr[1]); // tarih okunuyor
                             // Takes the first 19 characters of the culture-formatted date, for
                             // example "05.03.2024 14:07:33" with seconds. Line 260 takes 16, the
@@ -324,7 +324,7 @@ namespace EVVOLIN {
                             // Longer values are truncated, and only rows that pass the time window
                             // are counted in toplam1.
                             if ((saat1 <= dt7) && (saat2 >= dt7))
-                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
+                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
                         }
                         // Only one sort branch runs, so toplam ends up equal to the rows added by
                         // that branch.
@@ -405,13 +405,13 @@ namespace EVVOLIN {
                                 if (bolum_kodu != 1)
                                     continue; // gelecek tarihe döngü
                             }
-                            long cmdNo = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
+                            long kartno = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
                             thx_tm = Convert.ToDateTime(rdr[1]); // tarih okunuyor
                             thx_trh = Convert.ToString(thx_tm).Substring(0, 19);
                             DateTime dt7 = Convert.ToDateTime(Convert.ToDateTime(rdr[1]).Hour.ToString("00") + ":" + Convert.ToDateTime(rdr[1]).Minute.ToString("00"), enGB);
                             if (bas_saat_24_sonra == 1 && dt7 < saat1) dt7 = dt7.AddDays(1);
                             if ((saat1 <= dt7) && (saat2 >= dt7))
-                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
+                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
                         }
                         toplam += toplam1;
                         toplam3 += toplam2;
@@ -488,13 +488,13 @@ namespace EVVOLIN {
                                 if (bolum_kodu != 1)
                                     continue; // gelecek tarihe döngü
                             }
-                            long cmdNo = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
+                            long kartno = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
                             thx_tm = Convert.ToDateTime(rdr[1]); // tarih okunuyor
                             thx_trh = Convert.ToString(thx_tm).Substring(0, 19);
                             DateTime dt7 = Convert.ToDateTime(Convert.ToDateTime(rdr[1]).Hour.ToString("00") + ":" + Convert.ToDateTime(rdr[1]).Minute.ToString("00"), enGB);
                             if (bas_saat_24_sonra == 1 && dt7 < saat1) dt7 = dt7.AddDays(1);
                             if ((saat1 <= dt7) && (saat2 >= dt7))
-                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
+                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
                         }
                         toplam += toplam1;
                         toplam3 += toplam2;
@@ -571,13 +571,13 @@ namespace EVVOLIN {
                                 if (bolum_kodu != 1)
                                     continue; // gelecek tarihe döngü
                             }
-                            long cmdNo = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
+                            long kartno = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
                             thx_tm = Convert.ToDateTime(rdr[1]); // tarih okunuyor
                             thx_trh = Convert.ToString(thx_tm).Substring(0, 19);
                             DateTime dt7 = Convert.ToDateTime(Convert.ToDateTime(rdr[1]).Hour.ToString("00") + ":" + Convert.ToDateTime(rdr[1]).Minute.ToString("00"), enGB);
                             if (bas_saat_24_sonra == 1 && dt7 < saat1) dt7 = dt7.AddDays(1);
                             if ((saat1 <= dt7) && (saat2 >= dt7))
-                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
+                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
                         }
                         toplam += toplam1;
                         toplam3 += toplam2;
@@ -653,13 +653,13 @@ namespace EVVOLIN {
                                 if (bolum_kodu != 1)
                                     continue; // gelecek tarihe döngü
                             }
-                            long cmdNo = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
+                            long kartno = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
                             thx_tm = Convert.ToDateTime(rdr[1]); // tarih okunuyor
                             thx_trh = Convert.ToString(thx_tm).Substring(0, 19);
                             DateTime dt7 = Convert.ToDateTime(Convert.ToDateTime(rdr[1]).Hour.ToString("00") + ":" + Convert.ToDateTime(rdr[1]).Minute.ToString("00"), enGB);
                             if (bas_saat_24_sonra == 1 && dt7 < saat1) dt7 = dt7.AddDays(1);
                             if ((saat1 <= dt7) && (saat2 >= dt7))
-                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
+                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
                         }
                         toplam += toplam1;
                         toplam3 += toplam2;
@@ -736,13 +736,13 @@ namespace EVVOLIN {
                                 if (bolum_kodu != 1)
                                     continue; // gelecek tarihe döngü
                             }
-                            long cmdNo = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
+                            long kartno = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
                             thx_tm = Convert.ToDateTime(rdr[1]); // tarih okunuyor
                             thx_trh = Convert.ToString(thx_tm).Substring(0, 19);
                             DateTime dt7 = Convert.ToDateTime(Convert.ToDateTime(rdr[1]).Hour.ToString("00") + ":" + Convert.ToDateTime(rdr[1]).Minute.ToString("00"), enGB);
                             if (bas_saat_24_sonra == 1 && dt7 < saat1) dt7 = dt7.AddDays(1);
                             if ((saat1 <= dt7) && (saat2 >= dt7))
-                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
+                            { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
                         }
                         toplam += toplam1;
                         toplam3 += toplam2;
@@ -819,13 +819,13 @@ namespace EVVOLIN {
                             if (bolum_kodu != 1)
                                 continue; // gelecek tarihe döngü
                         }
-                        long cmdNo = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
+                        long kartno = Convert.ToInt64(rdr[0].ToString());// kartno okunuyor
                         thx_tm = Convert.ToDateTime(rdr[1]); // tarih okunuyor
                         thx_trh = Convert.ToString(thx_tm).Substring(0, 19);
                         DateTime dt7 = Convert.ToDateTime(Convert.ToDateTime(rdr[1]).Hour.ToString("00") + ":" + Convert.ToDateTime(rdr[1]).Minute.ToString("00"), enGB);
                         if (bas_saat_24_sonra == 1 && dt7 < saat1) dt7 = dt7.AddDays(1);
                         if ((saat1 <= dt7) && (saat2 >= dt7))
-                        { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((cmdNo.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
+                        { trh_sinirli = Convert.ToString(thx_tm).Substring(0, 16); listBox6.Items.Add(trh_sinirli + " " + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                  ")).Substring(0, 18) + " " + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + " " + ((rdr[5].ToString() + ("               "))).Substring(0, 15) + " " + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + "  " + (Convert.ToString(rdr[9]) + "               ").Substring(0, 12)); listBox8.Items.Add(thx_trh + ";" + (Convert.ToString((rdr[2]) + " " + (rdr[3])) + ("                    ")).Substring(0, 20) + ";" + ((kartno.ToString(fmt) + ("          "))).Substring(0, 10) + ";" + ((rdr[5].ToString() + ("                    "))).Substring(0, 20) + ";" + ((rdr[4].ToString() + ("          "))).Substring(0, 10) + ";" + (Convert.ToString(rdr[9]) + "               ").Substring(0, 15) + ";"); toplam1++; }
                     }
                     toplam += toplam1;
                     toplam3 += toplam2;
