@@ -39,10 +39,6 @@ namespace EVVOLIN
                 int vardiya = 0;
                 sayac = 0;
                 ucret_toplam = 0;
-                string kart_ucret = "0";
-                DateTime vardiya_ba = Convert.ToDateTime("00:00", enGB);
-                DateTime vardiya_bi = Convert.ToDateTime("00:00", enGB);
-                DateTime vardiya_orta = Convert.ToDateTime("00:00", enGB);
                 toplam_calisma = Convert.ToDateTime("00:00", enGB);
                 kart_giris = 1;
 
