@@ -36,7 +36,7 @@ namespace EVVOLIN
                 DateTime giris = Convert.ToDateTime("00:00", enGB);
                 DateTime cikis = Convert.ToDateTime("00:00", enGB);
                 int kart_giris;
-                int vardiya = 0;
+                int id_var = 0;
                 sayac = 0;
                 ucret_toplam = 0;
                 toplam_calisma = Convert.ToDateTime("00:00", enGB);
@@ -147,11 +147,11 @@ namespace EVVOLIN
                     // disables the term_id IN list.
                     if (Convert.ToBoolean(dataGridView9[0, k_id].Value) == true && dataGridView9[1, k_id].Value != null)
                     {
-                        vardiya = 1;
+                        id_var = 1;
                     }
                 }
 
-                if (vardiya != 0)
+                if (id_var != 0)
                 {
                     // Marks every checked terminal id. Marking the same id twice leaves one flag,
                     // so duplicates count once.
@@ -396,7 +396,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
                         comm.Parameters.AddWithValue("@tarih1", date1);
                         comm.Parameters.AddWithValue("@tarih2", date2);
-                        comm.Parameters.AddWithValue("@k_id", vardiya);
+                        comm.Parameters.AddWithValue("@k_id", id_var);
                         comm.Parameters.AddWithValue("@id1", terminal1);
                         comm.Parameters.AddWithValue("@id2", terminal2);
                         comm.Parameters.AddWithValue("@id3", terminal3);
@@ -555,7 +555,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
                         comm.Parameters.AddWithValue("@tarih1", date1);
                         comm.Parameters.AddWithValue("@tarih2", date2);
-                        comm.Parameters.AddWithValue("@k_id", vardiya);
+                        comm.Parameters.AddWithValue("@k_id", id_var);
                         comm.Parameters.AddWithValue("@id1", terminal1);
                         comm.Parameters.AddWithValue("@id2", terminal2);
                         comm.Parameters.AddWithValue("@id3", terminal3);
@@ -677,7 +677,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
                         comm.Parameters.AddWithValue("@tarih1", date1);
                         comm.Parameters.AddWithValue("@tarih2", date2);
-                        comm.Parameters.AddWithValue("@k_id", vardiya);
+                        comm.Parameters.AddWithValue("@k_id", id_var);
                         comm.Parameters.AddWithValue("@id1", terminal1);
                         comm.Parameters.AddWithValue("@id2", terminal2);
                         comm.Parameters.AddWithValue("@id3", terminal3);
@@ -799,7 +799,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
                         comm.Parameters.AddWithValue("@tarih1", date1);
                         comm.Parameters.AddWithValue("@tarih2", date2);
-                        comm.Parameters.AddWithValue("@k_id", vardiya);
+                        comm.Parameters.AddWithValue("@k_id", id_var);
                         comm.Parameters.AddWithValue("@id1", terminal1);
                         comm.Parameters.AddWithValue("@id2", terminal2);
                         comm.Parameters.AddWithValue("@id3", terminal3);
@@ -921,7 +921,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
                         comm.Parameters.AddWithValue("@tarih1", date1);
                         comm.Parameters.AddWithValue("@tarih2", date2);
-                        comm.Parameters.AddWithValue("@k_id", vardiya);
+                        comm.Parameters.AddWithValue("@k_id", id_var);
                         comm.Parameters.AddWithValue("@id1", terminal1);
                         comm.Parameters.AddWithValue("@id2", terminal2);
                         comm.Parameters.AddWithValue("@id3", terminal3);
@@ -1043,7 +1043,7 @@ namespace EVVOLIN
                         comm.Parameters.AddWithValue("@kartno", kart_filtre);
                         comm.Parameters.AddWithValue("@tarih1", date1);
                         comm.Parameters.AddWithValue("@tarih2", date2);
-                        comm.Parameters.AddWithValue("@k_id", vardiya);
+                        comm.Parameters.AddWithValue("@k_id", id_var);
                         comm.Parameters.AddWithValue("@id1", terminal1);
                         comm.Parameters.AddWithValue("@id2", terminal2);
                         comm.Parameters.AddWithValue("@id3", terminal3);
@@ -1202,17 +1202,17 @@ namespace EVVOLIN
                 // Terminal filter as in kontgun_oku: any checked id switches it on (none leaves
                 // it off), then the checked ids, ascending and each once, fill the 25 slots of the
                 // IN list; unused slots stay -1, which no terminal has.
-                int vardiya = 0;
+                int id_var = 0;
                 int[] terminal = new int[25];
                 for (int n = 0; n < 25; n++) terminal[n] = -1;
                 for (int k_id = 0; k_id < dataGridView9.RowCount; k_id++)
                 {
                     if (Convert.ToBoolean(dataGridView9[0, k_id].Value) == true && dataGridView9[1, k_id].Value != null)
                     {
-                        vardiya = 1;
+                        id_var = 1;
                     }
                 }
-                if (vardiya != 0)
+                if (id_var != 0)
                 {
                     System.Collections.Generic.SortedSet<int> secili = new System.Collections.Generic.SortedSet<int>();
                     for (int k_id = 0; k_id < dataGridView9.RowCount; k_id++)
@@ -1303,7 +1303,7 @@ namespace EVVOLIN
                     comm.Parameters.AddWithValue("@kartno", kart_filtre);
                     comm.Parameters.AddWithValue("@tarih1", date1);
                     comm.Parameters.AddWithValue("@tarih2", date2);
-                    comm.Parameters.AddWithValue("@k_id", vardiya);
+                    comm.Parameters.AddWithValue("@k_id", id_var);
                     for (int n = 0; n < 25; n++)
                     {
                         comm.Parameters.AddWithValue("@id" + (n + 1), terminal[n]);
