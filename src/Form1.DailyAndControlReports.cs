@@ -111,7 +111,7 @@ namespace EVVOLIN
                 string kisi_bolum = ""; //boel
                 DateTime kisi_tarihsaat;
                 DateTime kisi_tarih = Convert.ToDateTime("00:00", enGB); // tarih+saat
-                int kart_hatali = 0; int okt_kontrol = 0;
+                int gecis_fonk = 0; int okt_kontrol = 0;
                 int terminal1 = -1;
                 int terminal2 = -1;
                 int terminal3 = -1;
@@ -493,22 +493,22 @@ namespace EVVOLIN
                             // are skipped in pairing.
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
-                                kart_hatali = 1;
+                                gecis_fonk = 1;
                             }
                             else if (Convert.ToString(reader[7]) == "CIKIS")
                             {
-                                kart_hatali = 2;
+                                gecis_fonk = 2;
                             }
                             else
                             {
-                                kart_hatali = 0;
+                                gecis_fonk = 0;
                             }
                             // kart_giris is 1 while waiting for an entry and 2 once an entry has
                             // been taken. An entry seen while waiting for an exit is ignored. The
                             // state stays 2 after an exit, so each later exit on the same day
                             // replaces cikis and measures again from the same giris. Example:
                             // GIRIS 08:00, CIKIS 12:00, CIKIS 17:00 gives 09:00:00.
-                            if (kart_giris == kart_hatali)
+                            if (kart_giris == gecis_fonk)
                             {
                                 if (kart_giris == 1)
                                 {
@@ -633,17 +633,17 @@ namespace EVVOLIN
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
-                                kart_hatali = 1;
+                                gecis_fonk = 1;
                             }
                             else if (Convert.ToString(reader[7]) == "CIKIS")
                             {
-                                kart_hatali = 2;
+                                gecis_fonk = 2;
                             }
                             else
                             {
-                                kart_hatali = 0;
+                                gecis_fonk = 0;
                             }
-                            if (kart_giris == kart_hatali)
+                            if (kart_giris == gecis_fonk)
                             {
                                 if (kart_giris == 1)
                                 {
@@ -755,17 +755,17 @@ namespace EVVOLIN
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
-                                kart_hatali = 1;
+                                gecis_fonk = 1;
                             }
                             else if (Convert.ToString(reader[7]) == "CIKIS")
                             {
-                                kart_hatali = 2;
+                                gecis_fonk = 2;
                             }
                             else
                             {
-                                kart_hatali = 0;
+                                gecis_fonk = 0;
                             }
-                            if (kart_giris == kart_hatali)
+                            if (kart_giris == gecis_fonk)
                             {
                                 if (kart_giris == 1)
                                 {
@@ -877,17 +877,17 @@ namespace EVVOLIN
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
-                                kart_hatali = 1;
+                                gecis_fonk = 1;
                             }
                             else if (Convert.ToString(reader[7]) == "CIKIS")
                             {
-                                kart_hatali = 2;
+                                gecis_fonk = 2;
                             }
                             else
                             {
-                                kart_hatali = 0;
+                                gecis_fonk = 0;
                             }
-                            if (kart_giris == kart_hatali)
+                            if (kart_giris == gecis_fonk)
                             {
                                 if (kart_giris == 1)
                                 {
@@ -999,17 +999,17 @@ namespace EVVOLIN
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
-                                kart_hatali = 1;
+                                gecis_fonk = 1;
                             }
                             else if (Convert.ToString(reader[7]) == "CIKIS")
                             {
-                                kart_hatali = 2;
+                                gecis_fonk = 2;
                             }
                             else
                             {
-                                kart_hatali = 0;
+                                gecis_fonk = 0;
                             }
-                            if (kart_giris == kart_hatali)
+                            if (kart_giris == gecis_fonk)
                             {
                                 if (kart_giris == 1)
                                 {
@@ -1121,17 +1121,17 @@ namespace EVVOLIN
                             }
                             if (Convert.ToString(reader[7]) == "GIRIS")
                             {
-                                kart_hatali = 1;
+                                gecis_fonk = 1;
                             }
                             else if (Convert.ToString(reader[7]) == "CIKIS")
                             {
-                                kart_hatali = 2;
+                                gecis_fonk = 2;
                             }
                             else
                             {
-                                kart_hatali = 0;
+                                gecis_fonk = 0;
                             }
-                            if (kart_giris == kart_hatali)
+                            if (kart_giris == gecis_fonk)
                             {
                                 if (kart_giris == 1)
                                 {
