@@ -512,15 +512,11 @@ namespace EVVOLIN
                             {
                                 if (kart_giris == 1)
                                 {
-                                     // The result of this conversion is discarded. Only the
-                                     // assignment on the next line affects giris.
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     giris = Convert.ToDateTime(reader[3]);
                                     kart_giris = 2;
                                 }
                                 else if (kart_giris == 2)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     cikis = Convert.ToDateTime(reader[3]);
 
                                     sure_zm = cikis - giris;
@@ -647,13 +643,11 @@ namespace EVVOLIN
                             {
                                 if (kart_giris == 1)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     giris = Convert.ToDateTime(reader[3]);
                                     kart_giris = 2;
                                 }
                                 else if (kart_giris == 2)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     cikis = Convert.ToDateTime(reader[3]);
                                     sure_zm = cikis - giris;
                                     sayac = sayac + 1;
@@ -769,13 +763,11 @@ namespace EVVOLIN
                             {
                                 if (kart_giris == 1)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     giris = Convert.ToDateTime(reader[3]);
                                     kart_giris = 2;
                                 }
                                 else if (kart_giris == 2)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     cikis = Convert.ToDateTime(reader[3]);
                                     sure_zm = cikis - giris;
                                     sayac = sayac + 1;
@@ -891,13 +883,11 @@ namespace EVVOLIN
                             {
                                 if (kart_giris == 1)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     giris = Convert.ToDateTime(reader[3]);
                                     kart_giris = 2;
                                 }
                                 else if (kart_giris == 2)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     cikis = Convert.ToDateTime(reader[3]);
                                     sure_zm = cikis - giris;
                                     sayac = sayac + 1;
@@ -1013,13 +1003,11 @@ namespace EVVOLIN
                             {
                                 if (kart_giris == 1)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     giris = Convert.ToDateTime(reader[3]);
                                     kart_giris = 2;
                                 }
                                 else if (kart_giris == 2)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     cikis = Convert.ToDateTime(reader[3]);
                                     sure_zm = cikis - giris;
                                     sayac = sayac + 1;
@@ -1135,13 +1123,11 @@ namespace EVVOLIN
                             {
                                 if (kart_giris == 1)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     giris = Convert.ToDateTime(reader[3]);
                                     kart_giris = 2;
                                 }
                                 else if (kart_giris == 2)
                                 {
-                                     Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     cikis = Convert.ToDateTime(reader[3]);
                                     sure_zm = cikis - giris;
                                     sayac = sayac + 1;
