@@ -29,7 +29,6 @@ namespace EVVOLIN {
                 DateTime thx_tm;
                 string thx_trh, trh_sinirli;
                 string fmt = "00000";
-                Convert.ToDateTime("00:00", enGB);
                 // Only hour and minute are typed, so both values carry today's date. Every
                 // comparison below therefore only makes sense against times built the same way, as
                 // dt7 is.

@@ -263,8 +263,6 @@ namespace EVVOLIN
                 DateTime dttotalt1 = Convert.ToDateTime("00:00", enGB);
                 kayitsayisi = 0;
                 toplamtutar = 0;
-                Convert.ToDateTime("00:00", enGB);
-                Convert.ToDateTime("00:00", enGB);
                 dtarih = Convert.ToDateTime("00:00", enGB);
                 int gironcikan = 1;
                 DateTime baslangic = Convert.ToDateTime("00:00", enGB);
@@ -379,7 +377,6 @@ namespace EVVOLIN
                     {
                         try
                         {
-                            reader4[0].ToString();
                             ilksure = Convert.ToInt32(reader4[1]);
                             uzunluk = Convert.ToInt32(reader4[2]);
                             tutar = Convert.ToDouble(reader4[3]);
@@ -459,7 +456,6 @@ namespace EVVOLIN
                                     listBox8.Items.Add((rad + "                     ").Substring(0, 20) + ";" + rilkkartno.ToString(rkartno) + ";" + (rbolum + "                ").Substring(0, 15) + ";" + rsaatucreti.ToString().PadRight(6) + ";" + (dtarih).ToString().Substring(0, 10) + ";" + dttotalt1.ToString().Substring(11, 5) + ";" + asim.ToString().PadLeft(4) + d4.ToString().PadLeft(10) + ";");
                                 }
 
-                                Convert.ToDateTime("00:00", enGB);
                                 dttotalt1 = Convert.ToDateTime("00:00", enGB);
                                 gironcikan = 1;
                                 totalt2 = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
@@ -480,7 +476,6 @@ namespace EVVOLIN
                                     listBox6.Items.Add((rad + "                     ").Substring(0, 20) + " " + rilkkartno.ToString(rkartno) + " " + (rbolum + "                ").Substring(0, 15) + " " + rsaatucreti.ToString().PadRight(6) + " " + (dtarih).ToString().Substring(0, 10) + "   " + dttotalt1.ToString().Substring(11, 5) + "  " + asim.ToString().PadLeft(4) + d4.ToString().PadLeft(10));
                                     listBox8.Items.Add((rad + "                     ").Substring(0, 20) + ";" + rilkkartno.ToString(rkartno) + ";" + (rbolum + "                ").Substring(0, 15) + ";" + rsaatucreti.ToString().PadRight(6) + ";" + (dtarih).ToString().Substring(0, 10) + ";" + dttotalt1.ToString().Substring(11, 5) + ";" + asim.ToString().PadLeft(4) + d4.ToString().PadLeft(10) + ";");
                                 }
-                                Convert.ToDateTime("00:00", enGB);
                                 dttotalt1 = Convert.ToDateTime("00:00", enGB);
                                 totalt2 = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
                                 gironcikan = 1;
@@ -495,7 +490,6 @@ namespace EVVOLIN
                             {
                                 if (gironcikan == 1)
                                 {
-                                    Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                     baslangic = Convert.ToDateTime(reader[3]);
                                     gironcikan = 2;
                                 }
@@ -503,7 +497,6 @@ namespace EVVOLIN
                                 {
                                     if (gironcikan == 2)
                                     {
-                                        Convert.ToDateTime(Convert.ToDateTime(reader[3]).Hour.ToString("00") + ":" + Convert.ToDateTime(reader[3]).Minute.ToString("00"));
                                         gironcikan = 1;
                                         // Only a completed entry-exit pair adds to the day's
                                         // total; an entry still open at a day or card change
