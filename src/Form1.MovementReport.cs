@@ -43,7 +43,7 @@ namespace EVVOLIN
 
                 string tarih;
                 string tarih1_1;
-                string k1 = "00000";
+                string sifirlar = "00000";
 
 
                 string txt_basilan;
@@ -53,49 +53,49 @@ namespace EVVOLIN
                 txt_basilan= textBox152.Text;
 
                 // Only the exact texts "1" to "13" change the width. Any other text, including an
-                // empty box, keeps the 5-digit default set above. k1 is used as a custom numeric
+                // empty box, keeps the 5-digit default set above. sifirlar is used as a custom numeric
                 // format, so each '0' forces a digit. For example, width "5" turns card 42 into
                 // "00042". Wider numbers are never cut here; the column cut later trims them.
                 switch (txt_basilan)
                 {
                     case "1":
-                        k1 = "0";
+                        sifirlar = "0";
                         break;
                     case "2":
-                        k1 = "00";
+                        sifirlar = "00";
                         break;
                     case "3":
-                        k1 = "000";
+                        sifirlar = "000";
                         break;
                     case "4":
-                        k1 = "0000";
+                        sifirlar = "0000";
                         break;
                     case "5":
-                        k1 = "00000";
+                        sifirlar = "00000";
                         break;
                     case "6":
-                        k1 = "000000";
+                        sifirlar = "000000";
                         break;
                     case "7":
-                        k1 = "0000000";
+                        sifirlar = "0000000";
                         break;
                     case "8":
-                        k1 = "00000000";
+                        sifirlar = "00000000";
                         break;
                     case "9":
-                        k1 = "000000000";
+                        sifirlar = "000000000";
                         break;
                     case "10":
-                        k1 = "0000000000";
+                        sifirlar = "0000000000";
                         break;
                     case "11":
-                        k1 = "00000000000";
+                        sifirlar = "00000000000";
                         break;
                     case "12":
-                        k1 = "000000000000";
+                        sifirlar = "000000000000";
                         break;
                     case "13":
-                        k1 = "0000000000000";
+                        sifirlar = "0000000000000";
                         break;
                 }
 
@@ -489,7 +489,7 @@ namespace EVVOLIN
 
                             }
 
-                            // The card number is parsed as Int64 so it can be zero-padded with k1.
+                            // The card number is parsed as Int64 so it can be zero-padded with sifirlar.
                             dat = Convert.ToInt64(dr[0].ToString());
 
                             DateTime dtValue = Convert.ToDateTime(dr[1]);
@@ -508,11 +508,11 @@ namespace EVVOLIN
                             // Kaya" becomes "Ali Kaya" plus 10 spaces, while a 25-character name
                             // loses its last 7 characters. The pad must be at least as long as the
                             // cut, or short values throw.
-                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(k1) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
+                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
                             // The export row uses wider columns (name 20, department 20, terminal
                             // 15) with a trailing semicolon after every field. The full
                             // seconds-precision date leads the row.
-                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(k1) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
+                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
 
                             sayi = sayi + 1;
                         }
@@ -628,8 +628,8 @@ namespace EVVOLIN
                             tarih = Convert.ToString(dtValue).Substring(0, 19);
                             tarih1_1 = Convert.ToString(dtValue).Substring(0, 16);
                               
-                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(k1) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
-                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(k1) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
+                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
+                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
 
                             sayi = sayi + 1;
                         }
@@ -742,8 +742,8 @@ namespace EVVOLIN
                             tarih = Convert.ToString(dtValue).Substring(0, 19);
                             tarih1_1 = Convert.ToString(dtValue).Substring(0, 16);
                            
-                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(k1) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
-                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(k1) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
+                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
+                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
 
                             sayi = sayi + 1;
                         }
@@ -855,8 +855,8 @@ namespace EVVOLIN
                             tarih = Convert.ToString(dtValue).Substring(0, 19);
                             tarih1_1 = Convert.ToString(dtValue).Substring(0, 16);
                               
-                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(k1) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
-                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(k1) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
+                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
+                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
 
                             sayi = sayi + 1;
                         }
@@ -967,8 +967,8 @@ namespace EVVOLIN
                             tarih = Convert.ToString(dtValue).Substring(0, 19);
                             tarih1_1 = Convert.ToString(dtValue).Substring(0, 16);
                                
-                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(k1) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
-                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(k1) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
+                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
+                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
 
                             sayi = sayi + 1;
                         }
@@ -1081,8 +1081,8 @@ namespace EVVOLIN
                             tarih = Convert.ToString(dtValue).Substring(0, 19);
                             tarih1_1 = Convert.ToString(dtValue).Substring(0, 16);
                              
-                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(k1) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
-                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(k1) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
+                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
+                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
 
                               sayi = sayi + 1;
                         }
@@ -1198,8 +1198,8 @@ namespace EVVOLIN
                             tarih1_1 = Convert.ToString(dtValue).Substring(0, 16);
 
                             
-                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(k1) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
-                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(k1) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
+                            listBox6.Items.Add(tarih1_1 + " " + (Convert.ToString(dr[2] + " " + dr[3]) + "                  ").Substring(0, 18) + " " + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + " " + (dr[5].ToString() + "               ").Substring(0, 15) + " " + (dr[4].ToString() + "          ").Substring(0, 10) + "  " + (Convert.ToString(dr[9]) + "               ").Substring(0, 12));
+                            listBox8.Items.Add(tarih + ";" + (Convert.ToString(dr[2] + " " + dr[3]) + "                    ").Substring(0, 20) + ";" + (dat.ToString(sifirlar) + "          ").Substring(0, 10) + ";" + (dr[5].ToString() + "                    ").Substring(0, 20) + ";" + (dr[4].ToString() + "          ").Substring(0, 10) + ";" + (Convert.ToString(dr[9]) + "               ").Substring(0, 15) + ";");
 
                          sayi = sayi + 1;
                        
