@@ -254,7 +254,7 @@ namespace EVVOLIN
                 int kayitsayisi = 0;
                 int toplamsatir = 0;
                 double toplamtutar = 0;
-                double tutar = 0;
+                double katsayi = 0;
                 string rkartno = "00000";
                 TimeSpan saatdiff;
                 DateTime dtarih;
@@ -271,7 +271,7 @@ namespace EVVOLIN
                 double rsaatucreti = 0;
                 double ilksure = 0, uzunluk;
                 double asim;
-                double d4;
+                double asim_ucreti;
                 // The number of digits chosen in textBox152 becomes a zero-padding format for card
                 // numbers; 5 digits turn card 42 into 00042. Any other value keeps the five-digit
                 // default.
@@ -379,7 +379,7 @@ namespace EVVOLIN
                         {
                             ilksure = Convert.ToInt32(reader4[1]);
                             uzunluk = Convert.ToInt32(reader4[2]);
-                            tutar = Convert.ToDouble(reader4[3]);
+                            katsayi = Convert.ToDouble(reader4[3]);
                         }
                         catch (SqlCeException) { }
                     }
@@ -443,17 +443,17 @@ namespace EVVOLIN
                                     // The fee is the hourly rate per minute times the overrun
                                     // times the multiplier: a rate of 12, 65 minutes and a
                                     // multiplier of 1 give 12 / 60 * 65 * 1 = 13.
-                                    d4 = (rsaatucreti / 60) * asim * tutar;
+                                    asim_ucreti = (rsaatucreti / 60) * asim * katsayi;
                                     // The fee is rounded to a whole number, and Convert.ToInt32
                                     // rounds halves to the nearest even number.
-                                    d4 = Convert.ToInt32(d4);
+                                    asim_ucreti = Convert.ToInt32(asim_ucreti);
                                     // Fixed-width columns come from padding with spaces and then
                                     // cutting: the name to 20 characters and the department to 15,
                                     // so longer values are truncated.
-                                    listBox6.Items.Add((rad + "                     ").Substring(0, 20) + " " + rilkkartno.ToString(rkartno) + " " + (rbolum + "                ").Substring(0, 15) + " " + rsaatucreti.ToString().PadRight(6) + " " + (dtarih).ToString().Substring(0, 10) + "   " + dttotalt1.ToString().Substring(11, 5) + "  " + asim.ToString().PadLeft(4) + d4.ToString().PadLeft(10));
+                                    listBox6.Items.Add((rad + "                     ").Substring(0, 20) + " " + rilkkartno.ToString(rkartno) + " " + (rbolum + "                ").Substring(0, 15) + " " + rsaatucreti.ToString().PadRight(6) + " " + (dtarih).ToString().Substring(0, 10) + "   " + dttotalt1.ToString().Substring(11, 5) + "  " + asim.ToString().PadLeft(4) + asim_ucreti.ToString().PadLeft(10));
                                     // listBox8 receives the same fields separated by semicolons,
                                     // parallel to the display line in listBox6.
-                                    listBox8.Items.Add((rad + "                     ").Substring(0, 20) + ";" + rilkkartno.ToString(rkartno) + ";" + (rbolum + "                ").Substring(0, 15) + ";" + rsaatucreti.ToString().PadRight(6) + ";" + (dtarih).ToString().Substring(0, 10) + ";" + dttotalt1.ToString().Substring(11, 5) + ";" + asim.ToString().PadLeft(4) + d4.ToString().PadLeft(10) + ";");
+                                    listBox8.Items.Add((rad + "                     ").Substring(0, 20) + ";" + rilkkartno.ToString(rkartno) + ";" + (rbolum + "                ").Substring(0, 15) + ";" + rsaatucreti.ToString().PadRight(6) + ";" + (dtarih).ToString().Substring(0, 10) + ";" + dttotalt1.ToString().Substring(11, 5) + ";" + asim.ToString().PadLeft(4) + asim_ucreti.ToString().PadLeft(10) + ";");
                                 }
 
                                 dttotalt1 = Convert.ToDateTime("00:00", enGB);
@@ -471,10 +471,10 @@ namespace EVVOLIN
                                 if (saatdiff.TotalMinutes > ilksure)
                                 {
                                     asim = (int)saatdiff.TotalMinutes - ilksure;
-                                    d4 = (rsaatucreti / 60) * asim * tutar;
-                                    d4 = Convert.ToInt32(d4);
-                                    listBox6.Items.Add((rad + "                     ").Substring(0, 20) + " " + rilkkartno.ToString(rkartno) + " " + (rbolum + "                ").Substring(0, 15) + " " + rsaatucreti.ToString().PadRight(6) + " " + (dtarih).ToString().Substring(0, 10) + "   " + dttotalt1.ToString().Substring(11, 5) + "  " + asim.ToString().PadLeft(4) + d4.ToString().PadLeft(10));
-                                    listBox8.Items.Add((rad + "                     ").Substring(0, 20) + ";" + rilkkartno.ToString(rkartno) + ";" + (rbolum + "                ").Substring(0, 15) + ";" + rsaatucreti.ToString().PadRight(6) + ";" + (dtarih).ToString().Substring(0, 10) + ";" + dttotalt1.ToString().Substring(11, 5) + ";" + asim.ToString().PadLeft(4) + d4.ToString().PadLeft(10) + ";");
+                                    asim_ucreti = (rsaatucreti / 60) * asim * katsayi;
+                                    asim_ucreti = Convert.ToInt32(asim_ucreti);
+                                    listBox6.Items.Add((rad + "                     ").Substring(0, 20) + " " + rilkkartno.ToString(rkartno) + " " + (rbolum + "                ").Substring(0, 15) + " " + rsaatucreti.ToString().PadRight(6) + " " + (dtarih).ToString().Substring(0, 10) + "   " + dttotalt1.ToString().Substring(11, 5) + "  " + asim.ToString().PadLeft(4) + asim_ucreti.ToString().PadLeft(10));
+                                    listBox8.Items.Add((rad + "                     ").Substring(0, 20) + ";" + rilkkartno.ToString(rkartno) + ";" + (rbolum + "                ").Substring(0, 15) + ";" + rsaatucreti.ToString().PadRight(6) + ";" + (dtarih).ToString().Substring(0, 10) + ";" + dttotalt1.ToString().Substring(11, 5) + ";" + asim.ToString().PadLeft(4) + asim_ucreti.ToString().PadLeft(10) + ";");
                                 }
                                 dttotalt1 = Convert.ToDateTime("00:00", enGB);
                                 totalt2 = Convert.ToDateTime("00:00", enGB) - Convert.ToDateTime("00:00", enGB);
@@ -532,10 +532,10 @@ namespace EVVOLIN
                         if (saatdiff.TotalMinutes > ilksure)
                         {
                             asim = (int)saatdiff.TotalMinutes - ilksure;
-                            d4 = (rsaatucreti / 60) * asim * tutar;
-                            d4 = Convert.ToInt32(d4);
-                            listBox6.Items.Add((rad + "                     ").Substring(0, 20) + " " + rilkkartno.ToString(rkartno) + " " + (rbolum + "                ").Substring(0, 15) + " " + rsaatucreti.ToString().PadRight(6) + " " + (dtarih).ToString().Substring(0, 10) + "   " + dttotalt1.ToString().Substring(11, 5) + "  " + asim.ToString().PadLeft(4) + d4.ToString().PadLeft(10));
-                            listBox8.Items.Add((rad + "                     ").Substring(0, 20) + ";" + rilkkartno.ToString(rkartno) + ";" + (rbolum + "                ").Substring(0, 15) + ";" + rsaatucreti.ToString().PadRight(6) + ";" + (dtarih).ToString().Substring(0, 10) + ";" + dttotalt1.ToString().Substring(11, 5) + ";" + asim.ToString().PadLeft(4) + d4.ToString().PadLeft(10) + ";");
+                            asim_ucreti = (rsaatucreti / 60) * asim * katsayi;
+                            asim_ucreti = Convert.ToInt32(asim_ucreti);
+                            listBox6.Items.Add((rad + "                     ").Substring(0, 20) + " " + rilkkartno.ToString(rkartno) + " " + (rbolum + "                ").Substring(0, 15) + " " + rsaatucreti.ToString().PadRight(6) + " " + (dtarih).ToString().Substring(0, 10) + "   " + dttotalt1.ToString().Substring(11, 5) + "  " + asim.ToString().PadLeft(4) + asim_ucreti.ToString().PadLeft(10));
+                            listBox8.Items.Add((rad + "                     ").Substring(0, 20) + ";" + rilkkartno.ToString(rkartno) + ";" + (rbolum + "                ").Substring(0, 15) + ";" + rsaatucreti.ToString().PadRight(6) + ";" + (dtarih).ToString().Substring(0, 10) + ";" + dttotalt1.ToString().Substring(11, 5) + ";" + asim.ToString().PadLeft(4) + asim_ucreti.ToString().PadLeft(10) + ";");
                         }
                     }
                     finally
