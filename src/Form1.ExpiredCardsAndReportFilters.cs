@@ -442,11 +442,6 @@ void kartbiten_oku()
 
 		private void dataGridView9_CurrentCellChanged(object sender, System.EventArgs e)
 		{
-			if (this.dataGridView9.CurrentCell != null)
-			{
-				int current_i = dataGridView9.CurrentRow.Index;      
-				int columns = dataGridView9.CurrentCell.ColumnIndex;      
-			}
 		}
 
 		/// <summary>
