@@ -45,7 +45,7 @@ namespace EVVOLIN {
                 // Sets how many digits the card number is zero-padded to. For "6", card 4217
                 // prints as "004217". Any value outside 1 to 13, including an empty box, keeps the
                 // five-digit default. Digits beyond the 10-character column are cut off at output.
-                switch (Convert.ToString(textBox152.Text))
+                switch (textBox152.Text)
                 {
                     case "1"://tek karakter gösterim
                         fmt = "0";
