@@ -488,15 +488,15 @@ namespace EVVOLIN
             try
             {
                 Excel.ApplicationClass exc = new Excel.ApplicationClass();
-                string selImei;
+                string satır;
                 // The workbook is created and filled under en-US, because Excel automation can
                 // reject calls made under some other cultures. The thread's own culture is put
                 // back at the end.
                 System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
                 exc.Workbooks.Add(true);
-                Excel.Worksheet imeisheet = (Excel.Worksheet)exc.ActiveSheet;
+                Excel.Worksheet sayfa = (Excel.Worksheet)exc.ActiveSheet;
                 exc.Visible = true;
-                string[] imei;
+                string[] alanlar;
                 int count;
                 int row = 2;
                 if (textBox11.Text == "1")
@@ -504,43 +504,43 @@ namespace EVVOLIN
                     // The header texts are cut from fixed character positions in label8, so
                     // label8's text must keep that column layout and be at least 150 characters
                     // long.
-                    imeisheet.Cells[1, 1] = label8.Text.ToString().Substring(1, 40);
-                    imeisheet.Cells[1, 2] = label8.Text.ToString().Substring(42, 10);
-                    imeisheet.Cells[1, 3] = label8.Text.ToString().Substring(62, 10);
-                    imeisheet.Cells[1, 4] = label8.Text.ToString().Substring(90, 18);
-                    imeisheet.Cells[1, 5] = label8.Text.ToString().Substring(138, 12);
+                    sayfa.Cells[1, 1] = label8.Text.ToString().Substring(1, 40);
+                    sayfa.Cells[1, 2] = label8.Text.ToString().Substring(42, 10);
+                    sayfa.Cells[1, 3] = label8.Text.ToString().Substring(62, 10);
+                    sayfa.Cells[1, 4] = label8.Text.ToString().Substring(90, 18);
+                    sayfa.Cells[1, 5] = label8.Text.ToString().Substring(138, 12);
                     for (count = 0; count < listBox8.Items.Count; count++)
                     {
                         // Each list item must hold at least as many ';'-separated fields as the
                         // layout has columns.
-                        selImei = (string)listBox8.Items[count];
-                        imei = selImei.Split(';');
-                        imeisheet.Cells[row, 1] = Convert.ToString(imei[0].Trim());
-                        imeisheet.Cells[row, 2] = Convert.ToString(imei[1].Trim());
-                        imeisheet.Cells[row, 3] = Convert.ToString(imei[2].Trim());
-                        imeisheet.Cells[row, 4] = Convert.ToString(imei[3].Trim());
-                        imeisheet.Cells[row, 5] = Convert.ToString(imei[4].Trim());
+                        satır = (string)listBox8.Items[count];
+                        alanlar = satır.Split(';');
+                        sayfa.Cells[row, 1] = Convert.ToString(alanlar[0].Trim());
+                        sayfa.Cells[row, 2] = Convert.ToString(alanlar[1].Trim());
+                        sayfa.Cells[row, 3] = Convert.ToString(alanlar[2].Trim());
+                        sayfa.Cells[row, 4] = Convert.ToString(alanlar[3].Trim());
+                        sayfa.Cells[row, 5] = Convert.ToString(alanlar[4].Trim());
                         row = row + 1;
                     }
 
                 }
                 else if (textBox11.Text == "11")
                 {
-                    imeisheet.Cells[1, 1] = label8.Text.ToString().Substring(1, 40);
-                    imeisheet.Cells[1, 2] = label8.Text.ToString().Substring(42, 10);
-                    imeisheet.Cells[1, 3] = label8.Text.ToString().Substring(62, 10);
-                    imeisheet.Cells[1, 4] = label8.Text.ToString().Substring(90, 18);
-                    imeisheet.Cells[1, 5] = label8.Text.ToString().Substring(138, 12);
+                    sayfa.Cells[1, 1] = label8.Text.ToString().Substring(1, 40);
+                    sayfa.Cells[1, 2] = label8.Text.ToString().Substring(42, 10);
+                    sayfa.Cells[1, 3] = label8.Text.ToString().Substring(62, 10);
+                    sayfa.Cells[1, 4] = label8.Text.ToString().Substring(90, 18);
+                    sayfa.Cells[1, 5] = label8.Text.ToString().Substring(138, 12);
                     for (count = 0; count < listBox8.Items.Count; count++)
                     {
-                        selImei = (string)listBox8.Items[count];
-                        imei = selImei.Split(';');
-                        imeisheet.Cells[row, 1] = Convert.ToString(imei[0].Trim());
-                        imeisheet.Cells[row, 2] = Convert.ToString(imei[1].Trim());
-                        imeisheet.Cells[row, 3] = Convert.ToString(imei[2].Trim());
-                        imeisheet.Cells[row, 4] = Convert.ToString(imei[3].Trim());
-                        imeisheet.Cells[row, 5] = Convert.ToString(imei[4].Trim());
-                        imeisheet.Cells[row, 6] = Convert.ToString(imei[5].Trim());
+                        satır = (string)listBox8.Items[count];
+                        alanlar = satır.Split(';');
+                        sayfa.Cells[row, 1] = Convert.ToString(alanlar[0].Trim());
+                        sayfa.Cells[row, 2] = Convert.ToString(alanlar[1].Trim());
+                        sayfa.Cells[row, 3] = Convert.ToString(alanlar[2].Trim());
+                        sayfa.Cells[row, 4] = Convert.ToString(alanlar[3].Trim());
+                        sayfa.Cells[row, 5] = Convert.ToString(alanlar[4].Trim());
+                        sayfa.Cells[row, 6] = Convert.ToString(alanlar[5].Trim());
                         row = row + 1;
                     }
 
@@ -548,66 +548,66 @@ namespace EVVOLIN
          
                 else if (textBox11.Text == "2")
                 {
-                    imeisheet.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
-                    imeisheet.Cells[1, 2] = label8.Text.ToString().Substring(40, 15);
-                    imeisheet.Cells[1, 3] = label8.Text.ToString().Substring(70, 17);
-                    imeisheet.Cells[1, 4] = label8.Text.ToString().Substring(93, 10);
-                    imeisheet.Cells[1, 5] = label8.Text.ToString().Substring(120, 10);
-                    imeisheet.Cells[1, 6] = label8.Text.ToString().Substring(140, 10);
+                    sayfa.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
+                    sayfa.Cells[1, 2] = label8.Text.ToString().Substring(40, 15);
+                    sayfa.Cells[1, 3] = label8.Text.ToString().Substring(70, 17);
+                    sayfa.Cells[1, 4] = label8.Text.ToString().Substring(93, 10);
+                    sayfa.Cells[1, 5] = label8.Text.ToString().Substring(120, 10);
+                    sayfa.Cells[1, 6] = label8.Text.ToString().Substring(140, 10);
                     for (count = 0; count < listBox8.Items.Count; count++)
                     {
-                        selImei = (string)listBox8.Items[count];
-                        imei = selImei.Split(';');
-                        imeisheet.Cells[row, 1] = Convert.ToString(imei[0].Trim());
-                        imeisheet.Cells[row, 2] = Convert.ToString(imei[1].Trim());
-                        imeisheet.Cells[row, 3] = Convert.ToString(imei[2].Trim());
-                        imeisheet.Cells[row, 4] = Convert.ToString(imei[3].Trim());
-                        imeisheet.Cells[row, 5] = Convert.ToString(imei[4].Trim());
-                        imeisheet.Cells[row, 6] = Convert.ToString(imei[5].Trim());
+                        satır = (string)listBox8.Items[count];
+                        alanlar = satır.Split(';');
+                        sayfa.Cells[row, 1] = Convert.ToString(alanlar[0].Trim());
+                        sayfa.Cells[row, 2] = Convert.ToString(alanlar[1].Trim());
+                        sayfa.Cells[row, 3] = Convert.ToString(alanlar[2].Trim());
+                        sayfa.Cells[row, 4] = Convert.ToString(alanlar[3].Trim());
+                        sayfa.Cells[row, 5] = Convert.ToString(alanlar[4].Trim());
+                        sayfa.Cells[row, 6] = Convert.ToString(alanlar[5].Trim());
                         row = row + 1;
                     }
 
                 }
                 else if (textBox11.Text == "3")
                 {
-                    imeisheet.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
-                    imeisheet.Cells[1, 2] = label8.Text.ToString().Substring(38, 7);
-                    imeisheet.Cells[1, 3] = label8.Text.ToString().Substring(50, 10);
-                    imeisheet.Cells[1, 4] = label8.Text.ToString().Substring(76, 15);
-                    imeisheet.Cells[1, 5] = label8.Text.ToString().Substring(109, 15);
-                    imeisheet.Cells[1, 6] = label8.Text.ToString().Substring(138, 10);
+                    sayfa.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
+                    sayfa.Cells[1, 2] = label8.Text.ToString().Substring(38, 7);
+                    sayfa.Cells[1, 3] = label8.Text.ToString().Substring(50, 10);
+                    sayfa.Cells[1, 4] = label8.Text.ToString().Substring(76, 15);
+                    sayfa.Cells[1, 5] = label8.Text.ToString().Substring(109, 15);
+                    sayfa.Cells[1, 6] = label8.Text.ToString().Substring(138, 10);
                     for (count = 0; count < listBox8.Items.Count; count++)
                     {
-                        selImei = (string)listBox8.Items[count];
-                        imei = selImei.Split(';');
-                        imeisheet.Cells[row, 1] = Convert.ToString(imei[0].Trim());
-                        imeisheet.Cells[row, 2] = Convert.ToString(imei[1].Trim());
-                        imeisheet.Cells[row, 3] = Convert.ToString(imei[2].Trim());
-                        imeisheet.Cells[row, 4] = Convert.ToString(imei[3].Trim());
-                        imeisheet.Cells[row, 5] = Convert.ToString(imei[4].Trim());
-                        imeisheet.Cells[row, 6] = Convert.ToString(imei[5].Trim());
+                        satır = (string)listBox8.Items[count];
+                        alanlar = satır.Split(';');
+                        sayfa.Cells[row, 1] = Convert.ToString(alanlar[0].Trim());
+                        sayfa.Cells[row, 2] = Convert.ToString(alanlar[1].Trim());
+                        sayfa.Cells[row, 3] = Convert.ToString(alanlar[2].Trim());
+                        sayfa.Cells[row, 4] = Convert.ToString(alanlar[3].Trim());
+                        sayfa.Cells[row, 5] = Convert.ToString(alanlar[4].Trim());
+                        sayfa.Cells[row, 6] = Convert.ToString(alanlar[5].Trim());
                         row = row + 1;
                     }
 
                 }
                 else if (textBox11.Text == "4")
                 {
-                    imeisheet.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
-                    imeisheet.Cells[1, 2] = label8.Text.ToString().Substring(38, 7);
-                    imeisheet.Cells[1, 3] = label8.Text.ToString().Substring(50, 10);
-                    imeisheet.Cells[1, 4] = label8.Text.ToString().Substring(94, 15);
-                    imeisheet.Cells[1, 5] = label8.Text.ToString().Substring(124, 10);
-                    imeisheet.Cells[1, 6] = label8.Text.ToString().Substring(138, 10);
+                    sayfa.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
+                    sayfa.Cells[1, 2] = label8.Text.ToString().Substring(38, 7);
+                    sayfa.Cells[1, 3] = label8.Text.ToString().Substring(50, 10);
+                    sayfa.Cells[1, 4] = label8.Text.ToString().Substring(94, 15);
+                    sayfa.Cells[1, 5] = label8.Text.ToString().Substring(124, 10);
+                    sayfa.Cells[1, 6] = label8.Text.ToString().Substring(138, 10);
                     for (count = 0; count < listBox8.Items.Count; count++)
                     {
-                        selImei = (string)listBox8.Items[count];
-                        imei = selImei.Split(';');
-                        imeisheet.Cells[row, 1] = Convert.ToString(imei[0].Trim());
-                        imeisheet.Cells[row, 2] = Convert.ToString(imei[1].Trim());
-                        imeisheet.Cells[row, 3] = Convert.ToString(imei[2].Trim());
-                        imeisheet.Cells[row, 4] = Convert.ToString(imei[3].Trim());
-                        imeisheet.Cells[row, 5] = Convert.ToString(imei[4].Trim());
-                        imeisheet.Cells[row, 6] = Convert.ToString(imei[5].Trim());
+                        satır = (string)listBox8.Items[count];
+                        alanlar = satır.Split(';');
+                        sayfa.Cells[row, 1] = Convert.ToString(alanlar[0].Trim());
+                        sayfa.Cells[row, 2] = Convert.ToString(alanlar[1].Trim());
+                        sayfa.Cells[row, 3] = Convert.ToString(alanlar[2].Trim());
+                        sayfa.Cells[row, 4] = Convert.ToString(alanlar[3].Trim());
+                        sayfa.Cells[row, 5] = Convert.ToString(alanlar[4].Trim());
+                        sayfa.Cells[row, 6] = Convert.ToString(alanlar[5].Trim());
                         row = row + 1;
                     }
 
