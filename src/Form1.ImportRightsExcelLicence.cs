@@ -504,43 +504,43 @@ namespace EVVOLIN
                     // The header texts are cut from fixed character positions in label8, so
                     // label8's text must keep that column layout and be at least 150 characters
                     // long.
-                    sayfa.Cells[1, 1] = label8.Text.ToString().Substring(1, 40);
-                    sayfa.Cells[1, 2] = label8.Text.ToString().Substring(42, 10);
-                    sayfa.Cells[1, 3] = label8.Text.ToString().Substring(62, 10);
-                    sayfa.Cells[1, 4] = label8.Text.ToString().Substring(90, 18);
-                    sayfa.Cells[1, 5] = label8.Text.ToString().Substring(138, 12);
+                    sayfa.Cells[1, 1] = label8.Text.Substring(1, 40);
+                    sayfa.Cells[1, 2] = label8.Text.Substring(42, 10);
+                    sayfa.Cells[1, 3] = label8.Text.Substring(62, 10);
+                    sayfa.Cells[1, 4] = label8.Text.Substring(90, 18);
+                    sayfa.Cells[1, 5] = label8.Text.Substring(138, 12);
                     for (count = 0; count < listBox8.Items.Count; count++)
                     {
                         // Each list item must hold at least as many ';'-separated fields as the
                         // layout has columns.
                         satır = (string)listBox8.Items[count];
                         alanlar = satır.Split(';');
-                        sayfa.Cells[row, 1] = Convert.ToString(alanlar[0].Trim());
-                        sayfa.Cells[row, 2] = Convert.ToString(alanlar[1].Trim());
-                        sayfa.Cells[row, 3] = Convert.ToString(alanlar[2].Trim());
-                        sayfa.Cells[row, 4] = Convert.ToString(alanlar[3].Trim());
-                        sayfa.Cells[row, 5] = Convert.ToString(alanlar[4].Trim());
+                        sayfa.Cells[row, 1] = alanlar[0].Trim();
+                        sayfa.Cells[row, 2] = alanlar[1].Trim();
+                        sayfa.Cells[row, 3] = alanlar[2].Trim();
+                        sayfa.Cells[row, 4] = alanlar[3].Trim();
+                        sayfa.Cells[row, 5] = alanlar[4].Trim();
                         row = row + 1;
                     }
 
                 }
                 else if (textBox11.Text == "11")
                 {
-                    sayfa.Cells[1, 1] = label8.Text.ToString().Substring(1, 40);
-                    sayfa.Cells[1, 2] = label8.Text.ToString().Substring(42, 10);
-                    sayfa.Cells[1, 3] = label8.Text.ToString().Substring(62, 10);
-                    sayfa.Cells[1, 4] = label8.Text.ToString().Substring(90, 18);
-                    sayfa.Cells[1, 5] = label8.Text.ToString().Substring(138, 12);
+                    sayfa.Cells[1, 1] = label8.Text.Substring(1, 40);
+                    sayfa.Cells[1, 2] = label8.Text.Substring(42, 10);
+                    sayfa.Cells[1, 3] = label8.Text.Substring(62, 10);
+                    sayfa.Cells[1, 4] = label8.Text.Substring(90, 18);
+                    sayfa.Cells[1, 5] = label8.Text.Substring(138, 12);
                     for (count = 0; count < listBox8.Items.Count; count++)
                     {
                         satır = (string)listBox8.Items[count];
                         alanlar = satır.Split(';');
-                        sayfa.Cells[row, 1] = Convert.ToString(alanlar[0].Trim());
-                        sayfa.Cells[row, 2] = Convert.ToString(alanlar[1].Trim());
-                        sayfa.Cells[row, 3] = Convert.ToString(alanlar[2].Trim());
-                        sayfa.Cells[row, 4] = Convert.ToString(alanlar[3].Trim());
-                        sayfa.Cells[row, 5] = Convert.ToString(alanlar[4].Trim());
-                        sayfa.Cells[row, 6] = Convert.ToString(alanlar[5].Trim());
+                        sayfa.Cells[row, 1] = alanlar[0].Trim();
+                        sayfa.Cells[row, 2] = alanlar[1].Trim();
+                        sayfa.Cells[row, 3] = alanlar[2].Trim();
+                        sayfa.Cells[row, 4] = alanlar[3].Trim();
+                        sayfa.Cells[row, 5] = alanlar[4].Trim();
+                        sayfa.Cells[row, 6] = alanlar[5].Trim();
                         row = row + 1;
                     }
 
@@ -548,66 +548,66 @@ namespace EVVOLIN
          
                 else if (textBox11.Text == "2")
                 {
-                    sayfa.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
-                    sayfa.Cells[1, 2] = label8.Text.ToString().Substring(40, 15);
-                    sayfa.Cells[1, 3] = label8.Text.ToString().Substring(70, 17);
-                    sayfa.Cells[1, 4] = label8.Text.ToString().Substring(93, 10);
-                    sayfa.Cells[1, 5] = label8.Text.ToString().Substring(120, 10);
-                    sayfa.Cells[1, 6] = label8.Text.ToString().Substring(140, 10);
+                    sayfa.Cells[1, 1] = label8.Text.Substring(1, 20);
+                    sayfa.Cells[1, 2] = label8.Text.Substring(40, 15);
+                    sayfa.Cells[1, 3] = label8.Text.Substring(70, 17);
+                    sayfa.Cells[1, 4] = label8.Text.Substring(93, 10);
+                    sayfa.Cells[1, 5] = label8.Text.Substring(120, 10);
+                    sayfa.Cells[1, 6] = label8.Text.Substring(140, 10);
                     for (count = 0; count < listBox8.Items.Count; count++)
                     {
                         satır = (string)listBox8.Items[count];
                         alanlar = satır.Split(';');
-                        sayfa.Cells[row, 1] = Convert.ToString(alanlar[0].Trim());
-                        sayfa.Cells[row, 2] = Convert.ToString(alanlar[1].Trim());
-                        sayfa.Cells[row, 3] = Convert.ToString(alanlar[2].Trim());
-                        sayfa.Cells[row, 4] = Convert.ToString(alanlar[3].Trim());
-                        sayfa.Cells[row, 5] = Convert.ToString(alanlar[4].Trim());
-                        sayfa.Cells[row, 6] = Convert.ToString(alanlar[5].Trim());
+                        sayfa.Cells[row, 1] = alanlar[0].Trim();
+                        sayfa.Cells[row, 2] = alanlar[1].Trim();
+                        sayfa.Cells[row, 3] = alanlar[2].Trim();
+                        sayfa.Cells[row, 4] = alanlar[3].Trim();
+                        sayfa.Cells[row, 5] = alanlar[4].Trim();
+                        sayfa.Cells[row, 6] = alanlar[5].Trim();
                         row = row + 1;
                     }
 
                 }
                 else if (textBox11.Text == "3")
                 {
-                    sayfa.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
-                    sayfa.Cells[1, 2] = label8.Text.ToString().Substring(38, 7);
-                    sayfa.Cells[1, 3] = label8.Text.ToString().Substring(50, 10);
-                    sayfa.Cells[1, 4] = label8.Text.ToString().Substring(76, 15);
-                    sayfa.Cells[1, 5] = label8.Text.ToString().Substring(109, 15);
-                    sayfa.Cells[1, 6] = label8.Text.ToString().Substring(138, 10);
+                    sayfa.Cells[1, 1] = label8.Text.Substring(1, 20);
+                    sayfa.Cells[1, 2] = label8.Text.Substring(38, 7);
+                    sayfa.Cells[1, 3] = label8.Text.Substring(50, 10);
+                    sayfa.Cells[1, 4] = label8.Text.Substring(76, 15);
+                    sayfa.Cells[1, 5] = label8.Text.Substring(109, 15);
+                    sayfa.Cells[1, 6] = label8.Text.Substring(138, 10);
                     for (count = 0; count < listBox8.Items.Count; count++)
                     {
                         satır = (string)listBox8.Items[count];
                         alanlar = satır.Split(';');
-                        sayfa.Cells[row, 1] = Convert.ToString(alanlar[0].Trim());
-                        sayfa.Cells[row, 2] = Convert.ToString(alanlar[1].Trim());
-                        sayfa.Cells[row, 3] = Convert.ToString(alanlar[2].Trim());
-                        sayfa.Cells[row, 4] = Convert.ToString(alanlar[3].Trim());
-                        sayfa.Cells[row, 5] = Convert.ToString(alanlar[4].Trim());
-                        sayfa.Cells[row, 6] = Convert.ToString(alanlar[5].Trim());
+                        sayfa.Cells[row, 1] = alanlar[0].Trim();
+                        sayfa.Cells[row, 2] = alanlar[1].Trim();
+                        sayfa.Cells[row, 3] = alanlar[2].Trim();
+                        sayfa.Cells[row, 4] = alanlar[3].Trim();
+                        sayfa.Cells[row, 5] = alanlar[4].Trim();
+                        sayfa.Cells[row, 6] = alanlar[5].Trim();
                         row = row + 1;
                     }
 
                 }
                 else if (textBox11.Text == "4")
                 {
-                    sayfa.Cells[1, 1] = label8.Text.ToString().Substring(1, 20);
-                    sayfa.Cells[1, 2] = label8.Text.ToString().Substring(38, 7);
-                    sayfa.Cells[1, 3] = label8.Text.ToString().Substring(50, 10);
-                    sayfa.Cells[1, 4] = label8.Text.ToString().Substring(94, 15);
-                    sayfa.Cells[1, 5] = label8.Text.ToString().Substring(124, 10);
-                    sayfa.Cells[1, 6] = label8.Text.ToString().Substring(138, 10);
+                    sayfa.Cells[1, 1] = label8.Text.Substring(1, 20);
+                    sayfa.Cells[1, 2] = label8.Text.Substring(38, 7);
+                    sayfa.Cells[1, 3] = label8.Text.Substring(50, 10);
+                    sayfa.Cells[1, 4] = label8.Text.Substring(94, 15);
+                    sayfa.Cells[1, 5] = label8.Text.Substring(124, 10);
+                    sayfa.Cells[1, 6] = label8.Text.Substring(138, 10);
                     for (count = 0; count < listBox8.Items.Count; count++)
                     {
                         satır = (string)listBox8.Items[count];
                         alanlar = satır.Split(';');
-                        sayfa.Cells[row, 1] = Convert.ToString(alanlar[0].Trim());
-                        sayfa.Cells[row, 2] = Convert.ToString(alanlar[1].Trim());
-                        sayfa.Cells[row, 3] = Convert.ToString(alanlar[2].Trim());
-                        sayfa.Cells[row, 4] = Convert.ToString(alanlar[3].Trim());
-                        sayfa.Cells[row, 5] = Convert.ToString(alanlar[4].Trim());
-                        sayfa.Cells[row, 6] = Convert.ToString(alanlar[5].Trim());
+                        sayfa.Cells[row, 1] = alanlar[0].Trim();
+                        sayfa.Cells[row, 2] = alanlar[1].Trim();
+                        sayfa.Cells[row, 3] = alanlar[2].Trim();
+                        sayfa.Cells[row, 4] = alanlar[3].Trim();
+                        sayfa.Cells[row, 5] = alanlar[4].Trim();
+                        sayfa.Cells[row, 6] = alanlar[5].Trim();
                         row = row + 1;
                     }
 
