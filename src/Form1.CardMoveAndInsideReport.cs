@@ -398,23 +398,23 @@ public partial class Form1 : Form
             int s22 = -1;
             int s23 = -1;
             int s24 = -1;
-            int ss = 0; string kart_no = "00000";
+            int ss = 0; string kart_format = "00000";
             System.DateTime tar34 = Convert.ToDateTime("00:00", enGB);
             System.DateTime tar43 = Convert.ToDateTime("00:00", enGB);
             int kapi_sayi = 0;
             say1 = 0;
             tutarr = 0;
-            string kart_adi = "";
+            string son_gecis = "";
             System.DateTime tar1 = Convert.ToDateTime("00:00", enGB);
             System.DateTime tar2 = Convert.ToDateTime("00:00", enGB);
             System.DateTime tar67 = Convert.ToDateTime("00:00", enGB);
-            // kart_no becomes a zero-padding format for card numbers; for example "6" gives
+            // kart_format becomes a zero-padding format for card numbers; for example "6" gives
             // "000000", which prints card 1234 as 001234. Any other value keeps the default of
             // five zeros.
-            switch (this.textBox152.Text) { case "1": kart_no = "0"; break; case "2": kart_no = "00"; break; case "3": kart_no = "000"; break; case "4": kart_no = "0000"; break; case "5": kart_no = "00000"; break; case "6": kart_no = "000000"; break; case "7": kart_no = "0000000"; break; case "8": kart_no = "00000000"; break; case "9": kart_no = "000000000"; break; case "10": kart_no = "0000000000"; break; case "11": kart_no = "00000000000"; break; case "12": kart_no = "000000000000"; break; case "13": kart_no = "0000000000000"; break; }
+            switch (this.textBox152.Text) { case "1": kart_format = "0"; break; case "2": kart_format = "00"; break; case "3": kart_format = "000"; break; case "4": kart_format = "0000"; break; case "5": kart_format = "00000"; break; case "6": kart_format = "000000"; break; case "7": kart_format = "0000000"; break; case "8": kart_format = "00000000"; break; case "9": kart_format = "000000000"; break; case "10": kart_format = "0000000000"; break; case "11": kart_format = "00000000000"; break; case "12": kart_format = "000000000000"; break; case "13": kart_format = "0000000000000"; break; }
             // ch3 holds one flag per terminal id; a terminal id is a byte, 0 to 255.
             char[] ch3 = new string('0', 256).ToCharArray(); say1 = 0; tutarr = 0;
-            long kart_sor = 0; long kart_sor1 = 0; string bol_sor = ""; long grup_sor1 = 0; string term_sor = "";
+            long kart_sor = 0; long kart_sor1 = 0; string bol_sor = ""; long grup_sor1 = 0; string bolum1 = "";
             int k_id = 0;
             int k_kapi = 0;
             int k_girisid = 0;
@@ -425,7 +425,7 @@ public partial class Form1 : Form
             int b;
             short cins = 0;
             tutarr = 0;
-            short cins1 = 0; string kartt = ""; string soyisim1 = "";
+            short cins1 = 0; string isim1 = ""; string soyisim1 = "";
             b = 0;
             // k_id is 1 when a terminal row is ticked, terminal 0 too; it stays 0 when none is
             // ticked, which the query reads as no terminal filter.
@@ -656,7 +656,7 @@ public partial class Form1 : Form
                     // branch below does not add that card a second time.
                     if (ilk == 0)
                     {
-                        ilk = 1; cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; kart_adi = r1ssss[1].ToString(); kartt = r1ssss[2].ToString(); soyisim1 = r1ssss[3].ToString(); term_sor = r1ssss[5].ToString();
+                        ilk = 1; cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; son_gecis = r1ssss[1].ToString(); isim1 = r1ssss[2].ToString(); soyisim1 = r1ssss[3].ToString(); bolum1 = r1ssss[5].ToString();
                         // Only an exit as the latest pass hides the card; a pass at an entry
                         // terminal or an unclassified terminal lists the person as inside.
                         if (bb == 2) { cins = 1; }
@@ -665,7 +665,7 @@ public partial class Form1 : Form
                             // Each field is padded with spaces and then cut to a fixed width (name
                             // 20, department 20, card 12, time 16) so the columns line up under
                             // label8.
-                            this.listBox6.Items.Add((Convert.ToString(kartt + " " + soyisim1) + "                    ").Substring(0, 20) + " " + (Convert.ToString(term_sor) + "                         ").Substring(0, 20) + " " + Convert.ToString(kart_sor1.ToString(kart_no) + "                  ").Substring(0, 12) + (Convert.ToString(kart_adi) + "                ").Substring(0, 16) + "   ");
+                            this.listBox6.Items.Add((Convert.ToString(isim1 + " " + soyisim1) + "                    ").Substring(0, 20) + " " + (Convert.ToString(bolum1) + "                         ").Substring(0, 20) + " " + Convert.ToString(kart_sor1.ToString(kart_format) + "                  ").Substring(0, 12) + (Convert.ToString(son_gecis) + "                ").Substring(0, 16) + "   ");
                             say1 += 1;
                         }
                     }
@@ -673,11 +673,11 @@ public partial class Form1 : Form
                     // of card number is acted on.
                     if (kart_sor != kart_sor1)
                     {
-                        cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; kart_adi = r1ssss[1].ToString(); kartt = r1ssss[2].ToString(); soyisim1 = r1ssss[3].ToString(); term_sor = r1ssss[5].ToString();
+                        cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; son_gecis = r1ssss[1].ToString(); isim1 = r1ssss[2].ToString(); soyisim1 = r1ssss[3].ToString(); bolum1 = r1ssss[5].ToString();
                         if (bb == 2) { cins = 1; }
                         if (cins == 0)
                         {
-                            this.listBox6.Items.Add((Convert.ToString(kartt + " " + soyisim1) + "                    ").Substring(0, 20) + " " + (Convert.ToString(term_sor) + "                         ").Substring(0, 20) + " " + Convert.ToString(kart_sor1.ToString(kart_no) + "                  ").Substring(0, 12) + (Convert.ToString(kart_adi) + "                ").Substring(0, 16) + "   ");
+                            this.listBox6.Items.Add((Convert.ToString(isim1 + " " + soyisim1) + "                    ").Substring(0, 20) + " " + (Convert.ToString(bolum1) + "                         ").Substring(0, 20) + " " + Convert.ToString(kart_sor1.ToString(kart_format) + "                  ").Substring(0, 12) + (Convert.ToString(son_gecis) + "                ").Substring(0, 16) + "   ");
                             say1 += 1;
                         }
                     }
