@@ -28,13 +28,13 @@ public partial class Form1 : Form
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno", con))
                 {
                     cmd.Parameters.AddWithValue("@kartno", c);
-                    System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
+                    System.Data.SqlServerCe.SqlCeDataReader rdr = cmd.ExecuteReader();
                     // If several rows share the card number, the last row read decides the name
                     // shown.
-                    while (rssss.Read())
+                    while (rdr.Read())
                     {
-                        this.textBox204.Text = rssss[0].ToString();
-                        this.textBox205.Text = rssss[1].ToString();
+                        this.textBox204.Text = rdr[0].ToString();
+                        this.textBox205.Text = rdr[1].ToString();
                         v = 1;
                     }
                 }
@@ -65,11 +65,11 @@ public partial class Form1 : Form
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno", con))
                 {
                     cmd.Parameters.AddWithValue("@kartno", c);
-                    System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
-                    while (rssss.Read())
+                    System.Data.SqlServerCe.SqlCeDataReader rdr = cmd.ExecuteReader();
+                    while (rdr.Read())
                     {
-                        this.textBox204.Text = rssss[0].ToString();
-                        this.textBox205.Text = rssss[1].ToString();
+                        this.textBox204.Text = rdr[0].ToString();
+                        this.textBox205.Text = rdr[1].ToString();
                         v = 1;
                     }
                 }
@@ -109,8 +109,8 @@ public partial class Form1 : Form
             using (SqlCeCommand cmd = new SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno and kart_grup is not null ", con))
             {
                 cmd.Parameters.AddWithValue("@kartno", c);
-                SqlCeDataReader r4ssss = cmd.ExecuteReader();
-                while (r4ssss.Read())
+                SqlCeDataReader rdr = cmd.ExecuteReader();
+                while (rdr.Read())
                 {
                     v = 1;
                 }
@@ -127,8 +127,8 @@ public partial class Form1 : Form
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno and kart_grup is  null ", con))
                 {
                     cmd.Parameters.AddWithValue("@kartno", c);
-                    System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
-                    while (rssss.Read())
+                    System.Data.SqlServerCe.SqlCeDataReader rdr = cmd.ExecuteReader();
+                    while (rdr.Read())
                     {
                         v = 1;
                     }
@@ -155,23 +155,23 @@ public partial class Form1 : Form
                 {
                     cmd.Transaction = islem;
                     cmd.Parameters.AddWithValue("@kartno", c1);
-                    System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
-                    while (rssss.Read())
+                    System.Data.SqlServerCe.SqlCeDataReader rdr = cmd.ExecuteReader();
+                    while (rdr.Read())
                     {
                         // Column order here must match the SELECT above: @p1..@p26 take reader
                         // columns 0..25 in sequence.
                         using (System.Data.SqlServerCe.SqlCeCommand cmd1 = new System.Data.SqlServerCe.SqlCeCommand("INSERT INTO kartlar(ad,soyad,sicil,bolum,saat_ucret,tarih1,tarih2,g_gecis,g_sure,genel_kontor,anti_pb,gg_kont,gs_kont,kapasite_kont,kontor_kont,skontor_kont,s_disi_kont,gg_gec_kont,kart_grup,resim,tcno,tel,adres,e_mail,hesap,notlar,giris_tarih,kartno) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18,@p19,@p20,@p21,@p22,@p23,@p24,@p25,@p26,@giris_tarih,@kartno )", con))
                         {
                             cmd1.Transaction = islem;
-                            cmd1.Parameters.AddWithValue("@p1", rssss[0]); cmd1.Parameters.AddWithValue("@p2", rssss[1]); cmd1.Parameters.AddWithValue("@p3", rssss[2]);
-                            cmd1.Parameters.AddWithValue("@p4", rssss[3]); cmd1.Parameters.AddWithValue("@p5", rssss[4]); cmd1.Parameters.AddWithValue("@p6", rssss[5]);
-                            cmd1.Parameters.AddWithValue("@p7", rssss[6]); cmd1.Parameters.AddWithValue("@p8", rssss[7]); cmd1.Parameters.AddWithValue("@p9", rssss[8]);
-                            cmd1.Parameters.AddWithValue("@p10", rssss[9]); cmd1.Parameters.AddWithValue("@p11", rssss[10]); cmd1.Parameters.AddWithValue("@p12", rssss[11]);
-                            cmd1.Parameters.AddWithValue("@p13", rssss[12]); cmd1.Parameters.AddWithValue("@p14", rssss[13]); cmd1.Parameters.AddWithValue("@p15", rssss[14]);
-                            cmd1.Parameters.AddWithValue("@p16", rssss[15]); cmd1.Parameters.AddWithValue("@p17", rssss[16]); cmd1.Parameters.AddWithValue("@p18", rssss[17]);
-                            cmd1.Parameters.AddWithValue("@p19", rssss[18]); cmd1.Parameters.AddWithValue("@p20", rssss[19]); cmd1.Parameters.AddWithValue("@p21", rssss[20]);
-                            cmd1.Parameters.AddWithValue("@p22", rssss[21]); cmd1.Parameters.AddWithValue("@p23", rssss[22]); cmd1.Parameters.AddWithValue("@p24", rssss[23]);
-                            cmd1.Parameters.AddWithValue("@p25", rssss[24]); cmd1.Parameters.AddWithValue("@p26", rssss[25]);
+                            cmd1.Parameters.AddWithValue("@p1", rdr[0]); cmd1.Parameters.AddWithValue("@p2", rdr[1]); cmd1.Parameters.AddWithValue("@p3", rdr[2]);
+                            cmd1.Parameters.AddWithValue("@p4", rdr[3]); cmd1.Parameters.AddWithValue("@p5", rdr[4]); cmd1.Parameters.AddWithValue("@p6", rdr[5]);
+                            cmd1.Parameters.AddWithValue("@p7", rdr[6]); cmd1.Parameters.AddWithValue("@p8", rdr[7]); cmd1.Parameters.AddWithValue("@p9", rdr[8]);
+                            cmd1.Parameters.AddWithValue("@p10", rdr[9]); cmd1.Parameters.AddWithValue("@p11", rdr[10]); cmd1.Parameters.AddWithValue("@p12", rdr[11]);
+                            cmd1.Parameters.AddWithValue("@p13", rdr[12]); cmd1.Parameters.AddWithValue("@p14", rdr[13]); cmd1.Parameters.AddWithValue("@p15", rdr[14]);
+                            cmd1.Parameters.AddWithValue("@p16", rdr[15]); cmd1.Parameters.AddWithValue("@p17", rdr[16]); cmd1.Parameters.AddWithValue("@p18", rdr[17]);
+                            cmd1.Parameters.AddWithValue("@p19", rdr[18]); cmd1.Parameters.AddWithValue("@p20", rdr[19]); cmd1.Parameters.AddWithValue("@p21", rdr[20]);
+                            cmd1.Parameters.AddWithValue("@p22", rdr[21]); cmd1.Parameters.AddWithValue("@p23", rdr[22]); cmd1.Parameters.AddWithValue("@p24", rdr[23]);
+                            cmd1.Parameters.AddWithValue("@p25", rdr[24]); cmd1.Parameters.AddWithValue("@p26", rdr[25]);
 
                             cmd1.Parameters.AddWithValue("@kullanici", this.textBox1.Text);
                             // giris_tarih is not copied from the old row and is set to the moment
@@ -193,16 +193,16 @@ public partial class Form1 : Form
                 {
                     cmd.Transaction = islem;
                     cmd.Parameters.AddWithValue("@kartno", c1);
-                    System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
-                    while (rssss.Read())
+                    System.Data.SqlServerCe.SqlCeDataReader rdr = cmd.ExecuteReader();
+                    while (rdr.Read())
                     {
                         using (System.Data.SqlServerCe.SqlCeCommand cmd1 = new System.Data.SqlServerCe.SqlCeCommand("INSERT INTO kart_hareket(kartno,tarih,term_id,reader_id,ad,soyad,sicil,bolum,kart_grup,reader_tanim,term_tanim,saat_ucret ) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12 )", con))
                         {
                             cmd1.Transaction = islem;
-                            cmd1.Parameters.AddWithValue("@p1", c); cmd1.Parameters.AddWithValue("@p2", rssss[1]); cmd1.Parameters.AddWithValue("@p3", rssss[2]);
-                            cmd1.Parameters.AddWithValue("@p4", rssss[3]); cmd1.Parameters.AddWithValue("@p5", rssss[4]); cmd1.Parameters.AddWithValue("@p6", rssss[5]);
-                            cmd1.Parameters.AddWithValue("@p7", rssss[6]); cmd1.Parameters.AddWithValue("@p8", rssss[7]); cmd1.Parameters.AddWithValue("@p9", rssss[8]);
-                            cmd1.Parameters.AddWithValue("@p10", rssss[9]); cmd1.Parameters.AddWithValue("@p11", rssss[10]); cmd1.Parameters.AddWithValue("@p12", rssss[11]);
+                            cmd1.Parameters.AddWithValue("@p1", c); cmd1.Parameters.AddWithValue("@p2", rdr[1]); cmd1.Parameters.AddWithValue("@p3", rdr[2]);
+                            cmd1.Parameters.AddWithValue("@p4", rdr[3]); cmd1.Parameters.AddWithValue("@p5", rdr[4]); cmd1.Parameters.AddWithValue("@p6", rdr[5]);
+                            cmd1.Parameters.AddWithValue("@p7", rdr[6]); cmd1.Parameters.AddWithValue("@p8", rdr[7]); cmd1.Parameters.AddWithValue("@p9", rdr[8]);
+                            cmd1.Parameters.AddWithValue("@p10", rdr[9]); cmd1.Parameters.AddWithValue("@p11", rdr[10]); cmd1.Parameters.AddWithValue("@p12", rdr[11]);
                             try { cmd1.ExecuteNonQuery(); }
                             catch (System.Data.SqlServerCe.SqlCeException x)
                             {
@@ -579,23 +579,23 @@ public partial class Form1 : Form
                     using (System.Data.SqlServerCe.SqlCeCommand cmd11 = new System.Data.SqlServerCe.SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi  ", con))
                     {
                         cmd11.Parameters.AddWithValue("@kapi", k_kapi);
-                        System.Data.SqlServerCe.SqlCeDataReader r1ssss = cmd11.ExecuteReader();
-                        while (r1ssss.Read())
+                        System.Data.SqlServerCe.SqlCeDataReader rdr = cmd11.ExecuteReader();
+                        while (rdr.Read())
                         {
-                            k_girisid = Convert.ToInt16(r1ssss[0].ToString());
-                            k_girisrd = Convert.ToInt16(r1ssss[1].ToString());
-                            k_cikisid = Convert.ToInt16(r1ssss[2].ToString());
-                            k_cikisrd = Convert.ToInt16(r1ssss[3].ToString());
+                            k_girisid = Convert.ToInt16(rdr[0].ToString());
+                            k_girisrd = Convert.ToInt16(rdr[1].ToString());
+                            k_cikisid = Convert.ToInt16(rdr[2].ToString());
+                            k_cikisrd = Convert.ToInt16(rdr[3].ToString());
                         }
                     }
                 }
             }
             using (System.Data.SqlServerCe.SqlCeCommand cmd111 = new System.Data.SqlServerCe.SqlCeCommand("SELECT count(kapi) FROM kapi ", con))
             {
-                System.Data.SqlServerCe.SqlCeDataReader r11ssss = cmd111.ExecuteReader();
-                while (r11ssss.Read())
+                System.Data.SqlServerCe.SqlCeDataReader rdr = cmd111.ExecuteReader();
+                while (rdr.Read())
                 {
-                    kapi_sayi = Convert.ToInt16(r11ssss[0].ToString());
+                    kapi_sayi = Convert.ToInt16(rdr[0].ToString());
                 }
             }
             // Rows are ordered by card number and then newest first, so the first row of each card
@@ -639,16 +639,16 @@ public partial class Form1 : Form
                 cmd1.Parameters.AddWithValue("@k_girisrd", k_girisrd);
                 cmd1.Parameters.AddWithValue("@k_cikisid", k_cikisid);
                 cmd1.Parameters.AddWithValue("@k_cikisrd", k_cikisrd);
-                System.Data.SqlServerCe.SqlCeDataReader r1ssss = cmd1.ExecuteReader();
-                while (r1ssss.Read())
+                System.Data.SqlServerCe.SqlCeDataReader rdr = cmd1.ExecuteReader();
+                while (rdr.Read())
                 {
-                    kart_sor1 = Convert.ToInt64(r1ssss[0].ToString());
+                    kart_sor1 = Convert.ToInt64(rdr[0].ToString());
                     // fonk from the ipler table classifies the terminal: GIRIS gives 1, CIKIS
                     // gives 2, anything else gives 0.
-                    if (Convert.ToString(r1ssss[7]) == "GIRIS") { cins1 = 1; }
+                    if (Convert.ToString(rdr[7]) == "GIRIS") { cins1 = 1; }
                     else
                     {
-                        if (Convert.ToString(r1ssss[7]) == "CIKIS") { cins1 = 2; }
+                        if (Convert.ToString(rdr[7]) == "CIKIS") { cins1 = 2; }
                         else
                         { cins1 = 0; }
                     }
@@ -656,7 +656,7 @@ public partial class Form1 : Form
                     // branch below does not add that card a second time.
                     if (ilk == 0)
                     {
-                        ilk = 1; cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; son_gecis = r1ssss[1].ToString(); isim1 = r1ssss[2].ToString(); soyisim1 = r1ssss[3].ToString(); bolum1 = r1ssss[5].ToString();
+                        ilk = 1; cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; son_gecis = rdr[1].ToString(); isim1 = rdr[2].ToString(); soyisim1 = rdr[3].ToString(); bolum1 = rdr[5].ToString();
                         // Only an exit as the latest pass hides the card; a pass at an entry
                         // terminal or an unclassified terminal lists the person as inside.
                         if (bb == 2) { cins = 1; }
@@ -673,7 +673,7 @@ public partial class Form1 : Form
                     // of card number is acted on.
                     if (kart_sor != kart_sor1)
                     {
-                        cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; son_gecis = r1ssss[1].ToString(); isim1 = r1ssss[2].ToString(); soyisim1 = r1ssss[3].ToString(); bolum1 = r1ssss[5].ToString();
+                        cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; son_gecis = rdr[1].ToString(); isim1 = rdr[2].ToString(); soyisim1 = rdr[3].ToString(); bolum1 = rdr[5].ToString();
                         if (bb == 2) { cins = 1; }
                         if (cins == 0)
                         {
