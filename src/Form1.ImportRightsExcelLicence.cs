@@ -651,17 +651,17 @@ namespace EVVOLIN
         {
             if (this.dataGridView3.CurrentCell != null)
             {
-                int stim = this.dataGridView3.CurrentRow.Index;
+                int secili = this.dataGridView3.CurrentRow.Index;
                 // Clearing every other check cell whenever column 2 becomes current keeps at most
                 // one terminal selected. A row whose column 0 is empty is cleared even when it is
                 // the current row.
                 if (dataGridView3.CurrentCell.ColumnIndex == 2)
                 {
-                    for (int ccδ = 0; ccδ < dataGridView3.RowCount; ccδ++)
+                    for (int i = 0; i < dataGridView3.RowCount; i++)
                     {
-                        if (ccδ != stim || dataGridView3[0, ccδ].Value == null)
+                        if (i != secili || dataGridView3[0, i].Value == null)
                         {
-                            dataGridView3[2, ccδ].Value = 0;
+                            dataGridView3[2, i].Value = 0;
                         }
                     }
 
