@@ -372,7 +372,7 @@ public partial class Form1 : Form
             DateTime d3 = this.dateTimePicker7.Value;
             int i;
             int say1 = 0;
-            int sayy = 0; double tutarr = 0; double tutar1 = 0;
+            int sayy = 0;
             int s0 = -1;
             int s1 = -1;
             int s2 = -1;
@@ -399,21 +399,15 @@ public partial class Form1 : Form
             int s23 = -1;
             int s24 = -1;
             int ss = 0; string kart_format = "00000";
-            System.DateTime tar34 = Convert.ToDateTime("00:00", enGB);
-            System.DateTime tar43 = Convert.ToDateTime("00:00", enGB);
             int kapi_sayi = 0;
             say1 = 0;
-            tutarr = 0;
             string son_gecis = "";
-            System.DateTime tar1 = Convert.ToDateTime("00:00", enGB);
-            System.DateTime tar2 = Convert.ToDateTime("00:00", enGB);
-            System.DateTime tar67 = Convert.ToDateTime("00:00", enGB);
             // kart_format becomes a zero-padding format for card numbers; for example "6" gives
             // "000000", which prints card 1234 as 001234. Any other value keeps the default of
             // five zeros.
             switch (this.textBox152.Text) { case "1": kart_format = "0"; break; case "2": kart_format = "00"; break; case "3": kart_format = "000"; break; case "4": kart_format = "0000"; break; case "5": kart_format = "00000"; break; case "6": kart_format = "000000"; break; case "7": kart_format = "0000000"; break; case "8": kart_format = "00000000"; break; case "9": kart_format = "000000000"; break; case "10": kart_format = "0000000000"; break; case "11": kart_format = "00000000000"; break; case "12": kart_format = "000000000000"; break; case "13": kart_format = "0000000000000"; break; }
             // ch3 holds one flag per terminal id; a terminal id is a byte, 0 to 255.
-            char[] ch3 = new string('0', 256).ToCharArray(); say1 = 0; tutarr = 0;
+            char[] ch3 = new string('0', 256).ToCharArray(); say1 = 0;
             long kart_sor = 0; long kart_sor1 = 0; string bol_sor = ""; long grup_sor1 = 0; string bolum1 = "";
             int k_id = 0;
             int k_kapi = 0;
@@ -424,7 +418,6 @@ public partial class Form1 : Form
             int ilk = 0;
             int b;
             short cins = 0;
-            tutarr = 0;
             short cins1 = 0; string isim1 = ""; string soyisim1 = "";
             b = 0;
             // k_id is 1 when a terminal row is ticked, terminal 0 too; it stays 0 when none is
@@ -683,7 +676,6 @@ public partial class Form1 : Form
                     }
                 }
                 sayy += say1;
-                tutar1 += tutarr;
                 con.Close();
                 this.listBox6.Items.Add("=======================================================================");
                 this.listBox6.Items.Add("Toplam Geçiş sayısı= " + sayy);
