@@ -658,7 +658,7 @@ public partial class Form1 : Form
                             // Each field is padded with spaces and then cut to a fixed width (name
                             // 20, department 20, card 12, time 16) so the columns line up under
                             // label8.
-                            this.listBox6.Items.Add((Convert.ToString(isim1 + " " + soyisim1) + "                    ").Substring(0, 20) + " " + (Convert.ToString(bolum1) + "                         ").Substring(0, 20) + " " + Convert.ToString(kart_sor1.ToString(kart_format) + "                  ").Substring(0, 12) + (Convert.ToString(son_gecis) + "                ").Substring(0, 16) + "   ");
+                            this.listBox6.Items.Add((isim1 + " " + soyisim1 + "                    ").Substring(0, 20) + " " + (bolum1 + "                         ").Substring(0, 20) + " " + (kart_sor1.ToString(kart_format) + "                  ").Substring(0, 12) + (son_gecis + "                ").Substring(0, 16) + "   ");
                             say1 += 1;
                         }
                     }
@@ -670,7 +670,7 @@ public partial class Form1 : Form
                         if (bb == 2) { cins = 1; }
                         if (cins == 0)
                         {
-                            this.listBox6.Items.Add((Convert.ToString(isim1 + " " + soyisim1) + "                    ").Substring(0, 20) + " " + (Convert.ToString(bolum1) + "                         ").Substring(0, 20) + " " + Convert.ToString(kart_sor1.ToString(kart_format) + "                  ").Substring(0, 12) + (Convert.ToString(son_gecis) + "                ").Substring(0, 16) + "   ");
+                            this.listBox6.Items.Add((isim1 + " " + soyisim1 + "                    ").Substring(0, 20) + " " + (bolum1 + "                         ").Substring(0, 20) + " " + (kart_sor1.ToString(kart_format) + "                  ").Substring(0, 12) + (son_gecis + "                ").Substring(0, 16) + "   ");
                             say1 += 1;
                         }
                     }
