@@ -289,7 +289,6 @@ namespace EVVOLIN
                 using (SqlCeCommand cmd = new SqlCeCommand("SELECT kartno,ad,soyad,sicil FROM KARTLAR where kart_grup is null order by giris_tarih", conn))
                 { //Kart grup alanı boş olan kartlar giriş tarihine göre sıralanır.
                     SqlCeDataReader rdr = cmd.ExecuteReader();
-                    int i = 0;
                     while (rdr.Read())
                     {
                         // Padding to 13, 15 and 14 characters keeps the " ; " separators aligned.
@@ -297,7 +296,6 @@ namespace EVVOLIN
                         // values are not cut, so such rows lose alignment. Callers that split on
                         // ';' and Trim depend on this format.
                         listBox4.Items.Add(rdr[0].ToString().PadRight(13) + " ; " + rdr[1].ToString().PadRight(15) + " ; " + rdr[2].ToString().PadRight(14) + " ; " + rdr[3].ToString());
-                        i++;
                     }
                 }
                 conn.Close();
@@ -347,11 +345,9 @@ namespace EVVOLIN
                     {
                         cmd.Parameters.AddWithValue("@kartno", gd);
                         SqlCeDataReader rdr = cmd.ExecuteReader();
-                        int i = 0;
                         while (rdr.Read())
                         {
                             listBox4.Items.Add(rdr[0].ToString().PadRight(13) + " ; " + rdr[1].ToString().PadRight(15) + " ; " + rdr[2].ToString().PadRight(14) + " ; " + rdr[3].ToString());
-                            i++;
                         }
                     }
                 }
@@ -432,11 +428,9 @@ namespace EVVOLIN
                     {
                         cmd.Parameters.AddWithValue("@kartno", gd);
                         SqlCeDataReader rdr = cmd.ExecuteReader();
-                        int i = 0;
                         while (rdr.Read())
                         {
                             listBox4.Items.Add(rdr[0].ToString().PadRight(13) + " ; " + rdr[1].ToString().PadRight(15) + " ; " + rdr[2].ToString().PadRight(14) + " ; " + rdr[3].ToString());
-                            i++;
                         }
                     }
                 }
