@@ -898,7 +898,7 @@ namespace EVVOLIN
                     cmd.Parameters.AddWithValue("@sicil", gd1);
                     SqlCeDataReader rdr = cmd.ExecuteReader();
                     dataGridView10.Rows.Clear();
-                    int i = 0; ;
+                    int i = 0;
                     while (rdr.Read())
                     {
                         // Rows are added one at a time and filled by index i, which stays aligned
