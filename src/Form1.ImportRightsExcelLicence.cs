@@ -181,10 +181,10 @@ namespace EVVOLIN
                             if (satır.Trim(';', ' ') != "") MessageBox.Show(userArray[0].Trim() + " kartta sorun var.  ");
                             continue;
                         }
-                        ad = Convert.ToString(userArray[1].Trim());
-                        soyad = Convert.ToString(userArray[2].Trim());
-                        sicil = Convert.ToString(userArray[3].Trim());
-                        bolum = Convert.ToString(userArray[4].Trim());
+                        ad = userArray[1].Trim();
+                        soyad = userArray[2].Trim();
+                        sicil = userArray[3].Trim();
+                        bolum = userArray[4].Trim();
                         // Any existing row for the card is deleted first, so the INSERT below
                         // replaces it. Errors from the delete are ignored. The delete is undone
                         // when the INSERT fails, so the card keeps its old row.
@@ -204,7 +204,7 @@ namespace EVVOLIN
                         // A department is added to table bolum only when the department column is
                         // non-empty. Any error from that insert is ignored and the line still goes
                         // on to the card insert.
-                        if (Convert.ToString(userArray[4].Trim()) != "")
+                        if (userArray[4].Trim() != "")
                         {
                             using (SqlCeCommand komut2 = new SqlCeCommand("INSERT INTO bolum(bolum) VALUES (@bolum)", batabanı))
                             {
@@ -232,7 +232,7 @@ namespace EVVOLIN
                             komut.Parameters.AddWithValue("@tarih1", System.DateTime.Now);
                             komut.Parameters.AddWithValue("@tarih2", System.DateTime.Now.AddYears(10));
                             // An empty group column defaults to group "1".
-                            if (Convert.ToString(userArray[5].Trim()) == "") komut.Parameters.AddWithValue("@kart_grup", "1");
+                            if (userArray[5].Trim() == "") komut.Parameters.AddWithValue("@kart_grup", "1");
                             else komut.Parameters.AddWithValue("@kart_grup", (Convert.ToInt32(userArray[5].Trim())));
                             try
                             {
