@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace EVVOLIN
 {
     /// <summary>
-    /// The definitions window: edits the tables that the jobs read and no other code writes
+    /// The definitions window: edits the tables that the main window reads and no other code writes
     /// (ipler, terminal, reader, kapi, kart_grubu, kart_grubu_detay, bilgi). A table is chosen in
     /// the combo box, the grid shows its rows, and KAYDET replaces the table's rows with the grid's.
     /// </summary>
