@@ -28,13 +28,13 @@ public partial class Form1 : Form
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno", con))
                 {
                     cmd.Parameters.AddWithValue("@kartno", c);
-                    System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
+                    System.Data.SqlServerCe.SqlCeDataReader rdr = cmd.ExecuteReader();
                     // If several rows share the card number, the last row read decides the name
                     // shown.
-                    while (rssss.Read())
+                    while (rdr.Read())
                     {
-                        this.textBox204.Text = rssss[0].ToString();
-                        this.textBox205.Text = rssss[1].ToString();
+                        this.textBox204.Text = rdr[0].ToString();
+                        this.textBox205.Text = rdr[1].ToString();
                         v = 1;
                     }
                 }
@@ -65,11 +65,11 @@ public partial class Form1 : Form
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno", con))
                 {
                     cmd.Parameters.AddWithValue("@kartno", c);
-                    System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
-                    while (rssss.Read())
+                    System.Data.SqlServerCe.SqlCeDataReader rdr = cmd.ExecuteReader();
+                    while (rdr.Read())
                     {
-                        this.textBox204.Text = rssss[0].ToString();
-                        this.textBox205.Text = rssss[1].ToString();
+                        this.textBox204.Text = rdr[0].ToString();
+                        this.textBox205.Text = rdr[1].ToString();
                         v = 1;
                     }
                 }
@@ -109,8 +109,8 @@ public partial class Form1 : Form
             using (SqlCeCommand cmd = new SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno and kart_grup is not null ", con))
             {
                 cmd.Parameters.AddWithValue("@kartno", c);
-                SqlCeDataReader r4ssss = cmd.ExecuteReader();
-                while (r4ssss.Read())
+                SqlCeDataReader rdr = cmd.ExecuteReader();
+                while (rdr.Read())
                 {
                     v = 1;
                 }
@@ -127,8 +127,8 @@ public partial class Form1 : Form
                 using (System.Data.SqlServerCe.SqlCeCommand cmd = new System.Data.SqlServerCe.SqlCeCommand("SELECT ad,soyad FROM kartlar  where kartno=@kartno and kart_grup is  null ", con))
                 {
                     cmd.Parameters.AddWithValue("@kartno", c);
-                    System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
-                    while (rssss.Read())
+                    System.Data.SqlServerCe.SqlCeDataReader rdr = cmd.ExecuteReader();
+                    while (rdr.Read())
                     {
                         v = 1;
                     }
@@ -155,23 +155,23 @@ public partial class Form1 : Form
                 {
                     cmd.Transaction = islem;
                     cmd.Parameters.AddWithValue("@kartno", c1);
-                    System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
-                    while (rssss.Read())
+                    System.Data.SqlServerCe.SqlCeDataReader rdr = cmd.ExecuteReader();
+                    while (rdr.Read())
                     {
                         // Column order here must match the SELECT above: @p1..@p26 take reader
                         // columns 0..25 in sequence.
                         using (System.Data.SqlServerCe.SqlCeCommand cmd1 = new System.Data.SqlServerCe.SqlCeCommand("INSERT INTO kartlar(ad,soyad,sicil,bolum,saat_ucret,tarih1,tarih2,g_gecis,g_sure,genel_kontor,anti_pb,gg_kont,gs_kont,kapasite_kont,kontor_kont,skontor_kont,s_disi_kont,gg_gec_kont,kart_grup,resim,tcno,tel,adres,e_mail,hesap,notlar,giris_tarih,kartno) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12,@p13,@p14,@p15,@p16,@p17,@p18,@p19,@p20,@p21,@p22,@p23,@p24,@p25,@p26,@giris_tarih,@kartno )", con))
                         {
                             cmd1.Transaction = islem;
-                            cmd1.Parameters.AddWithValue("@p1", rssss[0]); cmd1.Parameters.AddWithValue("@p2", rssss[1]); cmd1.Parameters.AddWithValue("@p3", rssss[2]);
-                            cmd1.Parameters.AddWithValue("@p4", rssss[3]); cmd1.Parameters.AddWithValue("@p5", rssss[4]); cmd1.Parameters.AddWithValue("@p6", rssss[5]);
-                            cmd1.Parameters.AddWithValue("@p7", rssss[6]); cmd1.Parameters.AddWithValue("@p8", rssss[7]); cmd1.Parameters.AddWithValue("@p9", rssss[8]);
-                            cmd1.Parameters.AddWithValue("@p10", rssss[9]); cmd1.Parameters.AddWithValue("@p11", rssss[10]); cmd1.Parameters.AddWithValue("@p12", rssss[11]);
-                            cmd1.Parameters.AddWithValue("@p13", rssss[12]); cmd1.Parameters.AddWithValue("@p14", rssss[13]); cmd1.Parameters.AddWithValue("@p15", rssss[14]);
-                            cmd1.Parameters.AddWithValue("@p16", rssss[15]); cmd1.Parameters.AddWithValue("@p17", rssss[16]); cmd1.Parameters.AddWithValue("@p18", rssss[17]);
-                            cmd1.Parameters.AddWithValue("@p19", rssss[18]); cmd1.Parameters.AddWithValue("@p20", rssss[19]); cmd1.Parameters.AddWithValue("@p21", rssss[20]);
-                            cmd1.Parameters.AddWithValue("@p22", rssss[21]); cmd1.Parameters.AddWithValue("@p23", rssss[22]); cmd1.Parameters.AddWithValue("@p24", rssss[23]);
-                            cmd1.Parameters.AddWithValue("@p25", rssss[24]); cmd1.Parameters.AddWithValue("@p26", rssss[25]);
+                            cmd1.Parameters.AddWithValue("@p1", rdr[0]); cmd1.Parameters.AddWithValue("@p2", rdr[1]); cmd1.Parameters.AddWithValue("@p3", rdr[2]);
+                            cmd1.Parameters.AddWithValue("@p4", rdr[3]); cmd1.Parameters.AddWithValue("@p5", rdr[4]); cmd1.Parameters.AddWithValue("@p6", rdr[5]);
+                            cmd1.Parameters.AddWithValue("@p7", rdr[6]); cmd1.Parameters.AddWithValue("@p8", rdr[7]); cmd1.Parameters.AddWithValue("@p9", rdr[8]);
+                            cmd1.Parameters.AddWithValue("@p10", rdr[9]); cmd1.Parameters.AddWithValue("@p11", rdr[10]); cmd1.Parameters.AddWithValue("@p12", rdr[11]);
+                            cmd1.Parameters.AddWithValue("@p13", rdr[12]); cmd1.Parameters.AddWithValue("@p14", rdr[13]); cmd1.Parameters.AddWithValue("@p15", rdr[14]);
+                            cmd1.Parameters.AddWithValue("@p16", rdr[15]); cmd1.Parameters.AddWithValue("@p17", rdr[16]); cmd1.Parameters.AddWithValue("@p18", rdr[17]);
+                            cmd1.Parameters.AddWithValue("@p19", rdr[18]); cmd1.Parameters.AddWithValue("@p20", rdr[19]); cmd1.Parameters.AddWithValue("@p21", rdr[20]);
+                            cmd1.Parameters.AddWithValue("@p22", rdr[21]); cmd1.Parameters.AddWithValue("@p23", rdr[22]); cmd1.Parameters.AddWithValue("@p24", rdr[23]);
+                            cmd1.Parameters.AddWithValue("@p25", rdr[24]); cmd1.Parameters.AddWithValue("@p26", rdr[25]);
 
                             cmd1.Parameters.AddWithValue("@kullanici", this.textBox1.Text);
                             // giris_tarih is not copied from the old row and is set to the moment
@@ -193,16 +193,16 @@ public partial class Form1 : Form
                 {
                     cmd.Transaction = islem;
                     cmd.Parameters.AddWithValue("@kartno", c1);
-                    System.Data.SqlServerCe.SqlCeDataReader rssss = cmd.ExecuteReader();
-                    while (rssss.Read())
+                    System.Data.SqlServerCe.SqlCeDataReader rdr = cmd.ExecuteReader();
+                    while (rdr.Read())
                     {
                         using (System.Data.SqlServerCe.SqlCeCommand cmd1 = new System.Data.SqlServerCe.SqlCeCommand("INSERT INTO kart_hareket(kartno,tarih,term_id,reader_id,ad,soyad,sicil,bolum,kart_grup,reader_tanim,term_tanim,saat_ucret ) VALUES (@p1,@p2,@p3,@p4,@p5,@p6,@p7,@p8,@p9,@p10,@p11,@p12 )", con))
                         {
                             cmd1.Transaction = islem;
-                            cmd1.Parameters.AddWithValue("@p1", c); cmd1.Parameters.AddWithValue("@p2", rssss[1]); cmd1.Parameters.AddWithValue("@p3", rssss[2]);
-                            cmd1.Parameters.AddWithValue("@p4", rssss[3]); cmd1.Parameters.AddWithValue("@p5", rssss[4]); cmd1.Parameters.AddWithValue("@p6", rssss[5]);
-                            cmd1.Parameters.AddWithValue("@p7", rssss[6]); cmd1.Parameters.AddWithValue("@p8", rssss[7]); cmd1.Parameters.AddWithValue("@p9", rssss[8]);
-                            cmd1.Parameters.AddWithValue("@p10", rssss[9]); cmd1.Parameters.AddWithValue("@p11", rssss[10]); cmd1.Parameters.AddWithValue("@p12", rssss[11]);
+                            cmd1.Parameters.AddWithValue("@p1", c); cmd1.Parameters.AddWithValue("@p2", rdr[1]); cmd1.Parameters.AddWithValue("@p3", rdr[2]);
+                            cmd1.Parameters.AddWithValue("@p4", rdr[3]); cmd1.Parameters.AddWithValue("@p5", rdr[4]); cmd1.Parameters.AddWithValue("@p6", rdr[5]);
+                            cmd1.Parameters.AddWithValue("@p7", rdr[6]); cmd1.Parameters.AddWithValue("@p8", rdr[7]); cmd1.Parameters.AddWithValue("@p9", rdr[8]);
+                            cmd1.Parameters.AddWithValue("@p10", rdr[9]); cmd1.Parameters.AddWithValue("@p11", rdr[10]); cmd1.Parameters.AddWithValue("@p12", rdr[11]);
                             try { cmd1.ExecuteNonQuery(); }
                             catch (System.Data.SqlServerCe.SqlCeException x)
                             {
@@ -372,7 +372,7 @@ public partial class Form1 : Form
             DateTime d3 = this.dateTimePicker7.Value;
             int i;
             int say1 = 0;
-            int sayy = 0; double tutarr = 0; double tutar1 = 0;
+            int sayy = 0;
             int s0 = -1;
             int s1 = -1;
             int s2 = -1;
@@ -398,23 +398,17 @@ public partial class Form1 : Form
             int s22 = -1;
             int s23 = -1;
             int s24 = -1;
-            int ss = 0; string kart_no = "00000";
-            System.DateTime tar34 = Convert.ToDateTime("00:00", enGB);
-            System.DateTime tar43 = Convert.ToDateTime("00:00", enGB);
+            int ss = 0; string kart_format = "00000";
             int kapi_sayi = 0;
             say1 = 0;
-            tutarr = 0;
-            string kart_adi = "";
-            System.DateTime tar1 = Convert.ToDateTime("00:00", enGB);
-            System.DateTime tar2 = Convert.ToDateTime("00:00", enGB);
-            System.DateTime tar67 = Convert.ToDateTime("00:00", enGB);
-            // kart_no becomes a zero-padding format for card numbers; for example "6" gives
+            string son_gecis = "";
+            // kart_format becomes a zero-padding format for card numbers; for example "6" gives
             // "000000", which prints card 1234 as 001234. Any other value keeps the default of
             // five zeros.
-            switch (this.textBox152.Text) { case "1": kart_no = "0"; break; case "2": kart_no = "00"; break; case "3": kart_no = "000"; break; case "4": kart_no = "0000"; break; case "5": kart_no = "00000"; break; case "6": kart_no = "000000"; break; case "7": kart_no = "0000000"; break; case "8": kart_no = "00000000"; break; case "9": kart_no = "000000000"; break; case "10": kart_no = "0000000000"; break; case "11": kart_no = "00000000000"; break; case "12": kart_no = "000000000000"; break; case "13": kart_no = "0000000000000"; break; }
+            switch (this.textBox152.Text) { case "1": kart_format = "0"; break; case "2": kart_format = "00"; break; case "3": kart_format = "000"; break; case "4": kart_format = "0000"; break; case "5": kart_format = "00000"; break; case "6": kart_format = "000000"; break; case "7": kart_format = "0000000"; break; case "8": kart_format = "00000000"; break; case "9": kart_format = "000000000"; break; case "10": kart_format = "0000000000"; break; case "11": kart_format = "00000000000"; break; case "12": kart_format = "000000000000"; break; case "13": kart_format = "0000000000000"; break; }
             // ch3 holds one flag per terminal id; a terminal id is a byte, 0 to 255.
-            char[] ch3 = new string('0', 256).ToCharArray(); say1 = 0; tutarr = 0;
-            long kart_sor = 0; long kart_sor1 = 0; string bol_sor = ""; long grup_sor1 = 0; string term_sor = "";
+            char[] ch3 = new string('0', 256).ToCharArray(); say1 = 0;
+            long kart_sor = 0; long kart_sor1 = 0; string bol_sor = ""; long grup_sor1 = 0; string bolum1 = "";
             int k_id = 0;
             int k_kapi = 0;
             int k_girisid = 0;
@@ -424,8 +418,7 @@ public partial class Form1 : Form
             int ilk = 0;
             int b;
             short cins = 0;
-            tutarr = 0;
-            short cins1 = 0; string kartt = ""; string soyisim1 = "";
+            short cins1 = 0; string isim1 = ""; string soyisim1 = "";
             b = 0;
             // k_id is 1 when a terminal row is ticked, terminal 0 too; it stays 0 when none is
             // ticked, which the query reads as no terminal filter.
@@ -579,23 +572,23 @@ public partial class Form1 : Form
                     using (System.Data.SqlServerCe.SqlCeCommand cmd11 = new System.Data.SqlServerCe.SqlCeCommand("SELECT giris_id,giris_rd,cikis_id,cikis_rd FROM kapi where kapi = @kapi  ", con))
                     {
                         cmd11.Parameters.AddWithValue("@kapi", k_kapi);
-                        System.Data.SqlServerCe.SqlCeDataReader r1ssss = cmd11.ExecuteReader();
-                        while (r1ssss.Read())
+                        System.Data.SqlServerCe.SqlCeDataReader rdr = cmd11.ExecuteReader();
+                        while (rdr.Read())
                         {
-                            k_girisid = Convert.ToInt16(r1ssss[0].ToString());
-                            k_girisrd = Convert.ToInt16(r1ssss[1].ToString());
-                            k_cikisid = Convert.ToInt16(r1ssss[2].ToString());
-                            k_cikisrd = Convert.ToInt16(r1ssss[3].ToString());
+                            k_girisid = Convert.ToInt16(rdr[0].ToString());
+                            k_girisrd = Convert.ToInt16(rdr[1].ToString());
+                            k_cikisid = Convert.ToInt16(rdr[2].ToString());
+                            k_cikisrd = Convert.ToInt16(rdr[3].ToString());
                         }
                     }
                 }
             }
             using (System.Data.SqlServerCe.SqlCeCommand cmd111 = new System.Data.SqlServerCe.SqlCeCommand("SELECT count(kapi) FROM kapi ", con))
             {
-                System.Data.SqlServerCe.SqlCeDataReader r11ssss = cmd111.ExecuteReader();
-                while (r11ssss.Read())
+                System.Data.SqlServerCe.SqlCeDataReader rdr = cmd111.ExecuteReader();
+                while (rdr.Read())
                 {
-                    kapi_sayi = Convert.ToInt16(r11ssss[0].ToString());
+                    kapi_sayi = Convert.ToInt16(rdr[0].ToString());
                 }
             }
             // Rows are ordered by card number and then newest first, so the first row of each card
@@ -639,16 +632,16 @@ public partial class Form1 : Form
                 cmd1.Parameters.AddWithValue("@k_girisrd", k_girisrd);
                 cmd1.Parameters.AddWithValue("@k_cikisid", k_cikisid);
                 cmd1.Parameters.AddWithValue("@k_cikisrd", k_cikisrd);
-                System.Data.SqlServerCe.SqlCeDataReader r1ssss = cmd1.ExecuteReader();
-                while (r1ssss.Read())
+                System.Data.SqlServerCe.SqlCeDataReader rdr = cmd1.ExecuteReader();
+                while (rdr.Read())
                 {
-                    kart_sor1 = Convert.ToInt64(r1ssss[0].ToString());
+                    kart_sor1 = Convert.ToInt64(rdr[0].ToString());
                     // fonk from the ipler table classifies the terminal: GIRIS gives 1, CIKIS
                     // gives 2, anything else gives 0.
-                    if (Convert.ToString(r1ssss[7]) == "GIRIS") { cins1 = 1; }
+                    if (Convert.ToString(rdr[7]) == "GIRIS") { cins1 = 1; }
                     else
                     {
-                        if (Convert.ToString(r1ssss[7]) == "CIKIS") { cins1 = 2; }
+                        if (Convert.ToString(rdr[7]) == "CIKIS") { cins1 = 2; }
                         else
                         { cins1 = 0; }
                     }
@@ -656,7 +649,7 @@ public partial class Form1 : Form
                     // branch below does not add that card a second time.
                     if (ilk == 0)
                     {
-                        ilk = 1; cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; kart_adi = r1ssss[1].ToString(); kartt = r1ssss[2].ToString(); soyisim1 = r1ssss[3].ToString(); term_sor = r1ssss[5].ToString();
+                        ilk = 1; cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; son_gecis = rdr[1].ToString(); isim1 = rdr[2].ToString(); soyisim1 = rdr[3].ToString(); bolum1 = rdr[5].ToString();
                         // Only an exit as the latest pass hides the card; a pass at an entry
                         // terminal or an unclassified terminal lists the person as inside.
                         if (bb == 2) { cins = 1; }
@@ -665,7 +658,7 @@ public partial class Form1 : Form
                             // Each field is padded with spaces and then cut to a fixed width (name
                             // 20, department 20, card 12, time 16) so the columns line up under
                             // label8.
-                            this.listBox6.Items.Add((Convert.ToString(kartt + " " + soyisim1) + "                    ").Substring(0, 20) + " " + (Convert.ToString(term_sor) + "                         ").Substring(0, 20) + " " + Convert.ToString(kart_sor1.ToString(kart_no) + "                  ").Substring(0, 12) + (Convert.ToString(kart_adi) + "                ").Substring(0, 16) + "   ");
+                            this.listBox6.Items.Add((isim1 + " " + soyisim1 + "                    ").Substring(0, 20) + " " + (bolum1 + "                         ").Substring(0, 20) + " " + (kart_sor1.ToString(kart_format) + "                  ").Substring(0, 12) + (son_gecis + "                ").Substring(0, 16) + "   ");
                             say1 += 1;
                         }
                     }
@@ -673,17 +666,16 @@ public partial class Form1 : Form
                     // of card number is acted on.
                     if (kart_sor != kart_sor1)
                     {
-                        cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; kart_adi = r1ssss[1].ToString(); kartt = r1ssss[2].ToString(); soyisim1 = r1ssss[3].ToString(); term_sor = r1ssss[5].ToString();
+                        cins = 0; kart_sor = kart_sor1; short bb = cins1; cins = 0; son_gecis = rdr[1].ToString(); isim1 = rdr[2].ToString(); soyisim1 = rdr[3].ToString(); bolum1 = rdr[5].ToString();
                         if (bb == 2) { cins = 1; }
                         if (cins == 0)
                         {
-                            this.listBox6.Items.Add((Convert.ToString(kartt + " " + soyisim1) + "                    ").Substring(0, 20) + " " + (Convert.ToString(term_sor) + "                         ").Substring(0, 20) + " " + Convert.ToString(kart_sor1.ToString(kart_no) + "                  ").Substring(0, 12) + (Convert.ToString(kart_adi) + "                ").Substring(0, 16) + "   ");
+                            this.listBox6.Items.Add((isim1 + " " + soyisim1 + "                    ").Substring(0, 20) + " " + (bolum1 + "                         ").Substring(0, 20) + " " + (kart_sor1.ToString(kart_format) + "                  ").Substring(0, 12) + (son_gecis + "                ").Substring(0, 16) + "   ");
                             say1 += 1;
                         }
                     }
                 }
                 sayy += say1;
-                tutar1 += tutarr;
                 con.Close();
                 this.listBox6.Items.Add("=======================================================================");
                 this.listBox6.Items.Add("Toplam Geçiş sayısı= " + sayy);
