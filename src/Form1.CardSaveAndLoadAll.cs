@@ -82,13 +82,13 @@ namespace EVVOLIN
             {
                 // An exception while clearing is swallowed and loading goes on. Only a reply in
                 // bytes[0] other than 49 is logged.
-                ethtx9[0] = (byte)39;
-                ethtx9[1] = (byte)0;
-                ethtx9[2] = (byte)59;
-                ethtx9[3] = (byte)(157);
-                ethtx9[4] = (byte)(255);
-                ethtx9[5] = (byte)(1);
-                ethtx9[6] = (byte)(0);
+                ethtx9[0] = 39;
+                ethtx9[1] = 0;
+                ethtx9[2] = 59;
+                ethtx9[3] = 157;
+                ethtx9[4] = 255;
+                ethtx9[5] = 1;
+                ethtx9[6] = 0;
                 // Byte 7 is the sum of bytes 0 to 6 modulo 256. With the values above,
                 // 39+0+59+157+255+1+0 = 511, and 511 % 256 = 255. If any of bytes 0 to 6 changes,
                 // this byte changes with it.
@@ -467,7 +467,7 @@ namespace EVVOLIN
                         // The frame buffer is reused for every card, so bytes 76 to 508 are zeroed
                         // on each pass. Bytes 0 to 75 are all rewritten above, so nothing from the
                         // previous card reaches the terminal.
-                        for (i = 76; i < 509; i++) ethtx511[i] = (byte)0;
+                        for (i = 76; i < 509; i++) ethtx511[i] = 0;
 
                         // The checksum is the sum of bytes 0 to 508, kept to one byte by the cast,
                         // so it wraps at 256. A sum of 1000 gives 1000 - 3*256 = 232. Any byte
@@ -476,23 +476,23 @@ namespace EVVOLIN
                         cksum = 0;
                         for (i = 0; i < 509; i++)
                         {
-                            cksum = (byte)(cksum + (byte)ethtx511[i]);
+                            cksum = (byte)(cksum + ethtx511[i]);
                         }
                         ethtx511[509] = cksum;
-                        ethtx511[510] = (byte)255;
+                        ethtx511[510] = 255;
 
                         no(7);
 
                         // Only bytes[0] equal to 49 counts as loaded. Otherwise bytes[1] picks the
                         // message: 49 for a zero card number, 50 for a repeated card, and anything
                         // else gives a general failure naming the terminal.
-                        if (bytes[0] != (byte)49)
+                        if (bytes[0] != 49)
                         {
-                            if (bytes[1] == (byte)49)
+                            if (bytes[1] == 49)
                             {
                                 listBox7.Items.Add("SIFIR No'lu KART  yüklenmedi ...");
                             }
-                            else if (bytes[1] == (byte)50)
+                            else if (bytes[1] == 50)
                             {
                                 listBox7.Items.Add(dr[6].ToString() + "  TEKRARLANAN KART kullanılamaz ...");
                             }
@@ -716,7 +716,7 @@ namespace EVVOLIN
 
                 using (SqlCeCommand cmd = new SqlCeCommand("SELECT kartno FROM kartlar where kartno=@kartno", cn))
                 {
-                    cmd.Parameters.AddWithValue("@kartno", (Int64)xs);
+                    cmd.Parameters.AddWithValue("@kartno", xs);
                     SqlCeDataReader dr = cmd.ExecuteReader();
                     int dsayim = 0;
                     try
@@ -747,7 +747,7 @@ namespace EVVOLIN
                 {
                     // This statement names the total @g_kontor while the insert uses
                     // @genel_kontor. Both fill the genel_kontor column.
-                    cm.Parameters.AddWithValue("@kartno", (Int64)xs);
+                    cm.Parameters.AddWithValue("@kartno", xs);
                     cm.Parameters.AddWithValue("@ad", xs1);
                     cm.Parameters.AddWithValue("@soyad", xs2);
                     cm.Parameters.AddWithValue("@sicil", xs3);
