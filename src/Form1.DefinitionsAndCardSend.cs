@@ -414,12 +414,12 @@ namespace EVVOLIN
                             }
                             else
                             {
-                                ethtx511[39] = Convert.ToByte(00);
-                                ethtx511[40] = Convert.ToByte(00);
-                                ethtx511[41] = Convert.ToByte(00);
-                                ethtx511[42] = Convert.ToByte(00);
-                                ethtx511[43] = Convert.ToByte(00);
-                                ethtx511[44] = Convert.ToByte(00);
+                                ethtx511[39] = 0;
+                                ethtx511[40] = 0;
+                                ethtx511[41] = 0;
+                                ethtx511[42] = 0;
+                                ethtx511[43] = 0;
+                                ethtx511[44] = 0;
                             }
                             ethtx511[45] = 255;
                             ethtx511[46] = 255;
@@ -430,12 +430,12 @@ namespace EVVOLIN
                             // gives 8 and 30. Any text that is too short or not a number falls
                             // back to 0 and 0.
                             try{ethtx511[47] = Convert.ToByte(boslteg.Substring(0, 2));ethtx511[48] = Convert.ToByte(boslteg.Substring(3, 2));}
-                            catch{ethtx511[47]=Convert.ToByte(00);ethtx511[48] = Convert.ToByte(00);}
+                            catch{ethtx511[47]=0;ethtx511[48] = 0;}
                             #endregion
                             #region Green Regime End
                             boslteg = Convert.ToString(dataGridView2[4, nbag].Value);
                             try{ethtx511[49] = Convert.ToByte(boslteg.Substring(0, 2)); ethtx511[50] = Convert.ToByte(boslteg.Substring(3, 2));}
-                            catch{ethtx511[49]=Convert.ToByte(00);ethtx511[50] = Convert.ToByte(00);}
+                            catch{ethtx511[49]=0;ethtx511[50] = 0;}
                             #endregion
                             #region Green Regime Min
                             // Minute columns go into a single byte, so values outside 0 to 255, or
@@ -446,12 +446,12 @@ namespace EVVOLIN
                             #region Day Time Start
                             boslteg = Convert.ToString(dataGridView2[7, nbag].Value);
                             try{ethtx511[52] = Convert.ToByte(boslteg.Substring(0, 2));ethtx511[53] = Convert.ToByte(boslteg.Substring(3, 2));}
-                            catch{ethtx511[52]=Convert.ToByte(00);ethtx511[53] = Convert.ToByte(00);}
+                            catch{ethtx511[52]=0;ethtx511[53] = 0;}
                             #endregion
                             #region Day Time End
                             boslteg = Convert.ToString(dataGridView2[8, nbag].Value);
                             try{ethtx511[54] = Convert.ToByte(boslteg.Substring(0, 2));ethtx511[55] = Convert.ToByte(boslteg.Substring(3, 2));}
-                            catch{ethtx511[54]=Convert.ToByte(00);ethtx511[55] = Convert.ToByte(00);}
+                            catch{ethtx511[54]=0;ethtx511[55] = 0;}
                             #endregion
                             #region Day Time Min
                             try { ethtx511[56] = Convert.ToByte(Convert.ToInt32(dataGridView2[9, nbag].Value)); } 
@@ -460,12 +460,12 @@ namespace EVVOLIN
                             #region Stop Work Start
                             boslteg = Convert.ToString(dataGridView2[10, nbag].Value);
                             try{ethtx511[57] = Convert.ToByte(boslteg.Substring(0, 2));ethtx511[58] = Convert.ToByte(boslteg.Substring(3, 2));}
-                            catch{ethtx511[57]=Convert.ToByte(00);ethtx511[58] = Convert.ToByte(00);}
+                            catch{ethtx511[57]=0;ethtx511[58] = 0;}
                             #endregion
                             #region Stop Work End
                             boslteg = Convert.ToString(dataGridView2[11, nbag].Value);
                             try{ethtx511[59] = Convert.ToByte(boslteg.Substring(0, 2));ethtx511[60] = Convert.ToByte(boslteg.Substring(3, 2));}
-                            catch{ethtx511[59]=Convert.ToByte(00);ethtx511[60] = Convert.ToByte(00);}
+                            catch{ethtx511[59]=0;ethtx511[60] = 0;}
                             #endregion
                             #region Stop Work Min
                             try { ethtx511[61] = Convert.ToByte(Convert.ToInt32(dataGridView2[12, nbag].Value)); } 
@@ -474,12 +474,12 @@ namespace EVVOLIN
                             #region Off Work Start
                             boslteg = Convert.ToString(dataGridView2[15, nbag].Value);
                             try{ethtx511[62] = Convert.ToByte(boslteg.Substring(0, 2));ethtx511[63] = Convert.ToByte(boslteg.Substring(3, 2));}
-                            catch{ethtx511[62]=Convert.ToByte(00);ethtx511[63] = Convert.ToByte(00);}
+                            catch{ethtx511[62]=0;ethtx511[63] = 0;}
                             #endregion
                             #region Off Work End
                             boslteg = Convert.ToString(dataGridView2[16, nbag].Value);
                             try{ethtx511[64] = Convert.ToByte(boslteg.Substring(0, 2));ethtx511[65] = Convert.ToByte(boslteg.Substring(3, 2));}
-                            catch{ethtx511[64]=Convert.ToByte(00);ethtx511[65] = Convert.ToByte(00);}
+                            catch{ethtx511[64]=0;ethtx511[65] = 0;}
                             #endregion
                             #region Off Work Min
                             try { ethtx511[66] = Convert.ToByte(Convert.ToInt32(dataGridView2[17, nbag].Value)); } 
@@ -488,12 +488,12 @@ namespace EVVOLIN
                             #region Open States
                             boslteg = Convert.ToString(dataGridView2[18, nbag].Value);
                             try{ethtx511[67] = Convert.ToByte(boslteg.Substring(0, 2));ethtx511[68] = Convert.ToByte(boslteg.Substring(3, 2));}
-                            catch{ethtx511[67]=Convert.ToByte(00);ethtx511[68] = Convert.ToByte(00);}
+                            catch{ethtx511[67]=0;ethtx511[68] = 0;}
                             #endregion
                             #region Close States
                             boslteg = Convert.ToString(dataGridView2[19, nbag].Value);
                             try{ethtx511[69] = Convert.ToByte(boslteg.Substring(0, 2));ethtx511[70] = Convert.ToByte(boslteg.Substring(3, 2));}
-                            catch{ethtx511[69]=Convert.ToByte(00);ethtx511[70] = Convert.ToByte(00);}
+                            catch{ethtx511[69]=0;ethtx511[70] = 0;}
                             #endregion
                             #region Open States Min
                             try { ethtx511[71] = Convert.ToByte(Convert.ToInt32(dataGridView2[20, nbag].Value)); } 
@@ -516,7 +516,7 @@ namespace EVVOLIN
                             if (Convert.ToBoolean(dataGridView2[2, nbag].Value) == false) { ethtx511[6] = 33; }
                             // Bytes 76 to 508 are cleared on every pass, because ethtx511 is
                             // reused for each terminal and each call.
-                            for (y = 76; y < 509; y++) { ethtx511[y] = Convert.ToByte(0); }
+                            for (y = 76; y < 509; y++) { ethtx511[y] = 0; }
                             byte checksayi = 0;
                             // Byte addition wraps modulo 256, so the checksum is the low byte of
                             // the sum of bytes 0 to 508; for example, bytes summing to 1000 give
