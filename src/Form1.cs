@@ -692,7 +692,7 @@ namespace EVVOLIN
             int sayim = 0;
             while (s.Peek() >= 0)
             {
-                string sat = s.ReadLine();
+                s.ReadLine();
                 sayim = sayim + 1;
             }
             s.Close();
@@ -738,7 +738,7 @@ namespace EVVOLIN
                         StreamReader op = new StreamReader(arsiv_adi);
                         while (op.Peek() >= 0)
                         {
-                            string sata = op.ReadLine();
+                            op.ReadLine();
                             arsivsayi = arsivsayi + 1;
                         }
                         op.Close();
@@ -770,10 +770,6 @@ namespace EVVOLIN
                     arsiv.Close();
                     d.Close();
 
-                    DateTime today = DateTime.Today;
-
-                    string Altkatalog = today.Month.ToString("00") + "-" + today.Year.ToString("0000");
-
                     StreamReader yaz = new StreamReader(directorym + "gecici.txt");
                     string sat1 = yaz.ReadLine();
                     string key1 = Convert.ToString(sat1);
@@ -793,7 +789,7 @@ namespace EVVOLIN
                         StreamReader op = new StreamReader(arsiv_adi);
                         while (op.Peek() >= 0)
                         {
-                            string sata = op.ReadLine();
+                            op.ReadLine();
                             arsivsayi = arsivsayi + 1;
                         }
                         op.Close();
@@ -1005,7 +1001,7 @@ namespace EVVOLIN
                     StreamReader op = new StreamReader(arsiv_adi, System.Text.Encoding.GetEncoding("iso-8859-9"));
                     while (op.Peek() >= 0)
                     {
-                        string sata = op.ReadLine();
+                        op.ReadLine();
                         arsivsayi = arsivsayi + 1;
                     }
                     op.Close();
@@ -1028,7 +1024,6 @@ namespace EVVOLIN
                 }
                 arsiv.Close();
 
-                string myDate = DateTime.Today.Month.ToString("00") + "-" + DateTime.Today.Year.ToString("0000");
                 // listBox1 must hold at least one line here.
                 gun1 = Convert.ToString(listBox1.Items[0]);
                 gun1 = gun1.Substring(3, 7);
@@ -1046,7 +1041,7 @@ namespace EVVOLIN
                         StreamReader sorgu = new StreamReader(arsiv_adi, System.Text.Encoding.GetEncoding("iso-8859-9"));
                         while (sorgu.Peek() >= 0)
                         {
-                            string sat1 = sorgu.ReadLine();
+                            sorgu.ReadLine();
                             arsivsayi = arsivsayi + 1;
                         }
                         sorgu.Close();
