@@ -491,7 +491,6 @@ namespace EVVOLIN {
                 ng = Convert.ToString(dataGridView1[3, xd].Value);
                 hg = Convert.ToString(dataGridView1[4, xd].Value);
                 ip = "STATİK IP";
-                fd = fd.Substring(0, fd.Length);
 
                 // An empty IP writes nothing and only reloads the list.
                 if (fd == "") goto aditip1;
@@ -563,7 +562,6 @@ namespace EVVOLIN {
                     ng = Convert.ToString(dataGridView1[3, i].Value);
                     hg = Convert.ToString(dataGridView1[4, i].Value);
                     ip = "STATİK IP";
-                    fd = fd.Substring(0, fd.Length);
                     if (fd == "") continue;
                     if (Convert.ToString(dataGridView1[6, i].Value) == "LAN") continue;
                     string mod = fd + ";" + fg + ";" + bg + ";" + ng + ";" + hg + ";" + " " + ";" + " " + ";" + ip + ";";
@@ -606,7 +604,6 @@ namespace EVVOLIN {
                     ng = Convert.ToString(dataGridView1[3, i].Value);
                     hg = Convert.ToString(dataGridView1[4, i].Value);
                     ip = "STATİK IP";
-                    fd = fd.Substring(0, fd.Length);
 
 
                     if (fd == "") continue;
@@ -651,12 +648,9 @@ namespace EVVOLIN {
         }
 
         private void button57_Click(object sender, EventArgs e) {
-
-            string aaa = 3020.ToString("00000") + ".jpg";
         }
 
         private void button58_Click(object sender, EventArgs e) {
-            string aaa = 702.ToString("00000") + ".jpg";
         }
 
         private void aKolonunTamamınıAktifYapToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -762,9 +756,6 @@ namespace EVVOLIN {
                             dataGridView3[4, ofsb].Value = rdr[3];
 
                             ofsb++;
-                        }
-                        int te = 0;
-                        for (te = 3; te < 19; te++) {
                         }
                         using (SqlCeCommand cmd1 = new SqlCeCommand("SELECT r_id,r_grup,tanim FROM reader where r_termid =@term_id order by r_id", con)) {
                             try {
