@@ -208,10 +208,9 @@ namespace EVVOLIN
             // con_baska, which closes their client when turb is 0.
             if (!Convert.ToBoolean(dataGridView13[0, nbag].Value)) goto con_baska;
 
-            object xmld = dataGridView13[1, nbag].Value;
             port = Convert.ToInt32(dataGridView13[2, nbag].Value);
             
-            tpsonl = Convert.ToString(xmld);
+            tpsonl = Convert.ToString(dataGridView13[1, nbag].Value);
             // A row with an empty address is skipped without touching its client.
             if (tpsonl == "") goto seneli;
             terminalid = Convert.ToInt16(dataGridView13[3, nbag].Value);

@@ -113,10 +113,9 @@ namespace EVVOLIN {
 
             if (Convert.ToBoolean(dataGridView7[0, nbag].Value) != true) return;
 
-            object cevap = dataGridView7[1, nbag].Value;
             port = Convert.ToInt32(dataGridView7[2, nbag].Value);
 
-            tpsonl = Convert.ToString(cevap);
+            tpsonl = Convert.ToString(dataGridView7[1, nbag].Value);
             if (tpsonl == "") return;
 
             string trm = Convert.ToString(dataGridView7[3, nbag].Value);

@@ -386,9 +386,8 @@ namespace EVVOLIN
             {
                 goto L4;
             }
-            object tempport = dataGridView7[1, nbag].Value;
             port = Convert.ToInt32(dataGridView7[2, nbag].Value);
-            tpsonl = Convert.ToString(tempport);
+            tpsonl = Convert.ToString(dataGridView7[1, nbag].Value);
 
             // A blank address skips the row without any message.
             if (tpsonl == "")
