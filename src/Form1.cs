@@ -578,8 +578,8 @@ namespace EVVOLIN
                 byte card_two_byte = data[i1 + 8];
                 byte card_one_byte = data[i1 + 9];
                 byte card_zero_byte = data[i1 + 10];
-                byte cardbyte1 = data[i1 + 11];
-                byte cardno = data[i1 + 13];
+                byte termid = data[i1 + 11];
+                byte readerid = data[i1 + 13];
 
                 // A record with day, month, year and hour all zero is skipped.
                 if (day != 0 || month != 0 || year != 0 || hour != 0)
@@ -668,16 +668,16 @@ namespace EVVOLIN
                     // fixed positions.
                     if (checkBox33.Checked == true)
                     {
-                        dizi = day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + ":" + sec.ToString("00") + "  " + hex11.ToString(cardnosi2) + "  " + cardno.ToString("00") + "  " + cardbyte1.ToString("00");
+                        dizi = day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + ":" + sec.ToString("00") + "  " + hex11.ToString(cardnosi2) + "  " + readerid.ToString("00") + "  " + termid.ToString("00");
                         listBox1.Items.Add(dizi);
                     }
                     else
                     {
-                        dizi = day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + "  " + hex11.ToString(cardnosi2) + "  " + cardno.ToString("00") + "  " + cardbyte1.ToString("00");
+                        dizi = day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + "  " + hex11.ToString(cardnosi2) + "  " + readerid.ToString("00") + "  " + termid.ToString("00");
                         listBox1.Items.Add(dizi);
                     }
 
-                    listBox2.Items.Add(day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + ":" + sec.ToString("00") + "  " + io.ToString(cardnosi1) + "  " + cardno.ToString("00") + "  " + cardbyte1.ToString("00"));
+                    listBox2.Items.Add(day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + ":" + sec.ToString("00") + "  " + io.ToString(cardnosi1) + "  " + readerid.ToString("00") + "  " + termid.ToString("00"));
                     // The temp file gets the same text as listBox1, so chars 3–9 of each line give
                     // the month key used below.
                     gecici.WriteLine(dizi);
