@@ -556,32 +556,32 @@ namespace EVVOLIN
             {
                 cn.Open();
                 //kart ekle
-                Int64 xs = Convert.ToInt64(textBox103.Text);
-                string xs1 = textBox104.Text;
-                string xs2 = textBox105.Text;
-                string xs3 = textBox106.Text;
+                Int64 kartno = Convert.ToInt64(textBox103.Text);
+                string ad = textBox104.Text;
+                string soyad = textBox105.Text;
+                string sicil = textBox106.Text;
 
                 // These values are read through Int32, so values outside the Int32 range throw
                 // even though the target is Int64.
-                Int64 x11 = Convert.ToInt32(textBox111.Text);
-                Int64 x13 = Convert.ToInt32(textBox110.Text);
+                Int64 g_gecis = Convert.ToInt32(textBox111.Text);
+                Int64 g_sure = Convert.ToInt32(textBox110.Text);
 
-                Int64 px15 = 0;
+                Int64 kart_grup = 0;
 
                 Int32 d; 
 
                 // If more than one row is ticked, the last ticked row with a group number wins.
-                // px15 stays 0 when nothing usable is ticked.
+                // kart_grup stays 0 when nothing usable is ticked.
                 for (d = 0; d < dataGridView5.RowCount; d++)
                 {
                     if (Convert.ToBoolean(dataGridView5[0, d].Value ) && dataGridView5[1, d].Value != null)
                     {
-                        px15 = Convert.ToInt64(dataGridView5[1, d].Value);
+                        kart_grup = Convert.ToInt64(dataGridView5[1, d].Value);
                     }
 
                 }
 
-                if (px15 == 0)
+                if (kart_grup == 0)
                 {
                     MessageBox.Show("KART GRUBU SEÇİNİZ...");
                     olumsuz1();
@@ -589,14 +589,14 @@ namespace EVVOLIN
                 }
 
                 ipleri_oku();
-                textBox8.Text = px15.ToString();
+                textBox8.Text = kart_grup.ToString();
                 kart_grubu_detay_oku();
 
-                DateTime x16 = dateTimePicker4.Value;
-                DateTime x18 = dateTimePicker5.Value;   
-                double x144 = Convert.ToDouble(textBox107.Text);
-                double x15 = Convert.ToDouble(textBox109.Text);
-                int d1 = comboBox7.SelectedIndex;
+                DateTime tarih1 = dateTimePicker4.Value;
+                DateTime tarih2 = dateTimePicker5.Value;   
+                double genel_kontor = Convert.ToDouble(textBox107.Text);
+                double saat_ucret = Convert.ToDouble(textBox109.Text);
+                int bolum_sira = comboBox7.SelectedIndex;
 
                 if (textBox1.Text == "admin")
                 {
@@ -604,18 +604,18 @@ namespace EVVOLIN
                     using (SqlCeCommand cm = new SqlCeCommand("INSERT INTO kartlar(kartno,ad,soyad,sicil,bolum,saat_ucret,tarih1,tarih2,g_gecis,g_sure,genel_kontor,anti_pb,gg_kont,gs_kont,kapasite_kont,kontor_kont,skontor_kont,s_disi_kont,gg_gec_kont,kart_grup) VALUES (@kartno,@ad,@soyad,@sicil,@bolum,@saat_ucret,@tarih1,@tarih2,@g_gecis,@g_sure,@genel_kontor,@anti_pb,@gg_kont,@gs_kont,@kapasite_kont,@kontor_kont,@skontor_kont,@s_disi_kont,@gg_gec_kont,@kart_grup )", cn))
                     {
 
-                        cm.Parameters.AddWithValue("@kartno", xs);
-                        cm.Parameters.AddWithValue("@ad", xs1);
-                        cm.Parameters.AddWithValue("@soyad", xs2);
-                        cm.Parameters.AddWithValue("@sicil", xs3);
-                        cm.Parameters.AddWithValue("@saat_ucret", x15);
-                        cm.Parameters.AddWithValue("@g_gecis", x11);
-                        cm.Parameters.AddWithValue("@g_sure", x13);
-                        cm.Parameters.AddWithValue("@tarih1", x16);
-                        cm.Parameters.AddWithValue("@tarih2", x18);
-                        cm.Parameters.AddWithValue("@genel_kontor", x144);
-                        cm.Parameters.AddWithValue("@kart_grup", px15);
-                        if (d1 >= 0)
+                        cm.Parameters.AddWithValue("@kartno", kartno);
+                        cm.Parameters.AddWithValue("@ad", ad);
+                        cm.Parameters.AddWithValue("@soyad", soyad);
+                        cm.Parameters.AddWithValue("@sicil", sicil);
+                        cm.Parameters.AddWithValue("@saat_ucret", saat_ucret);
+                        cm.Parameters.AddWithValue("@g_gecis", g_gecis);
+                        cm.Parameters.AddWithValue("@g_sure", g_sure);
+                        cm.Parameters.AddWithValue("@tarih1", tarih1);
+                        cm.Parameters.AddWithValue("@tarih2", tarih2);
+                        cm.Parameters.AddWithValue("@genel_kontor", genel_kontor);
+                        cm.Parameters.AddWithValue("@kart_grup", kart_grup);
+                        if (bolum_sira >= 0)
                         {
                             cm.Parameters.AddWithValue("@bolum", comboBox7.SelectedItem);
                         }
@@ -716,7 +716,7 @@ namespace EVVOLIN
 
                 using (SqlCeCommand cmd = new SqlCeCommand("SELECT kartno FROM kartlar where kartno=@kartno", cn))
                 {
-                    cmd.Parameters.AddWithValue("@kartno", xs);
+                    cmd.Parameters.AddWithValue("@kartno", kartno);
                     SqlCeDataReader dr = cmd.ExecuteReader();
                     int dsayim = 0;
                     try
@@ -747,18 +747,18 @@ namespace EVVOLIN
                 {
                     // This statement names the total @g_kontor while the insert uses
                     // @genel_kontor. Both fill the genel_kontor column.
-                    cm.Parameters.AddWithValue("@kartno", xs);
-                    cm.Parameters.AddWithValue("@ad", xs1);
-                    cm.Parameters.AddWithValue("@soyad", xs2);
-                    cm.Parameters.AddWithValue("@sicil", xs3);
-                    cm.Parameters.AddWithValue("@saat_ucret", x15);
-                    cm.Parameters.AddWithValue("@g_gecis", x11);
-                    cm.Parameters.AddWithValue("@g_sure", x13);
-                    cm.Parameters.AddWithValue("@tarih1", x16);
-                    cm.Parameters.AddWithValue("@tarih2", x18);
-                    cm.Parameters.AddWithValue("@g_kontor", x144);
-                    cm.Parameters.AddWithValue("@kart_grup", px15);
-                    if (d1 >= 0)
+                    cm.Parameters.AddWithValue("@kartno", kartno);
+                    cm.Parameters.AddWithValue("@ad", ad);
+                    cm.Parameters.AddWithValue("@soyad", soyad);
+                    cm.Parameters.AddWithValue("@sicil", sicil);
+                    cm.Parameters.AddWithValue("@saat_ucret", saat_ucret);
+                    cm.Parameters.AddWithValue("@g_gecis", g_gecis);
+                    cm.Parameters.AddWithValue("@g_sure", g_sure);
+                    cm.Parameters.AddWithValue("@tarih1", tarih1);
+                    cm.Parameters.AddWithValue("@tarih2", tarih2);
+                    cm.Parameters.AddWithValue("@g_kontor", genel_kontor);
+                    cm.Parameters.AddWithValue("@kart_grup", kart_grup);
+                    if (bolum_sira >= 0)
                     {
                         cm.Parameters.AddWithValue("@bolum", comboBox7.SelectedItem);
                     }
@@ -1056,16 +1056,16 @@ namespace EVVOLIN
                     kart_oku();
 
                     Int32 d;
-                    Int64 px15 = 0;
+                    Int64 kart_grup = 0;
                     for (d = 0; d < dataGridView5.RowCount; d++)
                     {
                         if (Convert.ToBoolean(dataGridView5[0, d].Value) && dataGridView5[1, d].Value != null)
                         {
-                            px15 = Convert.ToInt64(dataGridView5[1, d].Value);
+                            kart_grup = Convert.ToInt64(dataGridView5[1, d].Value);
                         }
                     }
                     ipleri_oku();
-                    textBox8.Text = px15.ToString();
+                    textBox8.Text = kart_grup.ToString();
                     kart_grubu_detay_oku();
 
                     goto ciksigit;
