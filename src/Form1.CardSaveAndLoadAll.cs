@@ -19,7 +19,7 @@ namespace EVVOLIN
         private void kartyukletum()
         {
             Int32 n   ;
-            Int64 ckontor;
+            Int64 kart_grup;
             Int32 d = 0;
             
             
@@ -103,8 +103,8 @@ namespace EVVOLIN
             {
 
             }
-            long i, said1;
-            byte ad4, ad3, ad2, ad1, ips;
+            long i, kartno;
+            byte knohex0, knohex1, knohex2, knohex3, knohex4;
             byte cksum;
 
 
@@ -131,21 +131,21 @@ namespace EVVOLIN
 
                         }
 
-                        said1 = Convert.ToInt64(dr[6]);
+                        kartno = Convert.ToInt64(dr[6]);
 
                         // The card number is written as lowercase hex, left-padded to ten digits
                         // and cut into five bytes, most significant first. Example: 305419896 is
-                        // 12345678 in hex, padded to 0012345678, which gives ad4=0x00, ad3=0x12,
-                        // ad2=0x34, ad1=0x56, ips=0x78. A number needing more than ten hex digits
+                        // 12345678 in hex, padded to 0012345678, which gives the bytes 0x00, 0x12,
+                        // 0x34, 0x56, 0x78 (knohex0-4). A number needing more than ten hex digits
                         // is not padded, and the five pairs then come from its leading digits.
-                        string hexValue = String.Format("{0:x}", said1);
+                        string hexValue = String.Format("{0:x}", kartno);
                         while (hexValue.Length < 10) hexValue = "0" + hexValue;
 
-                        ad4 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(0, 2), 16));
-                        ad3 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(2, 2), 16));
-                        ad2 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(4, 2), 16));
-                        ad1 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(6, 2), 16));
-                        ips = Convert.ToByte(Convert.ToInt16(hexValue.Substring(8, 2), 16));
+                        knohex0 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(0, 2), 16));
+                        knohex1 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(2, 2), 16));
+                        knohex2 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(4, 2), 16));
+                        knohex3 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(6, 2), 16));
+                        knohex4 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(8, 2), 16));
 
 
 
@@ -203,10 +203,10 @@ namespace EVVOLIN
                         // Column 5 is the card's group. It goes into textBox8 just before
                         // kart_grubu_detay_oku, the same order used in button49_Click and
                         // listBox4_Click.
-                        ckontor = Convert.ToInt64(dr[5].ToString());
+                        kart_grup = Convert.ToInt64(dr[5].ToString());
 
                         ipleri_oku();
-                        textBox8.Text = ckontor.ToString();
+                        textBox8.Text = kart_grup.ToString();
                         kart_grubu_detay_oku();
                         d = 0;
                         // Picks the dataGridView2 row whose column 5 matches the connected
@@ -450,11 +450,11 @@ namespace EVVOLIN
 
 
                         ethtx511[0] = 24; //adet
-                        ethtx511[1] = ad4;
-                        ethtx511[2] = ad3;
-                        ethtx511[3] = ad2;
-                        ethtx511[4] = ad1;
-                        ethtx511[5] = ips;
+                        ethtx511[1] = knohex0;
+                        ethtx511[2] = knohex1;
+                        ethtx511[3] = knohex2;
+                        ethtx511[4] = knohex3;
+                        ethtx511[5] = knohex4;
                         ethtx511[6] = 34;   // ACİL GEÇİŞ
 
                         // Convert.ToBoolean returns false for null, so an unticked or empty column
