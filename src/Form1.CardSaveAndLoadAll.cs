@@ -172,9 +172,7 @@ namespace EVVOLIN
                             if (kchar == 252) kchar = 'u'; if (kchar == 220) kchar = 'U';
                             if (kchar == 351) kchar = 's'; if (kchar == 350) kchar = 'S';
 
-                            byte kbyte;
-                            kbyte = Convert.ToByte(kchar);
-                            ethtx511[i] = kbyte;
+                            ethtx511[i] = Convert.ToByte(kchar);
                             w++;
                         }
 
