@@ -162,8 +162,6 @@ namespace EVVOLIN
 
                                      adi = dr[0].ToString();
                                      soyadi = dr[1].ToString();
-                                     string sicil = dr[2].ToString();
-                                     string bolum = dr[3].ToString();
                                     kartgrup = Convert.ToInt64(dr[4]);
                                     double saatucret = Convert.ToDouble(dr[5]);
                                 }
@@ -253,20 +251,12 @@ namespace EVVOLIN
                 {
                     goto con_baska;
                 }
-                byte k, k1, k2, k3, k4, k5, k6, k7, k8, k9, k10, k11, k12, k13;
+                byte k, k1, k2, k3, k4;
                 k = bytes[1];
                 k1 = bytes[2];
                 k2 = bytes[3];
                 k3 = bytes[4];
                 k4 = bytes[5];
-                k5 = bytes[6];
-                k6 = bytes[7];
-                k7 = bytes[8];
-                k8 = bytes[9];
-                k9 = bytes[10];
-                k10 = bytes[11];
-                k11 = bytes[12];
-                k12 = bytes[13];
 
                 // A record counts only if one of the first four card bytes is nonzero; a card code
                 // held in the last byte alone is not listed.
