@@ -89,7 +89,7 @@ namespace EVVOLIN
 
             data = System.Text.Encoding.ASCII.GetBytes(t);
 
-            datau = 0;//datau int tipinde deðiþkenken uint yapýlarak conv verler oluþmaktadýr.
+            datau = 0;//datau int tipinde değişkenken uint yapılarak conv verler oluşmaktadır.
             datasayisi = 0;
             chksum = 0;
             nbag++;
@@ -130,7 +130,7 @@ namespace EVVOLIN
                             // offset 27 for 8 chars.
                             long kartno = Convert.ToInt64(gg.Substring(22 + (13 - Convert.ToInt16(textBox152.Text)), Convert.ToInt16(textBox152.Text)));
                             int term_id = Convert.ToInt16(gg.Substring(41, 2));
-                            Int16 h_tipi = Convert.ToInt16(gg.Substring(37, 2));//1 giriþ 2 çýkýþ
+                            Int16 h_tipi = Convert.ToInt16(gg.Substring(37, 2));//1 giriş 2 çıkış
                             DateTime tarih=Convert.ToDateTime(gg.Substring(0, 20));
                             // A missing or failing terminal lookup leaves the name empty instead
                             // of stopping the pass.
@@ -407,7 +407,7 @@ namespace EVVOLIN
             toolStripStatusLabel1.Visible = false;
         }
         #endregion
-        #region hareket tablosundan veri çekme alanlarý
+        #region hareket tablosundan veri çekme alanları
 
         private void saatAralığıHareketleriToolStripMenuItem_Click(object sender, EventArgs e)
         {
