@@ -379,7 +379,7 @@ namespace EVVOLIN {
 
             StreamReader ilkOku = new StreamReader("gecici.txt", Encoding.GetEncoding("iso-8859-9"));
             string satirm = ilkOku.ReadLine();
-            string ayyil = Convert.ToString(satirm);
+            string ayyil = satirm;
             // Characters 3 to 9 of the line give month and year, so "07-03-2024" yields "03-2024"
             // and the file name 03-2024.txt.
             ayyil = ayyil.Substring(3, 7);
@@ -408,7 +408,7 @@ namespace EVVOLIN {
             while (aylikOku.Peek() >= 0)
             {
                 satirm = aylikOku.ReadLine();
-                ayyil = Convert.ToString(satirm);
+                ayyil = satirm;
                 ayyil = ayyil.Substring(3, 7);
 
                 // A batch that spans months switches to the new month's file when the date

@@ -771,7 +771,7 @@ namespace EVVOLIN
 
                     StreamReader yaz = new StreamReader(directorym + "gecici.txt");
                     string sat1 = yaz.ReadLine();
-                    string key1 = Convert.ToString(sat1);
+                    string key1 = sat1;
                     // Chars 3–9 of "dd-MM-20yy ..." are "MM-20yy", so each month's records go to
                     // dir2 + "MM-20yy.txt".
                     key1 = key1.Substring(3, 7);
@@ -804,7 +804,7 @@ namespace EVVOLIN
                         StreamWriter arsiv1 = File.AppendText(arsiv_adi);
 
                         string sat11 = oku.ReadLine();
-                        key1 = Convert.ToString(sat11);
+                        key1 = sat11;
                         key1 = key1.Substring(3, 7);
                         // Lines go to the same file while the month key stays the same. A new key
                         // closes the current file and switches to that month's file, numbering on
