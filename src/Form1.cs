@@ -386,9 +386,8 @@ namespace EVVOLIN
             {
                 goto L4;
             }
-            object tempport = dataGridView7[1, nbag].Value;
             port = Convert.ToInt32(dataGridView7[2, nbag].Value);
-            tpsonl = Convert.ToString(tempport);
+            tpsonl = Convert.ToString(dataGridView7[1, nbag].Value);
 
             // A blank address skips the row without any message.
             if (tpsonl == "")
@@ -579,8 +578,8 @@ namespace EVVOLIN
                 byte card_two_byte = data[i1 + 8];
                 byte card_one_byte = data[i1 + 9];
                 byte card_zero_byte = data[i1 + 10];
-                byte cardbyte1 = data[i1 + 11];
-                byte cardno = data[i1 + 13];
+                byte termid = data[i1 + 11];
+                byte readerid = data[i1 + 13];
 
                 // A record with day, month, year and hour all zero is skipped.
                 if (day != 0 || month != 0 || year != 0 || hour != 0)
@@ -669,16 +668,16 @@ namespace EVVOLIN
                     // fixed positions.
                     if (checkBox33.Checked == true)
                     {
-                        dizi = day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + ":" + sec.ToString("00") + "  " + hex11.ToString(cardnosi2) + "  " + cardno.ToString("00") + "  " + cardbyte1.ToString("00");
+                        dizi = day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + ":" + sec.ToString("00") + "  " + hex11.ToString(cardnosi2) + "  " + readerid.ToString("00") + "  " + termid.ToString("00");
                         listBox1.Items.Add(dizi);
                     }
                     else
                     {
-                        dizi = day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + "  " + hex11.ToString(cardnosi2) + "  " + cardno.ToString("00") + "  " + cardbyte1.ToString("00");
+                        dizi = day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + "  " + hex11.ToString(cardnosi2) + "  " + readerid.ToString("00") + "  " + termid.ToString("00");
                         listBox1.Items.Add(dizi);
                     }
 
-                    listBox2.Items.Add(day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + ":" + sec.ToString("00") + "  " + io.ToString(cardnosi1) + "  " + cardno.ToString("00") + "  " + cardbyte1.ToString("00"));
+                    listBox2.Items.Add(day.ToString("00") + "-" + month.ToString("00") + "-20" + year.ToString("00") + "  " + hour.ToString("00") + ":" + minute.ToString("00") + ":" + sec.ToString("00") + "  " + io.ToString(cardnosi1) + "  " + readerid.ToString("00") + "  " + termid.ToString("00"));
                     // The temp file gets the same text as listBox1, so chars 3–9 of each line give
                     // the month key used below.
                     gecici.WriteLine(dizi);
@@ -692,7 +691,7 @@ namespace EVVOLIN
             int sayim = 0;
             while (s.Peek() >= 0)
             {
-                string sat = s.ReadLine();
+                s.ReadLine();
                 sayim = sayim + 1;
             }
             s.Close();
@@ -738,7 +737,7 @@ namespace EVVOLIN
                         StreamReader op = new StreamReader(arsiv_adi);
                         while (op.Peek() >= 0)
                         {
-                            string sata = op.ReadLine();
+                            op.ReadLine();
                             arsivsayi = arsivsayi + 1;
                         }
                         op.Close();
@@ -770,13 +769,9 @@ namespace EVVOLIN
                     arsiv.Close();
                     d.Close();
 
-                    DateTime today = DateTime.Today;
-
-                    string Altkatalog = today.Month.ToString("00") + "-" + today.Year.ToString("0000");
-
                     StreamReader yaz = new StreamReader(directorym + "gecici.txt");
                     string sat1 = yaz.ReadLine();
-                    string key1 = Convert.ToString(sat1);
+                    string key1 = sat1;
                     // Chars 3–9 of "dd-MM-20yy ..." are "MM-20yy", so each month's records go to
                     // dir2 + "MM-20yy.txt".
                     key1 = key1.Substring(3, 7);
@@ -793,7 +788,7 @@ namespace EVVOLIN
                         StreamReader op = new StreamReader(arsiv_adi);
                         while (op.Peek() >= 0)
                         {
-                            string sata = op.ReadLine();
+                            op.ReadLine();
                             arsivsayi = arsivsayi + 1;
                         }
                         op.Close();
@@ -809,7 +804,7 @@ namespace EVVOLIN
                         StreamWriter arsiv1 = File.AppendText(arsiv_adi);
 
                         string sat11 = oku.ReadLine();
-                        key1 = Convert.ToString(sat11);
+                        key1 = sat11;
                         key1 = key1.Substring(3, 7);
                         // Lines go to the same file while the month key stays the same. A new key
                         // closes the current file and switches to that month's file, numbering on
@@ -1005,7 +1000,7 @@ namespace EVVOLIN
                     StreamReader op = new StreamReader(arsiv_adi, System.Text.Encoding.GetEncoding("iso-8859-9"));
                     while (op.Peek() >= 0)
                     {
-                        string sata = op.ReadLine();
+                        op.ReadLine();
                         arsivsayi = arsivsayi + 1;
                     }
                     op.Close();
@@ -1028,7 +1023,6 @@ namespace EVVOLIN
                 }
                 arsiv.Close();
 
-                string myDate = DateTime.Today.Month.ToString("00") + "-" + DateTime.Today.Year.ToString("0000");
                 // listBox1 must hold at least one line here.
                 gun1 = Convert.ToString(listBox1.Items[0]);
                 gun1 = gun1.Substring(3, 7);
@@ -1046,7 +1040,7 @@ namespace EVVOLIN
                         StreamReader sorgu = new StreamReader(arsiv_adi, System.Text.Encoding.GetEncoding("iso-8859-9"));
                         while (sorgu.Peek() >= 0)
                         {
-                            string sat1 = sorgu.ReadLine();
+                            sorgu.ReadLine();
                             arsivsayi = arsivsayi + 1;
                         }
                         sorgu.Close();

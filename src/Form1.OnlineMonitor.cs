@@ -89,7 +89,7 @@ namespace EVVOLIN
 
             data = System.Text.Encoding.ASCII.GetBytes(t);
 
-            datau = 0;//datau int tipinde deðiþkenken uint yapýlarak conv verler oluþmaktadýr.
+            datau = 0;//datau int tipinde değişkenken uint yapılarak conv verler oluşmaktadır.
             datasayisi = 0;
             chksum = 0;
             nbag++;
@@ -130,7 +130,7 @@ namespace EVVOLIN
                             // offset 27 for 8 chars.
                             long kartno = Convert.ToInt64(gg.Substring(22 + (13 - Convert.ToInt16(textBox152.Text)), Convert.ToInt16(textBox152.Text)));
                             int term_id = Convert.ToInt16(gg.Substring(41, 2));
-                            Int16 h_tipi = Convert.ToInt16(gg.Substring(37, 2));//1 giriþ 2 çýkýþ
+                            Int16 h_tipi = Convert.ToInt16(gg.Substring(37, 2));//1 giriş 2 çıkış
                             DateTime tarih=Convert.ToDateTime(gg.Substring(0, 20));
                             // A missing or failing terminal lookup leaves the name empty instead
                             // of stopping the pass.
@@ -162,8 +162,6 @@ namespace EVVOLIN
 
                                      adi = dr[0].ToString();
                                      soyadi = dr[1].ToString();
-                                     string sicil = dr[2].ToString();
-                                     string bolum = dr[3].ToString();
                                     kartgrup = Convert.ToInt64(dr[4]);
                                     double saatucret = Convert.ToDouble(dr[5]);
                                 }
@@ -208,10 +206,9 @@ namespace EVVOLIN
             // con_baska, which closes their client when turb is 0.
             if (!Convert.ToBoolean(dataGridView13[0, nbag].Value)) goto con_baska;
 
-            object xmld = dataGridView13[1, nbag].Value;
             port = Convert.ToInt32(dataGridView13[2, nbag].Value);
             
-            tpsonl = Convert.ToString(xmld);
+            tpsonl = Convert.ToString(dataGridView13[1, nbag].Value);
             // A row with an empty address is skipped without touching its client.
             if (tpsonl == "") goto seneli;
             terminalid = Convert.ToInt16(dataGridView13[3, nbag].Value);
@@ -254,20 +251,12 @@ namespace EVVOLIN
                 {
                     goto con_baska;
                 }
-                byte k, k1, k2, k3, k4, k5, k6, k7, k8, k9, k10, k11, k12, k13;
+                byte k, k1, k2, k3, k4;
                 k = bytes[1];
                 k1 = bytes[2];
                 k2 = bytes[3];
                 k3 = bytes[4];
                 k4 = bytes[5];
-                k5 = bytes[6];
-                k6 = bytes[7];
-                k7 = bytes[8];
-                k8 = bytes[9];
-                k9 = bytes[10];
-                k10 = bytes[11];
-                k11 = bytes[12];
-                k12 = bytes[13];
 
                 // A record counts only if one of the first four card bytes is nonzero; a card code
                 // held in the last byte alone is not listed.
@@ -418,7 +407,7 @@ namespace EVVOLIN
             toolStripStatusLabel1.Visible = false;
         }
         #endregion
-        #region hareket tablosundan veri çekme alanlarý
+        #region hareket tablosundan veri çekme alanları
 
         private void saatAralığıHareketleriToolStripMenuItem_Click(object sender, EventArgs e)
         {

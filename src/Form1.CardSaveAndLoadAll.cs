@@ -19,7 +19,7 @@ namespace EVVOLIN
         private void kartyukletum()
         {
             Int32 n   ;
-            Int64 ckontor;
+            Int64 kart_grup;
             Int32 d = 0;
             
             
@@ -82,13 +82,13 @@ namespace EVVOLIN
             {
                 // An exception while clearing is swallowed and loading goes on. Only a reply in
                 // bytes[0] other than 49 is logged.
-                ethtx9[0] = (byte)39;
-                ethtx9[1] = (byte)0;
-                ethtx9[2] = (byte)59;
-                ethtx9[3] = (byte)(157);
-                ethtx9[4] = (byte)(255);
-                ethtx9[5] = (byte)(1);
-                ethtx9[6] = (byte)(0);
+                ethtx9[0] = 39;
+                ethtx9[1] = 0;
+                ethtx9[2] = 59;
+                ethtx9[3] = 157;
+                ethtx9[4] = 255;
+                ethtx9[5] = 1;
+                ethtx9[6] = 0;
                 // Byte 7 is the sum of bytes 0 to 6 modulo 256. With the values above,
                 // 39+0+59+157+255+1+0 = 511, and 511 % 256 = 255. If any of bytes 0 to 6 changes,
                 // this byte changes with it.
@@ -103,8 +103,8 @@ namespace EVVOLIN
             {
 
             }
-            long i, said1;
-            byte ad4, ad3, ad2, ad1, ips;
+            long i, kartno;
+            byte knohex0, knohex1, knohex2, knohex3, knohex4;
             byte cksum;
 
 
@@ -131,21 +131,21 @@ namespace EVVOLIN
 
                         }
 
-                        said1 = Convert.ToInt64(dr[6]);
+                        kartno = Convert.ToInt64(dr[6]);
 
                         // The card number is written as lowercase hex, left-padded to ten digits
                         // and cut into five bytes, most significant first. Example: 305419896 is
-                        // 12345678 in hex, padded to 0012345678, which gives ad4=0x00, ad3=0x12,
-                        // ad2=0x34, ad1=0x56, ips=0x78. A number needing more than ten hex digits
+                        // 12345678 in hex, padded to 0012345678, which gives the bytes 0x00, 0x12,
+                        // 0x34, 0x56, 0x78 (knohex0-4). A number needing more than ten hex digits
                         // is not padded, and the five pairs then come from its leading digits.
-                        string hexValue = String.Format("{0:x}", said1);
+                        string hexValue = String.Format("{0:x}", kartno);
                         while (hexValue.Length < 10) hexValue = "0" + hexValue;
 
-                        ad4 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(0, 2), 16));
-                        ad3 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(2, 2), 16));
-                        ad2 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(4, 2), 16));
-                        ad1 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(6, 2), 16));
-                        ips = Convert.ToByte(Convert.ToInt16(hexValue.Substring(8, 2), 16));
+                        knohex0 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(0, 2), 16));
+                        knohex1 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(2, 2), 16));
+                        knohex2 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(4, 2), 16));
+                        knohex3 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(6, 2), 16));
+                        knohex4 = Convert.ToByte(Convert.ToInt16(hexValue.Substring(8, 2), 16));
 
 
 
@@ -172,9 +172,7 @@ namespace EVVOLIN
                             if (kchar == 252) kchar = 'u'; if (kchar == 220) kchar = 'U';
                             if (kchar == 351) kchar = 's'; if (kchar == 350) kchar = 'S';
 
-                            byte kbyte;
-                            kbyte = Convert.ToByte(kchar);
-                            ethtx511[i] = kbyte;
+                            ethtx511[i] = Convert.ToByte(kchar);
                             w++;
                         }
 
@@ -203,10 +201,10 @@ namespace EVVOLIN
                         // Column 5 is the card's group. It goes into textBox8 just before
                         // kart_grubu_detay_oku, the same order used in button49_Click and
                         // listBox4_Click.
-                        ckontor = Convert.ToInt64(dr[5].ToString());
+                        kart_grup = Convert.ToInt64(dr[5].ToString());
 
                         ipleri_oku();
-                        textBox8.Text = ckontor.ToString();
+                        textBox8.Text = kart_grup.ToString();
                         kart_grubu_detay_oku();
                         d = 0;
                         // Picks the dataGridView2 row whose column 5 matches the connected
@@ -450,11 +448,11 @@ namespace EVVOLIN
 
 
                         ethtx511[0] = 24; //adet
-                        ethtx511[1] = ad4;
-                        ethtx511[2] = ad3;
-                        ethtx511[3] = ad2;
-                        ethtx511[4] = ad1;
-                        ethtx511[5] = ips;
+                        ethtx511[1] = knohex0;
+                        ethtx511[2] = knohex1;
+                        ethtx511[3] = knohex2;
+                        ethtx511[4] = knohex3;
+                        ethtx511[5] = knohex4;
                         ethtx511[6] = 34;   // ACİL GEÇİŞ
 
                         // Convert.ToBoolean returns false for null, so an unticked or empty column
@@ -467,7 +465,7 @@ namespace EVVOLIN
                         // The frame buffer is reused for every card, so bytes 76 to 508 are zeroed
                         // on each pass. Bytes 0 to 75 are all rewritten above, so nothing from the
                         // previous card reaches the terminal.
-                        for (i = 76; i < 509; i++) ethtx511[i] = (byte)0;
+                        for (i = 76; i < 509; i++) ethtx511[i] = 0;
 
                         // The checksum is the sum of bytes 0 to 508, kept to one byte by the cast,
                         // so it wraps at 256. A sum of 1000 gives 1000 - 3*256 = 232. Any byte
@@ -476,23 +474,23 @@ namespace EVVOLIN
                         cksum = 0;
                         for (i = 0; i < 509; i++)
                         {
-                            cksum = (byte)(cksum + (byte)ethtx511[i]);
+                            cksum = (byte)(cksum + ethtx511[i]);
                         }
                         ethtx511[509] = cksum;
-                        ethtx511[510] = (byte)255;
+                        ethtx511[510] = 255;
 
                         no(7);
 
                         // Only bytes[0] equal to 49 counts as loaded. Otherwise bytes[1] picks the
                         // message: 49 for a zero card number, 50 for a repeated card, and anything
                         // else gives a general failure naming the terminal.
-                        if (bytes[0] != (byte)49)
+                        if (bytes[0] != 49)
                         {
-                            if (bytes[1] == (byte)49)
+                            if (bytes[1] == 49)
                             {
                                 listBox7.Items.Add("SIFIR No'lu KART  yüklenmedi ...");
                             }
-                            else if (bytes[1] == (byte)50)
+                            else if (bytes[1] == 50)
                             {
                                 listBox7.Items.Add(dr[6].ToString() + "  TEKRARLANAN KART kullanılamaz ...");
                             }
@@ -556,32 +554,32 @@ namespace EVVOLIN
             {
                 cn.Open();
                 //kart ekle
-                Int64 xs = Convert.ToInt64(textBox103.Text);
-                string xs1 = textBox104.Text;
-                string xs2 = textBox105.Text;
-                string xs3 = textBox106.Text;
+                Int64 kartno = Convert.ToInt64(textBox103.Text);
+                string ad = textBox104.Text;
+                string soyad = textBox105.Text;
+                string sicil = textBox106.Text;
 
                 // These values are read through Int32, so values outside the Int32 range throw
                 // even though the target is Int64.
-                Int64 x11 = Convert.ToInt32(textBox111.Text);
-                Int64 x13 = Convert.ToInt32(textBox110.Text);
+                Int64 g_gecis = Convert.ToInt32(textBox111.Text);
+                Int64 g_sure = Convert.ToInt32(textBox110.Text);
 
-                Int64 px15 = 0;
+                Int64 kart_grup = 0;
 
                 Int32 d; 
 
                 // If more than one row is ticked, the last ticked row with a group number wins.
-                // px15 stays 0 when nothing usable is ticked.
+                // kart_grup stays 0 when nothing usable is ticked.
                 for (d = 0; d < dataGridView5.RowCount; d++)
                 {
                     if (Convert.ToBoolean(dataGridView5[0, d].Value ) && dataGridView5[1, d].Value != null)
                     {
-                        px15 = Convert.ToInt64(dataGridView5[1, d].Value);
+                        kart_grup = Convert.ToInt64(dataGridView5[1, d].Value);
                     }
 
                 }
 
-                if (px15 == 0)
+                if (kart_grup == 0)
                 {
                     MessageBox.Show("KART GRUBU SEÇİNİZ...");
                     olumsuz1();
@@ -589,14 +587,14 @@ namespace EVVOLIN
                 }
 
                 ipleri_oku();
-                textBox8.Text = px15.ToString();
+                textBox8.Text = kart_grup.ToString();
                 kart_grubu_detay_oku();
 
-                DateTime x16 = dateTimePicker4.Value;
-                DateTime x18 = dateTimePicker5.Value;   
-                double x144 = Convert.ToDouble(textBox107.Text);
-                double x15 = Convert.ToDouble(textBox109.Text);
-                int d1 = comboBox7.SelectedIndex;
+                DateTime tarih1 = dateTimePicker4.Value;
+                DateTime tarih2 = dateTimePicker5.Value;   
+                double genel_kontor = Convert.ToDouble(textBox107.Text);
+                double saat_ucret = Convert.ToDouble(textBox109.Text);
+                int bolum_sira = comboBox7.SelectedIndex;
 
                 if (textBox1.Text == "admin")
                 {
@@ -604,18 +602,18 @@ namespace EVVOLIN
                     using (SqlCeCommand cm = new SqlCeCommand("INSERT INTO kartlar(kartno,ad,soyad,sicil,bolum,saat_ucret,tarih1,tarih2,g_gecis,g_sure,genel_kontor,anti_pb,gg_kont,gs_kont,kapasite_kont,kontor_kont,skontor_kont,s_disi_kont,gg_gec_kont,kart_grup) VALUES (@kartno,@ad,@soyad,@sicil,@bolum,@saat_ucret,@tarih1,@tarih2,@g_gecis,@g_sure,@genel_kontor,@anti_pb,@gg_kont,@gs_kont,@kapasite_kont,@kontor_kont,@skontor_kont,@s_disi_kont,@gg_gec_kont,@kart_grup )", cn))
                     {
 
-                        cm.Parameters.AddWithValue("@kartno", xs);
-                        cm.Parameters.AddWithValue("@ad", xs1);
-                        cm.Parameters.AddWithValue("@soyad", xs2);
-                        cm.Parameters.AddWithValue("@sicil", xs3);
-                        cm.Parameters.AddWithValue("@saat_ucret", x15);
-                        cm.Parameters.AddWithValue("@g_gecis", x11);
-                        cm.Parameters.AddWithValue("@g_sure", x13);
-                        cm.Parameters.AddWithValue("@tarih1", x16);
-                        cm.Parameters.AddWithValue("@tarih2", x18);
-                        cm.Parameters.AddWithValue("@genel_kontor", x144);
-                        cm.Parameters.AddWithValue("@kart_grup", px15);
-                        if (d1 >= 0)
+                        cm.Parameters.AddWithValue("@kartno", kartno);
+                        cm.Parameters.AddWithValue("@ad", ad);
+                        cm.Parameters.AddWithValue("@soyad", soyad);
+                        cm.Parameters.AddWithValue("@sicil", sicil);
+                        cm.Parameters.AddWithValue("@saat_ucret", saat_ucret);
+                        cm.Parameters.AddWithValue("@g_gecis", g_gecis);
+                        cm.Parameters.AddWithValue("@g_sure", g_sure);
+                        cm.Parameters.AddWithValue("@tarih1", tarih1);
+                        cm.Parameters.AddWithValue("@tarih2", tarih2);
+                        cm.Parameters.AddWithValue("@genel_kontor", genel_kontor);
+                        cm.Parameters.AddWithValue("@kart_grup", kart_grup);
+                        if (bolum_sira >= 0)
                         {
                             cm.Parameters.AddWithValue("@bolum", comboBox7.SelectedItem);
                         }
@@ -716,7 +714,7 @@ namespace EVVOLIN
 
                 using (SqlCeCommand cmd = new SqlCeCommand("SELECT kartno FROM kartlar where kartno=@kartno", cn))
                 {
-                    cmd.Parameters.AddWithValue("@kartno", (Int64)xs);
+                    cmd.Parameters.AddWithValue("@kartno", kartno);
                     SqlCeDataReader dr = cmd.ExecuteReader();
                     int dsayim = 0;
                     try
@@ -747,18 +745,18 @@ namespace EVVOLIN
                 {
                     // This statement names the total @g_kontor while the insert uses
                     // @genel_kontor. Both fill the genel_kontor column.
-                    cm.Parameters.AddWithValue("@kartno", (Int64)xs);
-                    cm.Parameters.AddWithValue("@ad", xs1);
-                    cm.Parameters.AddWithValue("@soyad", xs2);
-                    cm.Parameters.AddWithValue("@sicil", xs3);
-                    cm.Parameters.AddWithValue("@saat_ucret", x15);
-                    cm.Parameters.AddWithValue("@g_gecis", x11);
-                    cm.Parameters.AddWithValue("@g_sure", x13);
-                    cm.Parameters.AddWithValue("@tarih1", x16);
-                    cm.Parameters.AddWithValue("@tarih2", x18);
-                    cm.Parameters.AddWithValue("@g_kontor", x144);
-                    cm.Parameters.AddWithValue("@kart_grup", px15);
-                    if (d1 >= 0)
+                    cm.Parameters.AddWithValue("@kartno", kartno);
+                    cm.Parameters.AddWithValue("@ad", ad);
+                    cm.Parameters.AddWithValue("@soyad", soyad);
+                    cm.Parameters.AddWithValue("@sicil", sicil);
+                    cm.Parameters.AddWithValue("@saat_ucret", saat_ucret);
+                    cm.Parameters.AddWithValue("@g_gecis", g_gecis);
+                    cm.Parameters.AddWithValue("@g_sure", g_sure);
+                    cm.Parameters.AddWithValue("@tarih1", tarih1);
+                    cm.Parameters.AddWithValue("@tarih2", tarih2);
+                    cm.Parameters.AddWithValue("@g_kontor", genel_kontor);
+                    cm.Parameters.AddWithValue("@kart_grup", kart_grup);
+                    if (bolum_sira >= 0)
                     {
                         cm.Parameters.AddWithValue("@bolum", comboBox7.SelectedItem);
                     }
@@ -1056,16 +1054,16 @@ namespace EVVOLIN
                     kart_oku();
 
                     Int32 d;
-                    Int64 px15 = 0;
+                    Int64 kart_grup = 0;
                     for (d = 0; d < dataGridView5.RowCount; d++)
                     {
                         if (Convert.ToBoolean(dataGridView5[0, d].Value) && dataGridView5[1, d].Value != null)
                         {
-                            px15 = Convert.ToInt64(dataGridView5[1, d].Value);
+                            kart_grup = Convert.ToInt64(dataGridView5[1, d].Value);
                         }
                     }
                     ipleri_oku();
-                    textBox8.Text = px15.ToString();
+                    textBox8.Text = kart_grup.ToString();
                     kart_grubu_detay_oku();
 
                     goto ciksigit;

@@ -113,10 +113,9 @@ namespace EVVOLIN {
 
             if (Convert.ToBoolean(dataGridView7[0, nbag].Value) != true) return;
 
-            object cevap = dataGridView7[1, nbag].Value;
             port = Convert.ToInt32(dataGridView7[2, nbag].Value);
 
-            tpsonl = Convert.ToString(cevap);
+            tpsonl = Convert.ToString(dataGridView7[1, nbag].Value);
             if (tpsonl == "") return;
 
             string trm = Convert.ToString(dataGridView7[3, nbag].Value);
@@ -380,7 +379,7 @@ namespace EVVOLIN {
 
             StreamReader ilkOku = new StreamReader("gecici.txt", Encoding.GetEncoding("iso-8859-9"));
             string satirm = ilkOku.ReadLine();
-            string ayyil = Convert.ToString(satirm);
+            string ayyil = satirm;
             // Characters 3 to 9 of the line give month and year, so "07-03-2024" yields "03-2024"
             // and the file name 03-2024.txt.
             ayyil = ayyil.Substring(3, 7);
@@ -409,7 +408,7 @@ namespace EVVOLIN {
             while (aylikOku.Peek() >= 0)
             {
                 satirm = aylikOku.ReadLine();
-                ayyil = Convert.ToString(satirm);
+                ayyil = satirm;
                 ayyil = ayyil.Substring(3, 7);
 
                 // A batch that spans months switches to the new month's file when the date
@@ -491,7 +490,6 @@ namespace EVVOLIN {
                 ng = Convert.ToString(dataGridView1[3, xd].Value);
                 hg = Convert.ToString(dataGridView1[4, xd].Value);
                 ip = "STATİK IP";
-                fd = fd.Substring(0, fd.Length);
 
                 // An empty IP writes nothing and only reloads the list.
                 if (fd == "") goto aditip1;
@@ -563,7 +561,6 @@ namespace EVVOLIN {
                     ng = Convert.ToString(dataGridView1[3, i].Value);
                     hg = Convert.ToString(dataGridView1[4, i].Value);
                     ip = "STATİK IP";
-                    fd = fd.Substring(0, fd.Length);
                     if (fd == "") continue;
                     if (Convert.ToString(dataGridView1[6, i].Value) == "LAN") continue;
                     string mod = fd + ";" + fg + ";" + bg + ";" + ng + ";" + hg + ";" + " " + ";" + " " + ";" + ip + ";";
@@ -606,7 +603,6 @@ namespace EVVOLIN {
                     ng = Convert.ToString(dataGridView1[3, i].Value);
                     hg = Convert.ToString(dataGridView1[4, i].Value);
                     ip = "STATİK IP";
-                    fd = fd.Substring(0, fd.Length);
 
 
                     if (fd == "") continue;
@@ -651,12 +647,9 @@ namespace EVVOLIN {
         }
 
         private void button57_Click(object sender, EventArgs e) {
-
-            string aaa = 3020.ToString("00000") + ".jpg";
         }
 
         private void button58_Click(object sender, EventArgs e) {
-            string aaa = 702.ToString("00000") + ".jpg";
         }
 
         private void aKolonunTamamınıAktifYapToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -762,9 +755,6 @@ namespace EVVOLIN {
                             dataGridView3[4, ofsb].Value = rdr[3];
 
                             ofsb++;
-                        }
-                        int te = 0;
-                        for (te = 3; te < 19; te++) {
                         }
                         using (SqlCeCommand cmd1 = new SqlCeCommand("SELECT r_id,r_grup,tanim FROM reader where r_termid =@term_id order by r_id", con)) {
                             try {
