@@ -506,19 +506,19 @@ namespace EVVOLIN
                 normalkart = System.Convert.ToInt64(textBox103.Text);
                 yeni = String.Format("{0:x}", normalkart);
                 while (yeni.Length < 10) yeni = "0" + yeni;
-                byte ddb, eer, ebr, dcr, del;
-                ddb = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(0, 2), 16));
-                eer = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(2, 2), 16));
-                ebr = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(4, 2), 16));
-                dcr = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(6, 2), 16));
-                del = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(8, 2), 16));
+                byte knohex0, knohex1, knohex2, knohex3, knohex4;
+                knohex0 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(0, 2), 16));
+                knohex1 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(2, 2), 16));
+                knohex2 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(4, 2), 16));
+                knohex3 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(6, 2), 16));
+                knohex4 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(8, 2), 16));
 
                 ethtx9[0] = 25;  /* Command */
-                ethtx9[1] = ddb;
-                ethtx9[2] = eer;
-                ethtx9[3] = ebr;
-                ethtx9[4] = dcr;
-                ethtx9[5] = del;
+                ethtx9[1] = knohex0;
+                ethtx9[2] = knohex1;
+                ethtx9[3] = knohex2;
+                ethtx9[4] = knohex3;
+                ethtx9[5] = knohex4;
                 ethtx9[6] = 0;
                 ethtx9[7] = System.Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);
                 ethtx9[8] = 9;
@@ -620,12 +620,12 @@ namespace EVVOLIN
                         normalkart = System.Convert.ToInt64(textBox103.Text);
                         yeni = String.Format("{0:x}", normalkart);
                         while (yeni.Length < 10) yeni = "0" + yeni;
-                        byte ddb, eer, ebr, dcr, del,m;
-                        ddb = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(0, 2), 16));
-                        eer = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(2, 2), 16));
-                        ebr = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(4, 2), 16));
-                        dcr = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(6, 2), 16));
-                        del = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(8, 2), 16));
+                        byte knohex0, knohex1, knohex2, knohex3, knohex4,m;
+                        knohex0 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(0, 2), 16));
+                        knohex1 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(2, 2), 16));
+                        knohex2 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(4, 2), 16));
+                        knohex3 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(6, 2), 16));
+                        knohex4 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(8, 2), 16));
                         int h;
                         string text = "";
                         while (text.Length < 17) text = text + " ";
@@ -892,11 +892,11 @@ namespace EVVOLIN
 
 
                         ethtx511[0] = 24;  /* Command */
-                        ethtx511[1] = ddb;
-                        ethtx511[2] = eer;
-                        ethtx511[3] = ebr;
-                        ethtx511[4] = dcr;
-                        ethtx511[5] = del;
+                        ethtx511[1] = knohex0;
+                        ethtx511[2] = knohex1;
+                        ethtx511[3] = knohex2;
+                        ethtx511[4] = knohex3;
+                        ethtx511[5] = knohex4;
                         ethtx511[6] = 33;
                         for (j = 76; j < 509; j++)
                         {
