@@ -620,7 +620,7 @@ namespace EVVOLIN
                         normalkart = System.Convert.ToInt64(textBox103.Text);
                         yeni = String.Format("{0:x}", normalkart);
                         while (yeni.Length < 10) yeni = "0" + yeni;
-                        byte knohex0, knohex1, knohex2, knohex3, knohex4,m;
+                        byte knohex0, knohex1, knohex2, knohex3, knohex4;
                         knohex0 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(0, 2), 16));
                         knohex1 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(2, 2), 16));
                         knohex2 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(4, 2), 16));
@@ -731,8 +731,7 @@ namespace EVVOLIN
 
                             }
 
-                            m = Convert.ToByte(characters[0]);
-                            ethtx511[j] = m;
+                            ethtx511[j] = Convert.ToByte(characters[0]);
                             h++;
                         }
                         text = "";
