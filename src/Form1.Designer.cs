@@ -276,7 +276,7 @@ namespace EVVOLIN
                 finally
                 {
                     if (komut != null)
-                        ((IDisposable)komut).Dispose();
+                        komut.Dispose();
                 }
 
                 cn.Close();
@@ -882,11 +882,11 @@ namespace EVVOLIN
                         ethtx511[74] = 0;
                         if (System.Convert.ToBoolean(dataGridView2[13, nbag].Value))
                         {
-                            ethtx511[75] = Convert.ToByte(0);
+                            ethtx511[75] = 0;
                         }
                         else
                         {
-                            ethtx511[75] = Convert.ToByte(0);
+                            ethtx511[75] = 0;
                         }
 
 
@@ -907,7 +907,7 @@ namespace EVVOLIN
                         {
                             bb += ethtx511[j];
                         }
-                        ethtx511[509] = Convert.ToByte(bb);
+                        ethtx511[509] = bb;
                         ethtx511[510] = 255;
 
                         no(7);
