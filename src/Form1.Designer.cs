@@ -16,7 +16,7 @@ namespace EVVOLIN
                 DateTime txtntarih2 = dateTimePicker7.Value;
                 int hareket_say = 0, toplam_say = 0;
                 double pay_check_tutar, pay_check_ustu_tutar = 0, tot_pay_check_tutar = 0;
-                string Sagrd = "";
+                string ad_soyad = "";
                 SqlCeDataReader dr;
                 string prs = "00000";
                 System.TimeSpan diffResult;
@@ -185,8 +185,8 @@ namespace EVVOLIN
 
                             if (toplamsureonrs > 0)
                             {
-                                listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
-                                listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
+                                listBox6.Items.Add(((ad_soyad + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
+                                listBox8.Items.Add(((ad_soyad + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
                                 tot_pay_check_tutar = pay_check_ustu_tutar + tot_pay_check_tutar;
                                 tot_mol_say = tot_line_time + tot_mol_say;
                                 toplamsure = toplamsureonrs + toplamsure;
@@ -230,7 +230,7 @@ namespace EVVOLIN
                                 say2 = 1;
                                 diffResult = tespit2 - tespit0;
                                 hareket_say = hareket_say + 1;
-                                Sagrd = (System.Convert.ToString(dr[1]) + " " + System.Convert.ToString(dr[2]));
+                                ad_soyad = (System.Convert.ToString(dr[1]) + " " + System.Convert.ToString(dr[2]));
                                 if (System.Convert.ToString(dr[6]) == "")
                                 {
                                     alnan_ucret = 0;
@@ -259,8 +259,8 @@ namespace EVVOLIN
 
                     if (toplamsureonrs > 0)
                     {
-                        listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
-                        listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
+                        listBox6.Items.Add(((ad_soyad + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
+                        listBox8.Items.Add(((ad_soyad + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
 
                         tot_pay_check_tutar = pay_check_ustu_tutar + tot_pay_check_tutar;
                         tot_mol_say = tot_line_time + tot_mol_say;
