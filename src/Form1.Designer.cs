@@ -26,10 +26,10 @@ namespace EVVOLIN
                 int say2 = 1;
                 int tespit3 = 0;
                 double alnan_ucret = 0;
-                double t1 = 0;
-                double t2 = 0;
-                double t3 = 0;
-                double t4 = 0;
+                double ilksure = 0;
+                double uzunluk = 0;
+                double katsayi = 0;
+                double asim = 0;
                 double toplamsureonrs = 0;
                 double toplamsure = 0;
 
@@ -127,9 +127,9 @@ namespace EVVOLIN
                     {
                         try
                         {
-                            t1 = (System.Convert.ToInt32(dr1[1]));
-                            t2 = (System.Convert.ToInt32(dr1[2]));
-                            t3 = System.Convert.ToDouble(dr1[3]);
+                            ilksure = (System.Convert.ToInt32(dr1[1]));
+                            uzunluk = (System.Convert.ToInt32(dr1[2]));
+                            katsayi = System.Convert.ToDouble(dr1[3]);
                         }
                         catch (SqlCeException) { }
                     }
@@ -173,14 +173,14 @@ namespace EVVOLIN
                         }
                         if (oldktno0 != ktno0)
                         {
-                            if (diffResultt.TotalMinutes > t1)
+                            if (diffResultt.TotalMinutes > ilksure)
                             {
-                                t4 = (int)diffResultt.TotalMinutes - t1;
-                                pay_check_tutar = (alnan_ucret / 60) * t4 * t3;
+                                asim = (int)diffResultt.TotalMinutes - ilksure;
+                                pay_check_tutar = (alnan_ucret / 60) * asim * katsayi;
                                 pay_check_tutar = System.Convert.ToInt32(pay_check_tutar);
                                 pay_check_ustu_tutar = pay_check_ustu_tutar + pay_check_tutar;
                                 tot_line_time = tot_line_time + diffResultt;
-                                toplamsureonrs = toplamsureonrs + t4;
+                                toplamsureonrs = toplamsureonrs + asim;
                             }
 
                             if (toplamsureonrs > 0)
@@ -201,14 +201,14 @@ namespace EVVOLIN
                         }
                         if (tespit6.ToString().Substring(0, 10) != System.Convert.ToDateTime(dr[3]).ToString().Substring(0, 10))
                         {
-                            if (diffResultt.TotalMinutes > t1)
+                            if (diffResultt.TotalMinutes > ilksure)
                             {
-                                t4 = (int)diffResultt.TotalMinutes - t1;
-                                pay_check_tutar = (alnan_ucret / 60) * t4 * t3;
+                                asim = (int)diffResultt.TotalMinutes - ilksure;
+                                pay_check_tutar = (alnan_ucret / 60) * asim * katsayi;
                                 pay_check_tutar = System.Convert.ToInt32(pay_check_tutar);
                                 pay_check_ustu_tutar = pay_check_ustu_tutar + pay_check_tutar;
                                 tot_line_time = tot_line_time + diffResultt;
-                                toplamsureonrs = toplamsureonrs + t4;
+                                toplamsureonrs = toplamsureonrs + asim;
                             }
 
                             say2 = 1;
@@ -247,14 +247,14 @@ namespace EVVOLIN
                     }
 
                     //son
-                    if (diffResultt.TotalMinutes > t1)
+                    if (diffResultt.TotalMinutes > ilksure)
                     {
-                        t4 = (int)diffResultt.TotalMinutes - t1;
-                        pay_check_tutar = (alnan_ucret / 60) * t4 * t3;
+                        asim = (int)diffResultt.TotalMinutes - ilksure;
+                        pay_check_tutar = (alnan_ucret / 60) * asim * katsayi;
                         pay_check_tutar = System.Convert.ToInt32(pay_check_tutar);
                         pay_check_ustu_tutar = pay_check_ustu_tutar + pay_check_tutar;
                         tot_line_time = tot_line_time + diffResultt;
-                        toplamsureonrs = toplamsureonrs + t4;
+                        toplamsureonrs = toplamsureonrs + asim;
                     }
 
                     if (toplamsureonrs > 0)
