@@ -16,7 +16,7 @@ namespace EVVOLIN
                 DateTime txtntarih2 = dateTimePicker7.Value;
                 int hareket_say = 0, toplam_say = 0;
                 double pay_check_tutar, pay_check_ustu_tutar = 0, tot_pay_check_tutar = 0;
-                string Sagrd = "";
+                string ad_soyad = "";
                 SqlCeDataReader dr;
                 string prs = "00000";
                 System.TimeSpan diffResult;
@@ -26,10 +26,10 @@ namespace EVVOLIN
                 int say2 = 1;
                 int tespit3 = 0;
                 double alnan_ucret = 0;
-                double t1 = 0;
-                double t2 = 0;
-                double t3 = 0;
-                double t4 = 0;
+                double ilksure = 0;
+                double uzunluk = 0;
+                double katsayi = 0;
+                double asim = 0;
                 double toplamsureonrs = 0;
                 double toplamsure = 0;
 
@@ -127,9 +127,9 @@ namespace EVVOLIN
                     {
                         try
                         {
-                            t1 = (System.Convert.ToInt32(dr1[1]));
-                            t2 = (System.Convert.ToInt32(dr1[2]));
-                            t3 = System.Convert.ToDouble(dr1[3]);
+                            ilksure = (System.Convert.ToInt32(dr1[1]));
+                            uzunluk = (System.Convert.ToInt32(dr1[2]));
+                            katsayi = System.Convert.ToDouble(dr1[3]);
                         }
                         catch (SqlCeException) { }
                     }
@@ -173,20 +173,20 @@ namespace EVVOLIN
                         }
                         if (oldktno0 != ktno0)
                         {
-                            if (diffResultt.TotalMinutes > t1)
+                            if (diffResultt.TotalMinutes > ilksure)
                             {
-                                t4 = (int)diffResultt.TotalMinutes - t1;
-                                pay_check_tutar = (alnan_ucret / 60) * t4 * t3;
+                                asim = (int)diffResultt.TotalMinutes - ilksure;
+                                pay_check_tutar = (alnan_ucret / 60) * asim * katsayi;
                                 pay_check_tutar = System.Convert.ToInt32(pay_check_tutar);
                                 pay_check_ustu_tutar = pay_check_ustu_tutar + pay_check_tutar;
                                 tot_line_time = tot_line_time + diffResultt;
-                                toplamsureonrs = toplamsureonrs + t4;
+                                toplamsureonrs = toplamsureonrs + asim;
                             }
 
                             if (toplamsureonrs > 0)
                             {
-                                listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
-                                listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
+                                listBox6.Items.Add(((ad_soyad + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
+                                listBox8.Items.Add(((ad_soyad + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
                                 tot_pay_check_tutar = pay_check_ustu_tutar + tot_pay_check_tutar;
                                 tot_mol_say = tot_line_time + tot_mol_say;
                                 toplamsure = toplamsureonrs + toplamsure;
@@ -201,14 +201,14 @@ namespace EVVOLIN
                         }
                         if (tespit6.ToString().Substring(0, 10) != System.Convert.ToDateTime(dr[3]).ToString().Substring(0, 10))
                         {
-                            if (diffResultt.TotalMinutes > t1)
+                            if (diffResultt.TotalMinutes > ilksure)
                             {
-                                t4 = (int)diffResultt.TotalMinutes - t1;
-                                pay_check_tutar = (alnan_ucret / 60) * t4 * t3;
+                                asim = (int)diffResultt.TotalMinutes - ilksure;
+                                pay_check_tutar = (alnan_ucret / 60) * asim * katsayi;
                                 pay_check_tutar = System.Convert.ToInt32(pay_check_tutar);
                                 pay_check_ustu_tutar = pay_check_ustu_tutar + pay_check_tutar;
                                 tot_line_time = tot_line_time + diffResultt;
-                                toplamsureonrs = toplamsureonrs + t4;
+                                toplamsureonrs = toplamsureonrs + asim;
                             }
 
                             say2 = 1;
@@ -230,7 +230,7 @@ namespace EVVOLIN
                                 say2 = 1;
                                 diffResult = tespit2 - tespit0;
                                 hareket_say = hareket_say + 1;
-                                Sagrd = (System.Convert.ToString(dr[1]) + " " + System.Convert.ToString(dr[2]));
+                                ad_soyad = (System.Convert.ToString(dr[1]) + " " + System.Convert.ToString(dr[2]));
                                 if (System.Convert.ToString(dr[6]) == "")
                                 {
                                     alnan_ucret = 0;
@@ -247,20 +247,20 @@ namespace EVVOLIN
                     }
 
                     //son
-                    if (diffResultt.TotalMinutes > t1)
+                    if (diffResultt.TotalMinutes > ilksure)
                     {
-                        t4 = (int)diffResultt.TotalMinutes - t1;
-                        pay_check_tutar = (alnan_ucret / 60) * t4 * t3;
+                        asim = (int)diffResultt.TotalMinutes - ilksure;
+                        pay_check_tutar = (alnan_ucret / 60) * asim * katsayi;
                         pay_check_tutar = System.Convert.ToInt32(pay_check_tutar);
                         pay_check_ustu_tutar = pay_check_ustu_tutar + pay_check_tutar;
                         tot_line_time = tot_line_time + diffResultt;
-                        toplamsureonrs = toplamsureonrs + t4;
+                        toplamsureonrs = toplamsureonrs + asim;
                     }
 
                     if (toplamsureonrs > 0)
                     {
-                        listBox6.Items.Add(((Sagrd + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
-                        listBox8.Items.Add(((Sagrd + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
+                        listBox6.Items.Add(((ad_soyad + "                     ").Substring(0, 20) + " " + oldktno0.ToString(prs) + "     " + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + "  " + toplamsureonrs.ToString().PadLeft(8) + pay_check_ustu_tutar.ToString().PadLeft(12)));
+                        listBox8.Items.Add(((ad_soyad + "                     ").Substring(0, 20) + ";" + oldktno0.ToString(prs) + ";" + ((int)tot_line_time.TotalHours).ToString("00") + ":" + tot_line_time.Minutes.ToString("00") + ";" + toplamsureonrs.ToString().PadLeft(8) + ";" + pay_check_ustu_tutar.ToString().PadLeft(12) + ";"));
 
                         tot_pay_check_tutar = pay_check_ustu_tutar + tot_pay_check_tutar;
                         tot_mol_say = tot_line_time + tot_mol_say;
@@ -276,7 +276,7 @@ namespace EVVOLIN
                 finally
                 {
                     if (komut != null)
-                        ((IDisposable)komut).Dispose();
+                        komut.Dispose();
                 }
 
                 cn.Close();
@@ -506,19 +506,19 @@ namespace EVVOLIN
                 normalkart = System.Convert.ToInt64(textBox103.Text);
                 yeni = String.Format("{0:x}", normalkart);
                 while (yeni.Length < 10) yeni = "0" + yeni;
-                byte ddb, eer, ebr, dcr, del;
-                ddb = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(0, 2), 16));
-                eer = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(2, 2), 16));
-                ebr = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(4, 2), 16));
-                dcr = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(6, 2), 16));
-                del = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(8, 2), 16));
+                byte knohex0, knohex1, knohex2, knohex3, knohex4;
+                knohex0 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(0, 2), 16));
+                knohex1 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(2, 2), 16));
+                knohex2 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(4, 2), 16));
+                knohex3 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(6, 2), 16));
+                knohex4 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(8, 2), 16));
 
                 ethtx9[0] = 25;  /* Command */
-                ethtx9[1] = ddb;
-                ethtx9[2] = eer;
-                ethtx9[3] = ebr;
-                ethtx9[4] = dcr;
-                ethtx9[5] = del;
+                ethtx9[1] = knohex0;
+                ethtx9[2] = knohex1;
+                ethtx9[3] = knohex2;
+                ethtx9[4] = knohex3;
+                ethtx9[5] = knohex4;
                 ethtx9[6] = 0;
                 ethtx9[7] = System.Convert.ToByte((ethtx9[0] + ethtx9[1] + ethtx9[2] + ethtx9[3] + ethtx9[4] + ethtx9[5] + ethtx9[6]) % 256);
                 ethtx9[8] = 9;
@@ -620,12 +620,12 @@ namespace EVVOLIN
                         normalkart = System.Convert.ToInt64(textBox103.Text);
                         yeni = String.Format("{0:x}", normalkart);
                         while (yeni.Length < 10) yeni = "0" + yeni;
-                        byte ddb, eer, ebr, dcr, del,m;
-                        ddb = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(0, 2), 16));
-                        eer = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(2, 2), 16));
-                        ebr = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(4, 2), 16));
-                        dcr = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(6, 2), 16));
-                        del = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(8, 2), 16));
+                        byte knohex0, knohex1, knohex2, knohex3, knohex4;
+                        knohex0 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(0, 2), 16));
+                        knohex1 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(2, 2), 16));
+                        knohex2 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(4, 2), 16));
+                        knohex3 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(6, 2), 16));
+                        knohex4 = Convert.ToByte(System.Convert.ToInt16(yeni.Substring(8, 2), 16));
                         int h;
                         string text = "";
                         while (text.Length < 17) text = text + " ";
@@ -731,8 +731,7 @@ namespace EVVOLIN
 
                             }
 
-                            m = Convert.ToByte(characters[0]);
-                            ethtx511[j] = m;
+                            ethtx511[j] = Convert.ToByte(characters[0]);
                             h++;
                         }
                         text = "";
@@ -883,20 +882,20 @@ namespace EVVOLIN
                         ethtx511[74] = 0;
                         if (System.Convert.ToBoolean(dataGridView2[13, nbag].Value))
                         {
-                            ethtx511[75] = Convert.ToByte(0);
+                            ethtx511[75] = 0;
                         }
                         else
                         {
-                            ethtx511[75] = Convert.ToByte(0);
+                            ethtx511[75] = 0;
                         }
 
 
                         ethtx511[0] = 24;  /* Command */
-                        ethtx511[1] = ddb;
-                        ethtx511[2] = eer;
-                        ethtx511[3] = ebr;
-                        ethtx511[4] = dcr;
-                        ethtx511[5] = del;
+                        ethtx511[1] = knohex0;
+                        ethtx511[2] = knohex1;
+                        ethtx511[3] = knohex2;
+                        ethtx511[4] = knohex3;
+                        ethtx511[5] = knohex4;
                         ethtx511[6] = 33;
                         for (j = 76; j < 509; j++)
                         {
@@ -908,7 +907,7 @@ namespace EVVOLIN
                         {
                             bb += ethtx511[j];
                         }
-                        ethtx511[509] = Convert.ToByte(bb);
+                        ethtx511[509] = bb;
                         ethtx511[510] = 255;
 
                         no(7);
