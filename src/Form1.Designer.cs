@@ -3314,7 +3314,6 @@ namespace EVVOLIN
             this.dataGridView9.RowHeadersWidth = 24;
             this.dataGridView9.Size = new System.Drawing.Size(196, 170);
             this.dataGridView9.TabIndex = 1;
-            this.dataGridView9.CurrentCellChanged += new System.EventHandler(this.dataGridView9_CurrentCellChanged);
             // 
             // dataGridView9Column0
             // 
